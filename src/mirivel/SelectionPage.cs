@@ -1,0 +1,1888 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime;
+using System.Threading;
+using System.ServiceModel;
+
+using Xamarin.Forms;
+
+namespace mirivel
+{
+	class SelectionPage : BasePage
+	{
+		public enum SelectionMode : int
+		{
+			Fleet = 0,
+			Metar = 1,
+			Strip = 2,
+			Operator = 3,
+		}
+
+		#region Globals
+		public static mirivel.WS.Dst StripData = new mirivel.WS.Dst();
+		internal static long OperatorHash = 0;
+		internal static mirivel.WS.Operators OperatorData = null;
+		public static mirivel.WS.METARSL MetarData = new mirivel.WS.METARSL();
+		public static mirivel.WS.METARSL CachedMetarData = new mirivel.WS.METARSL();
+		const int MaxDisplayedItems = 200;
+		const int RequestBatchSize = 30;
+		
+		Xamarin.Forms.ImageSource listImage;
+
+		SelectionMode mode;
+		ListViewItems selectedItem;
+
+		CustomButton btnRequest = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25032), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnQuickLookup = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25080), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnClear = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25071), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnCancel = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (24601), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.Center };
+
+		Label lblDetails = new Label () { TextColor = Color.White, Text = "", VerticalOptions = LayoutOptions.Start, FontSize = App.PhoneVersion ? 20 : 25, BackgroundColor = brabeVikStyles.Colors.DarkGrey, HeightRequest = 300 };
+		Label lblListHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.dti (24577), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+		Label lblDetailsHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.dti (24629), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+
+		ObservableCollection<ListViewItems> allItems = new ObservableCollection<ListViewItems> ();
+		ObservableCollection<ListViewItems> displayedItems = new ObservableCollection<ListViewItems> ();
+
+		ListView listView = new ListView () { RowHeight = 75, BackgroundColor = Color.Transparent, IsVisible = true, ItemTemplate = new DataTemplate (typeof (ListItemViewCell)) };
+
+		public long FleetHash;
+		long receivedFleetHash;
+
+		ProgressBar progressBar = new ProgressBar () { Progress = 0.5 };
+		Entry searchEntry = new Entry () { Placeholder = StringResources.dti (24612), TextColor = Color.White, BackgroundColor = brabeVikStyles.Colors.DarkGrey, IsEnabled = false };
+		Label lblTooMany = new Label () { TextColor = Color.Red, Text = StringResources.dti (24617), VerticalOptions = LayoutOptions.Center, FontSize = 13, IsVisible = false };
+
+		public long ServerHash;
+		public long PendingHash;
+
+		int expectedCount = 100;
+		List<int> pendingIndices = new List<int> ();
+
+		ButtonBar buttonBar = new ButtonBar (true) { eby = 0 };
+		StackLayout buttonBarLayout = new StackLayout () { HorizontalOptions = LayoutOptions.Fill };
+		StackLayout phoneLayout;
+		StackLayout detailsPanel;
+		StackLayout listPanel;
+		Grid listGrid;
+		Grid detailsGrid;
+		StackLayout toolbarLayout;
+		#endregion Globals
+
+		#region Constructor
+
+		/// <summary>
+		/// Each mode subscribes only to its own EventHub events.
+		/// </summary>
+		public SelectionPage (SelectionMode e)
+		{
+			if (Device.RuntimePlatform != StringResources.dti (24675))
+			{
+				if (Device.RuntimePlatform != StringResources.dti (24687) || App.PhoneVersion)
+				{
+					NavigationPage.SetHasNavigationBar (this, false);
+				}
+			}
+
+			mode = e;
+
+			if (mode == SelectionMode.Fleet)
+			{
+				lblDetailsHeader.Text = StringResources.dti (24683);
+				lblListHeader.Text = StringResources.dti (24729);
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				lblDetailsHeader.Text = StringResources.dti (24716);
+				lblListHeader.Text = StringResources.dti (24754);
+			}
+			else if (mode == SelectionMode.Strip)
+			{
+				lblDetailsHeader.Text = StringResources.dti (24738);
+				lblListHeader.Text = StringResources.dti (24798);
+				btnClear.Text = StringResources.dti (25071);
+			}
+			else if (mode == SelectionMode.Operator)
+			{
+				lblDetailsHeader.Text = StringResources.dti (24783);
+				lblListHeader.Text = StringResources.dti (24815);
+				btnClear.Text = StringResources.dti (26368);
+				btnClear.FontSize = 20;
+			}
+
+			toolbarLayout = new StackLayout () { Orientation = StackOrientation.Horizontal, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.End, HeightRequest = 50, BackgroundColor = Color.Transparent };
+			toolbarLayout.Children.Add (imgHome);
+			toolbarLayout.Children.Add (imgCreateMsg);
+			toolbarLayout.Children.Add (imgManualFFStatus);
+			toolbarLayout.Children.Add (imgMessageAlert);
+			toolbarLayout.Children.Add (imgBluetoothConn);
+
+			Grid wideGrid = new Grid () { ColumnSpacing = 10, RowSpacing = 10, Padding = 20, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill };
+			wideGrid.RowDefinitions.Add (new RowDefinition () { Height = new GridLength (1, GridUnitType.Star) });
+			wideGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+			wideGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+
+			Grid actionGrid = new Grid () { ColumnSpacing = 10, RowSpacing = 10, Padding = 10, VerticalOptions = LayoutOptions.StartAndExpand, HorizontalOptions = LayoutOptions.Fill };
+			actionGrid.RowDefinitions.Add (new RowDefinition () { Height = new GridLength (1, GridUnitType.Auto) });
+			actionGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Auto) });
+			actionGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+
+			if (mode == SelectionMode.Fleet || mode == SelectionMode.Metar)
+			{
+				actionGrid.Children.Add (btnQuickLookup, 0, 1);
+			}
+			else
+			{
+				actionGrid.Children.Add (btnClear, 0, 0);
+			}
+
+			Grid requestGrid = new Grid () { ColumnSpacing = 10, RowSpacing = 10, Padding = 10, VerticalOptions = LayoutOptions.StartAndExpand, HorizontalOptions = LayoutOptions.Fill };
+			requestGrid.RowDefinitions.Add (new RowDefinition () { Height = new GridLength (1, GridUnitType.Star) });
+			requestGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Auto) });
+			requestGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+			requestGrid.Children.Add (btnRequest, 0, 0);
+
+			listPanel = new StackLayout () { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill, BackgroundColor = Color.Transparent };
+
+			if (mode == SelectionMode.Fleet || mode == SelectionMode.Operator)
+			{
+				listPanel.Children.Add (lblListHeader);
+				listPanel.Children.Add (listView);
+			}
+			else
+			{
+				listPanel.Children.Add (lblListHeader);
+				listPanel.Children.Add (searchEntry);
+				listPanel.Children.Add (lblTooMany);
+				listPanel.Children.Add (listView);
+			}
+
+			detailsPanel = new StackLayout () { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill, BackgroundColor = Color.Transparent };
+			detailsPanel.Children.Add (lblDetailsHeader);
+			detailsPanel.Children.Add (lblDetails);
+			detailsPanel.Children.Add (actionGrid);
+
+			if (mode == SelectionMode.Fleet || mode == SelectionMode.Metar)
+			{
+				detailsPanel.Children.Add (requestGrid);
+			}
+
+			if (App.PhoneVersion)
+			{
+				CustomButton btnListTab = new CustomButton () { Text = StringResources.dti (26406), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+				CustomButton btnDetailsTab = new CustomButton () { Text = StringResources.dti (26403), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+
+				buttonBarLayout.Children.Add (buttonBar);
+				buttonBar.cal (btnListTab, brabeVikStyles.Colors.DarkGrey);
+				buttonBar.cal (btnDetailsTab, brabeVikStyles.Colors.DarkGrey);
+				buttonBar.ebz += new EventHandler<int> (OnTabChanged);
+
+				listGrid = CreatePhoneGrid ();
+
+				if (mode == SelectionMode.Fleet || mode == SelectionMode.Operator)
+				{
+					listGrid.Children.Add (lblListHeader, 0, 2);
+					listGrid.Children.Add (listView, 0, 6);
+				}
+				else
+				{
+					listGrid.Children.Add (progressBar, 0, 2);
+					listGrid.Children.Add (lblListHeader, 0, 3);
+					listGrid.Children.Add (searchEntry, 0, 4);
+					listGrid.Children.Add (lblTooMany, 0, 5);
+					listGrid.Children.Add (listView, 0, 6);
+				}
+
+				lblListHeader.VerticalOptions = LayoutOptions.Start;
+				searchEntry.VerticalOptions = LayoutOptions.Start;
+				lblTooMany.VerticalOptions = LayoutOptions.Start;
+				listView.VerticalOptions = LayoutOptions.FillAndExpand;
+
+				detailsGrid = CreatePhoneGrid ();
+				detailsGrid.Children.Add (lblDetailsHeader, 0, 2);
+				detailsGrid.Children.Add (lblDetails, 0, 3);
+
+				if (mode == SelectionMode.Fleet || mode == SelectionMode.Metar)
+				{
+					btnRequest.HorizontalOptions = LayoutOptions.Fill;
+					btnQuickLookup.HorizontalOptions = LayoutOptions.Fill;
+
+					Grid buttonsGrid = new Grid () { ColumnSpacing = 10, RowSpacing = 10, Padding = 10, VerticalOptions = LayoutOptions.StartAndExpand, HorizontalOptions = LayoutOptions.Fill };
+					buttonsGrid.RowDefinitions.Add (new RowDefinition () { Height = new GridLength (1, GridUnitType.Star) });
+					buttonsGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+					buttonsGrid.ColumnDefinitions.Add (new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) });
+					buttonsGrid.Children.Add (btnQuickLookup, 0, 0);
+					buttonsGrid.Children.Add (btnRequest, 1, 0);
+
+					detailsGrid.Children.Add (buttonsGrid, 0, 4);
+
+					btnQuickLookup.WidthRequest = -1;
+					btnRequest.WidthRequest = -1;
+				}
+				else
+				{
+					detailsGrid.Children.Add (btnClear, 0, 4);
+
+					btnQuickLookup.WidthRequest = App.PageWidth;
+					btnRequest.WidthRequest = App.PageWidth;
+				}
+
+				btnClear.WidthRequest = App.PageWidth;
+
+				phoneLayout = new StackLayout () { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill, Padding = 5, BackgroundColor = Color.Transparent };
+				phoneLayout.Children.Add (toolbarLayout);
+				phoneLayout.Children.Add (buttonBarLayout);
+				phoneLayout.Children.Add (listGrid);
+				phoneLayout.Children.Add (detailsGrid);
+
+				detailsGrid.IsVisible = false;
+
+				Content = phoneLayout;
+			}
+			else
+			{
+				wideGrid.Children.Add (listPanel, 0, 0);
+				wideGrid.Children.Add (detailsPanel, 1, 0);
+
+				StackLayout content = new StackLayout () { BackgroundColor = Color.Black };
+				content.Children.Add (toolbarLayout);
+
+				if (mode != SelectionMode.Fleet && mode != SelectionMode.Operator)
+				{
+					content.Children.Add (progressBar);
+				}
+
+				content.Children.Add (wideGrid);
+
+				Content = content;
+			}
+
+			if (mode == SelectionMode.Fleet)
+			{
+				EventHub.Opened += new EventHub.LongHandler (OnFleetHashReceived);
+				EventHub.Connected += new EventHub.ConnectedHandler (OnFleetAssetsReceived);
+				EventHub.Renewed += new EventHub.Callback (OnRequestAcknowledged);
+				EventHub.Notified += new EventHub.Callback (OnMessagePageRequested);
+				EventHub.Expired += new EventHub.CloseHandler (OnMessageClosed);
+				EventHub.Started2 += new EventHub.Callback (OnRequestRejected);
+				EventHub.Disconnected2 += new EventHub.Callback (OnDynamicAlertRequested);
+				EventHub.Received += new EventHub.Callback (OnInfoRequested);
+			}
+			else if (mode == SelectionMode.Strip)
+			{
+				EventHub.Updated += new EventHub.BasicGPSLatLongHandler (OnBasicGpsReceived);
+				EventHub.Closed2 += new EventHub.ClosedHandler (OnWaypointReceived);
+				EventHub.Saved += new EventHub.IntCallback (OnCountReceived);
+				EventHub.Completed += new EventHub.CompletedHandler (OnHashReceived);
+				EventHub.Loaded += new EventHub.LoadedHandler (OnSingleItemReceived);
+				EventHub.Reset += new EventHub.ResetHandler (OnItemsReceived);
+				EventHub.ErrorCleared += new EventHub.DstHandler (OnFullListReceived);
+			}
+			else if (mode == SelectionMode.Operator)
+			{
+				EventHub.Cancelled += new EventHub.CancelledHandler (OnOperatorChanged);
+				EventHub.Failed2 += new EventHub.Callback (OnOperatorFailed);
+				EventHub.Resumed2 += new EventHub.Callback (OnOperatorResumed);
+				EventHub.Cancelled2 += new EventHub.Callback (OnOperatorCancelled);
+				EventHub.Stopped2 += new EventHub.Callback (OnOperatorStopped);
+				EventHub.Paused2 += new EventHub.Callback (OnOperatorPaused);
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				EventHub.Resumed3 += new EventHub.DataHandler (OnSingleItemReceived);
+				EventHub.Loaded3 += new EventHub.IntCallback (OnCountReceived);
+				EventHub.Flushed3 += new EventHub.ItemHandler (OnHashReceived);
+				EventHub.Loaded2 += new EventHub.Callback (OnMessagePageRequested);
+				EventHub.Resized += new EventHub.Callback (OnRequestAcknowledged);
+				EventHub.Moved += new EventHub.Callback (OnRequestRejected);
+				EventHub.Flushed2 += new EventHub.CloseHandler (OnMessageClosed);
+				EventHub.Reset3 += new EventHub.MetarStListHandler (OnItemsReceived);
+				EventHub.Renamed += new EventHub.Callback (OnDynamicAlertRequested);
+				EventHub.Reset2 += new EventHub.Callback (OnInfoRequested);
+				EventHub.TimeoutOccurred += new EventHub.MetarSlCallback (OnFullListReceived);
+			}
+
+			// Strip and Metar bind to the capped displayedItems. Fleet and Operator bind to the
+			// whole of allItems.
+			if (mode == SelectionMode.Strip || mode == SelectionMode.Metar)
+			{
+				listView.ItemsSource = displayedItems;
+			}
+			else
+			{
+				listView.ItemsSource = allItems;
+			}
+
+			listView.ItemSelected += OnItemSelected;
+			btnRequest.Clicked += OnRequestClicked;
+			btnQuickLookup.Clicked += OnQuickLookupClicked;
+			searchEntry.TextChanged += OnSearchTextChanged;
+			btnClear.Clicked += OnClearClicked;
+			btnCancel.Clicked += OnCancelClicked;
+
+			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26411));
+			lblDetails.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26459));
+			lblDetails.SetDynamicResource (Label.TextColorProperty, StringResources.dti (26487));
+			searchEntry.SetDynamicResource (Entry.TextColorProperty, StringResources.dti (26487));
+			searchEntry.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26459));
+			searchEntry.SetDynamicResource (Entry.PlaceholderColorProperty, StringResources.dti (26489));
+		}
+
+		/// <summary>
+		/// The phone grid has six auto rows and one star row. The ListView uses row 6 so it takes
+		/// the remaining height.
+		/// </summary>
+		static Grid CreatePhoneGrid ()
+		{
+			Grid grid = new Grid () { Padding = 0, ColumnSpacing = 0, RowSpacing = 5, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill };
+
+			for (int i = 0; i < 6; i++)
+			{
+				grid.RowDefinitions.Add (new RowDefinition () { Height = GridLength.Auto });
+			}
+
+			grid.RowDefinitions.Add (new RowDefinition () { Height = GridLength.Star });
+			grid.ColumnDefinitions.Add (new ColumnDefinition () { Width = GridLength.Star });
+
+			return grid;
+		}
+		#endregion Constructor
+		
+		#region Page_OnAppearingInstance
+		
+		/// <summary>
+		/// Each mode asks for the server's list hash, and the reply decides whether to reload. The
+		/// stored hashes are read inside try blocks because a missing cache file should not stop
+		/// the request.
+		/// </summary>
+		protected override void OnAppearing()
+		{
+			base.OnAppearing ();
+		
+			if (App.IsPendingAction == false)
+			{
+				_ = DisplayAlert("Signed Out", "You have been automatically signed out, Please Sign In.", "OK");
+			}
+			
+			if (mode == SelectionMode.Fleet)
+			{
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqFleetAssetsHash);
+			
+				return;
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				try
+				{
+					ServerHash = (long)App.LoadObject (App.StorageFolder.Local, "MetarStationSourceList", typeof (System.Int64));
+				}
+				catch
+				{
+				}
+			
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqMetarStationsHash);
+			
+				return;
+			}
+			else if (mode == SelectionMode.Strip)
+			{
+				try
+				{
+					ServerHash = (long)App.LoadObject (App.StorageFolder.Local, "dstSourceList", typeof (System.Int64));
+				}
+				catch
+				{
+				}
+			
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqStripRegisterHash);
+				
+				return;
+			}
+			else if (mode == SelectionMode.Operator)
+			{
+				// An OperatorHash of 0 means no operator list has been received yet. Otherwise the
+				// rows are rebuilt from the static OperatorData.
+				if (OperatorHash == 0)
+				{
+					App.Messenger.QueueMessage (EventHub.MessageType.ReqOperatorsHash);
+					
+					return;
+				}
+				else
+				{
+					RefreshOperatorsOnMainThread ();
+					
+					return;
+				}
+			}
+		}
+		#endregion Page_OnAppearingInstance
+
+		#region Page_OnFullListReceived
+
+		/// <summary>
+		/// Replies carrying a full list replace the data in memory. ServerHash is set from the
+		/// reply, and the data and hash are saved for the next visit.
+		/// </summary>
+		void OnFullListReceived (object e)
+		{
+			if (mode == SelectionMode.Strip)
+			{
+				StripData = (mirivel.WS.Dst)e;
+				ServerHash = StripData.Hash;
+			}
+			else
+			{
+				MetarData = (mirivel.WS.METARSL)e;
+				ServerHash = MetarData.Hash;
+			}
+
+			string text = "";
+
+			if (mode == SelectionMode.Strip)
+			{
+				text = StringResources.dti (26474);
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				text = StringResources.dti (26496);
+			}
+
+			if (listImage == null)
+			{
+				listImage = ImageHelper.GetImageSource (text);
+			}
+
+			// Rows are rebuilt on the main thread. The saves below run on the calling thread and
+			// may finish before the rebuild.
+			Device.BeginInvokeOnMainThread (RebuildFullList);
+
+			if (mode == SelectionMode.Strip)
+			{
+				RequestPositionAndWaypoint ();
+			}
+
+			if (mode == SelectionMode.Strip)
+			{
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26506), StripData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26556), (object)StripData.Hash);
+			}
+			else
+			{
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26529), MetarData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26536), (object)MetarData.Hash);
+			}
+		}
+
+		/// <summary>
+		/// A ready app bundles both requests into one command. Otherwise they are queued as
+		/// separate messages.
+		/// </summary>
+		void RequestPositionAndWaypoint ()
+		{
+			if (App.IsAppReady)
+			{
+				List<EventHub.MessageType> x = new List<EventHub.MessageType>();
+				
+				x.Add (EventHub.MessageType.ReqBasicGPSCoords);
+				x.Add (EventHub.MessageType.ReqCurrentWaypoint);
+				
+				App.Messenger.QueueBundledCommands (x);
+			}
+			else
+			{
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqBasicGPSCoords);
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqCurrentWaypoint);
+			}
+		}
+		#endregion Page_OnFullListReceived
+
+		#region Page_OnTabChanged
+
+		void OnTabChanged (object e, int index)
+		{
+			if (index == 0)
+			{
+				detailsGrid.IsVisible = false;
+				listGrid.IsVisible = true;
+			}
+			else if (index == 1)
+			{
+				listGrid.IsVisible = false;
+				detailsGrid.IsVisible = true;
+			}
+		}
+		#endregion Page_OnTabChanged
+
+		#region Page_Alerts
+
+		void OnInfoRequested ()
+		{
+			Device.BeginInvokeOnMainThread (ShowInfoAlert);
+		}
+
+		void OnDynamicAlertRequested ()
+		{
+			Device.BeginInvokeOnMainThread (ShowDynamicAlert);
+		}
+
+		void OnOperatorPaused ()
+		{
+			Device.BeginInvokeOnMainThread (ShowPausedAlert);
+		}
+
+		void OnOperatorStopped ()
+		{
+			Device.BeginInvokeOnMainThread (ShowFleetAlert);
+		}
+
+		void OnOperatorCancelled ()
+		{
+			Device.BeginInvokeOnMainThread (ShowCancelledAlert);
+		}
+
+		void OnOperatorResumed ()
+		{
+			Device.BeginInvokeOnMainThread (ShowStripAlert);
+		}
+
+		void OnOperatorChanged (mirivel.WS.OperatorStr e)
+		{
+		}
+
+		void OnOperatorFailed ()
+		{
+			Device.BeginInvokeOnMainThread (ClearDetails);
+		}
+
+		void ShowInfoAlert ()
+		{
+			if (mode == SelectionMode.Fleet)
+			{
+				_ = DisplayAlert (StringResources.dti (25610), StringResources.dti (25641), StringResources.dti (25746));
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				_ = DisplayAlert (StringResources.dti (25757), StringResources.dti (25776), StringResources.dti (25746));
+			}
+		}
+
+		void ShowDynamicAlert ()
+		{
+			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
+
+			if (mode == SelectionMode.Fleet)
+			{
+				alert.Show (StringResources.dti (25853), StringResources.dti (27411), StringResources.dti (27428));
+			}
+			else
+			{
+				alert.Show (StringResources.dti (27431), StringResources.dti (27481), StringResources.dti (27428));
+			}
+
+			AlertDismisser.ScheduleDismiss (alert, 5000);
+		}
+
+		void ShowPausedAlert ()
+		{
+			_ = DisplayAlert (StringResources.dti (27494), StringResources.dti (27547), StringResources.dti (27578));
+		}
+
+		void ShowCancelledAlert ()
+		{
+			_ = DisplayAlert (StringResources.dti (27557), StringResources.dti (27588), StringResources.dti (27643));
+		}
+
+		static void ShowFleetAlert ()
+		{
+			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
+
+			alert.Show (StringResources.dti (27213), StringResources.dti (27245), StringResources.dti (27286));
+
+			AlertDismisser.ScheduleDismiss (alert, 5000);
+		}
+
+		static void ShowStripAlert ()
+		{
+			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
+
+			alert.Show (StringResources.dti (27281), StringResources.dti (27312), StringResources.dti (27321));
+
+			AlertDismisser.ScheduleDismiss (alert, 5000);
+		}
+
+		static void ShowWaypointCleared ()
+		{
+			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
+
+			alert.Show (StringResources.dti (27300), StringResources.dti (27350), StringResources.dti (26923));
+
+			AlertDismisser.ScheduleDismiss (alert, 5000);
+		}
+
+		void ClearDetails ()
+		{
+			lblDetails.Text = "";
+			listView.SelectedItem = null;
+		}
+		#endregion Page_Alerts
+
+		#region Page_OpNameInstance
+		
+		/// <summary>
+		/// The name is built as "Last, First - Initials", skipping empty parts without leaving a
+		/// stray separator. Initials are added untrimmed after a separator.
+		/// </summary>
+		public static string FormatOperatorName (mirivel.WS.OperatorStr e)
+		{
+			string @do = "";
+
+			if (e.LastName != null && e.LastName.Trim () != "")
+			{
+				@do += e.LastName.Trim ();
+			}
+
+			if (e.FirstName != null && e.FirstName.Trim () != "")
+			{
+				if (@do == "")
+				{
+					@do += e.FirstName.Trim ();
+				}
+				else
+				{
+					@do = @do + ", " + e.FirstName.Trim ();
+				}
+			}
+
+			if (e.Initials != null && e.Initials.Trim () != "")
+			{
+				if (@do == "")
+				{
+					@do += e.Initials.Trim();
+				}
+				else
+				{
+					@do = @do + " - " + e.Initials;
+				}
+			}
+
+			return @do;
+		}
+		#endregion
+
+		#region Page_Operators
+
+		void RefreshOperatorsOnMainThread ()
+		{
+			Device.BeginInvokeOnMainThread (RefreshOperators);
+		}
+
+		/// <summary>
+		/// This rebuilds the operator rows from OperatorData and records its hash, so the next
+		/// visit skips the hash request. If OperatorData is null, the list is left empty.
+		/// </summary>
+		void RefreshOperators ()
+		{
+			allItems.Clear ();
+
+			if (OperatorData != null)
+			{
+				foreach (mirivel.WS.OperatorStr op in OperatorData.OperatorList)
+				{
+					ListViewItems item = new ListViewItems (FormatOperatorName (op), "", "Icons/5.png", op, listView.RowHeight);
+				
+					allItems.Add (item);
+				}
+
+				OperatorHash = OperatorData.Hash;
+
+				if (allItems.Count == 0)
+				{
+					Device.BeginInvokeOnMainThread (ShowNoOperatorsAlert);
+				}
+			}
+		}
+
+		async void ShowNoOperatorsAlert ()
+		{
+			await DisplayAlert ("Error Getting Operator List!", "There Are Currently No Operators", "OK");
+		}
+		#endregion Page_Operators
+
+		#region Page_ButtonClicks
+
+		void OnCancelClicked (Object e, EventArgs u)
+		{
+		}
+
+		/// <summary>
+		/// For strips, clearing sends a Reset waypoint and wipes the cached waypoint state, but
+		/// only if a waypoint name is set. For operators, it clears the current operator and then
+		/// asks for the current operator again.
+		/// </summary>
+		void OnClearClicked (Object e, EventArgs u)
+		{
+			if (mode == SelectionMode.Strip)
+			{
+				if (App.ExtendedSerialData.WayPointName != "")
+				{
+					WebPacket.ExtSerialDataStr data = default (WebPacket.ExtSerialDataStr);
+
+					data.Type = WebPacket.ExtSerialDataType.Reset;
+					data.WayPointTime = DateTime.UtcNow;
+
+					App.Messenger.QueueSerialData (EventHub.MessageType.NewWaypoint, data);
+
+					App.ExtendedSerialData = default (WebPacket.ExtSerialDataStr);
+					App.CachedLongitude = null;
+					App.CachedLatitude = null;
+					App.StatusText = "";
+
+					listView.SelectedItem = null;
+
+					Device.BeginInvokeOnMainThread (ShowWaypointCleared);
+				}
+			}
+			else if (mode == SelectionMode.Operator)
+			{
+				lblDetails.Text = "";
+				listView.SelectedItem = null;
+
+				App.Messenger.QueueMessage (EventHub.MessageType.ClearCurrentOperator);
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqCurrentOperator);
+			}
+		}
+
+		/// <summary>
+		/// Quick lookup sends the item's position in allItems for fleet assets, or the station's
+		/// Ind for METAR. The search uses reference identity because displayed items are the same
+		/// objects as in allItems.
+		/// </summary>
+		void OnQuickLookupClicked (Object e, EventArgs u)
+		{
+			if (selectedItem == null)
+				return;
+
+			int index = -1;
+			bool found = false;
+
+			foreach (ListViewItems item in allItems)
+			{
+				index++;
+
+				if (!ReferenceEquals (item, selectedItem))
+					continue;
+
+				if (mode == SelectionMode.Fleet)
+				{
+					App.Messenger.QueueQuickFleetLocationLookup (index);
+				}
+				else
+				{
+					App.Messenger.QueueQuickMetarLookup ((item.DataObject as mirivel.WS.MetarStation).Ind);
+				}
+
+				found = true;
+
+				break;
+			}
+
+			if (!found)
+			{
+				Device.BeginInvokeOnMainThread (ShowLookupFailed);
+			}
+		}
+
+		/// <summary>
+		/// Resetting the hashes forces a fresh download of the list on the next hash reply, since a
+		/// selection missing from the list suggests the list is stale.
+		/// </summary>
+		async void ShowLookupFailed ()
+		{
+			if (mode == SelectionMode.Fleet)
+			{
+				await DisplayAlert (StringResources.dti (26755), StringResources.dti (26807), StringResources.dti (26793));
+
+				FleetHash = 0;
+				receivedFleetHash = 0;
+			}
+			else
+			{
+				await DisplayAlert (StringResources.dti (26836), StringResources.dti (26807), StringResources.dti (26793));
+
+				ServerHash = 0;
+			}
+		}
+		
+		void OnRequestClicked (Object e, EventArgs u)
+		{
+			if (selectedItem != null)
+			{
+				mirivel.BluetoothMessageClasses.CreatedMessage @is = new mirivel.BluetoothMessageClasses.CreatedMessage ();
+			
+				if (Device.RuntimePlatform == Device.iOS)
+					@is.Creator = "iOS App";
+				else if (Device.RuntimePlatform == Device.Android)
+					@is.Creator = Device.Android;
+				else
+					@is.Creator = "Test App";
+			
+				if (mode == SelectionMode.Fleet)
+				{
+					@is.Type = WebPacket.MessageType.AssetLocationReq;
+					@is.Message = (selectedItem.DataObject as WS.FleetStr).DeviceID.ToString ();
+				}
+				else if (mode == SelectionMode.Metar)
+				{
+					@is.Type = WebPacket.MessageType.MetarReq;
+					@is.Message = (selectedItem.DataObject as WS.MetarStation).ICAO;
+				}
+				else
+				{
+					return;
+				}
+			
+				@is.LocalUTCTime = System.DateTime.UtcNow;
+				
+				App.Messenger.QueueCreatedMessage (EventHub.MessageType.CreatedMessage, @is);
+			}
+			else
+			{
+				Device.BeginInvokeOnMainThread (ShowSelectItemAlert);
+			}
+		}
+
+		void ShowSelectItemAlert ()
+		{
+			if (mode == SelectionMode.Fleet)
+			{
+				_ = DisplayAlert ("Select Asset!", "Please Select Some Thing To Locate!", "Ok");
+
+				return;
+			}
+
+			_ = DisplayAlert (StringResources.dti (27170), "Please Select Some Thing To Locate!", "Ok");
+		}
+		#endregion Page_ButtonClicks
+
+		#region Page_OnSearchBarTextChangedInstance
+		
+		/// <summary>
+		/// The search rebuilds displayedItems and re-binds the list. Matching ignores case and is
+		/// limited to roughly 200 rows: the check comes after adding, so 201 rows can appear. Fleet
+		/// and Operator modes do not filter.
+		/// </summary>
+		void OnSearchTextChanged(Object e, TextChangedEventArgs u)
+		{
+			bool v = false;
+
+			int w = 0;
+
+			if (mode == SelectionMode.Strip)
+			{
+				string x = searchEntry.Text.Trim ().ToLower();
+
+				if (x.Length > 0)
+				{
+					displayedItems = new ObservableCollection<ListViewItems>();
+
+					foreach (ListViewItems i in allItems)
+					{
+						mirivel.BluetoothMessageClasses.SingleStripDetail y = (mirivel.BluetoothMessageClasses.SingleStripDetail)i.DataObject;
+
+						if (y.Strip.Dest.ToLower ().Contains (x) || y.Strip.IATA.ToLower ().Contains (x) || y.Strip.ICAO.ToLower ().Contains (x))
+						{
+							displayedItems.Add (i);
+
+							w++;
+
+							if (w > 200)
+							{
+								v = true;
+								
+								break;
+							}
+						}
+					}
+
+					listView.ItemsSource = displayedItems;
+				}
+				else
+				{
+					displayedItems = new ObservableCollection<ListViewItems>();
+					
+					foreach (ListViewItems i in allItems)
+					{
+						_ = (mirivel.BluetoothMessageClasses.SingleStripDetail)i.DataObject;
+
+						displayedItems.Add (i);
+						
+						w++;
+
+						if (w > 200)
+						{
+							v = true;
+							
+							break;
+						}
+					}
+
+					listView.ItemsSource = displayedItems;
+				}
+			}
+			else
+			{
+				if (mode == SelectionMode.Metar)
+				{
+					string x = searchEntry.Text.Trim ().ToLower();
+
+					if (x.Length > 0)
+					{
+						displayedItems = new ObservableCollection<ListViewItems>();
+
+						foreach (ListViewItems i in allItems)
+						{
+							WS.MetarStation y = (WS.MetarStation)i.DataObject;
+
+							// State may be null or empty, so it is checked before use. Because of
+							// operator precedence, the Loc match sits inside the same
+							// parenthesised OR as the State test.
+							if (y.Country.ToLower ().Contains (x) || y.IATA.ToLower ().Contains (x) || y.ICAO.ToLower().Contains (x) || (y.State != null && y.State != "" && y.State.ToLower ().Contains (x) || y.Loc.ToLower().Contains (x)))
+							{
+								displayedItems.Add (i);
+
+								w++;
+
+								if (w > 200)
+								{
+									v = true;
+									
+									break;
+								}
+							}
+						}
+
+						listView.ItemsSource = displayedItems;
+					}
+					else
+					{
+						displayedItems = new ObservableCollection<ListViewItems>();
+
+						foreach (ListViewItems i in allItems)
+						{
+							_ = (WS.MetarStation)i.DataObject;
+
+							displayedItems.Add (i);
+							
+							w++;
+
+							if (w > 200)
+							{
+								v = true;
+								
+								break;
+							}
+						}
+
+						listView.ItemsSource = displayedItems;
+					}
+				}
+			}
+
+			lblTooMany.IsVisible = v;
+		}
+		#endregion Page_OnSearchBarTextChangedInstance
+
+		#region Page_ModalHandlers
+
+		void OnMessagePageRequested ()
+		{
+			Device.BeginInvokeOnMainThread (PushMessagePage);
+		}
+
+		void OnRequestAcknowledged ()
+		{
+			Device.BeginInvokeOnMainThread (PopModalAndAlert);
+		}
+
+		void OnMessageClosed (int e)
+		{
+			Device.BeginInvokeOnMainThread (PopModalAndShowMessages);
+		}
+
+		void OnRequestRejected ()
+		{
+			Device.BeginInvokeOnMainThread (PopModalAndConfirm);
+		}
+
+		async void PushMessagePage ()
+		{
+			if (mode == SelectionMode.Fleet)
+			{
+				await Navigation.PushModalAsync (new MessagePage2 (StringResources.dti (26736)));
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				await Navigation.PushModalAsync (new MessagePage2 (StringResources.dti (26731)));
+			}
+		}
+
+		/// <summary>
+		/// PopModalAsync may fail if no modal is open. The failure is ignored so the alert still
+		/// appears.
+		/// </summary>
+		async void PopModalAndAlert ()
+		{
+			try
+			{
+				await Navigation.PopModalAsync ();
+			}
+			catch
+			{
+			}
+
+			if (mode == SelectionMode.Fleet)
+			{
+				await DisplayAlert (StringResources.dti (26840), StringResources.dti (26877), StringResources.dti (28517));
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				await DisplayAlert (StringResources.dti (28512), StringResources.dti (26877), StringResources.dti (28517));
+			}
+		}
+
+		async void PopModalAndShowMessages ()
+		{
+			try
+			{
+				await Navigation.PopModalAsync ();
+			}
+			catch
+			{
+			}
+
+			// The inbox page is created once and reused through App.abs.
+			if (App.abs == null)
+			{
+				App.abs = new MessagesPage (MessagesPage.MessageBoxMode.Inbox);
+			}
+
+			_ = App.Navigation.PushAsync (App.abs, true);
+		}
+
+		async void PopModalAndConfirm ()
+		{
+			try
+			{
+				await Navigation.PopModalAsync ();
+			}
+			catch
+			{
+			}
+
+			if (mode == SelectionMode.Fleet)
+			{
+				await DisplayAlert (StringResources.dti (28548), StringResources.dti (28586), StringResources.dti (28181));
+			}
+			else
+			{
+				await DisplayAlert (StringResources.dti (28176), StringResources.dti (28197), StringResources.dti (28181));
+			}
+		}
+		#endregion Page_ModalHandlers
+
+		#region Page_OnListViewItemSelectedInstance
+		
+		void OnItemSelected(Object e, SelectedItemChangedEventArgs v)
+		{
+			selectedItem = (ListViewItems)v.SelectedItem;
+
+			if (selectedItem == null)
+			{
+				lblDetailsHeader.Text = "";
+
+				return;
+			}
+
+			if (mode == SelectionMode.Metar)
+			{
+				WS.MetarStation station = (WS.MetarStation)selectedItem.DataObject;
+
+				lblDetails.Text = station.Loc + StringResources.dti (26610) + station.ICAO + StringResources.dti (26619) + station.IATA + StringResources.dti (26604) + station.Country + StringResources.dti (26128) + station.State + StringResources.dti (26138) + station.Lat + StringResources.dti (26114) + station.Lon + StringResources.dti (26122) + station.Synop;
+			}
+			else if (mode == SelectionMode.Fleet)
+			{
+				WS.FleetStr fleet = (WS.FleetStr)selectedItem.DataObject;
+
+				lblDetails.Text = fleet.DeviceName;
+
+				if (fleet.DetailedName != fleet.DeviceName)
+				{
+					lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.DetailedName;
+				}
+
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.DeviceDesc;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.AssetType;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.Fleet;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.FleetGroup;
+
+				if (fleet.MessageEnabled)
+				{
+					lblDetails.Text += StringResources.dti (26175);
+				}
+				else
+				{
+					lblDetails.Text += StringResources.dti (26204);
+				}
+			}
+			else if (mode == SelectionMode.Strip)
+			{
+				mirivel.BluetoothMessageClasses.SingleStripDetail detail = (mirivel.BluetoothMessageClasses.SingleStripDetail)selectedItem.DataObject;
+
+				lblDetails.Text = detail.Strip.Dest;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26610) + detail.Strip.ICAO;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26226) + detail.Strip.IATA;
+
+				string latitude = FormatAngle (new DmsAngle ((double)detail.Strip.Lat), StringResources.dti (26223), StringResources.dti (26218));
+				string longitude = FormatAngle (new DmsAngle ((double)detail.Strip.Long), StringResources.dti (26261), StringResources.dti (26256));
+
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26259) + latitude;
+				lblDetails.Text = lblDetails.Text + StringResources.dti (26240) + longitude;
+
+				btnClear.IsVisible = true;
+
+				// Selecting a strip makes it the device waypoint. The name prefers IATA, then
+				// ICAO, then Dest, cut to 5 characters. For example, a Dest of "Kingsford" becomes
+				// "Kings".
+				WebPacket.ExtSerialDataStr waypoint = default (WebPacket.ExtSerialDataStr);
+
+				waypoint.WayPointLat = detail.Strip.Lat;
+				waypoint.WayPointLong = detail.Strip.Long;
+
+				if (detail.Strip.IATA.Trim () != "")
+				{
+					waypoint.WayPointName = detail.Strip.IATA;
+				}
+				else if (detail.Strip.ICAO.Trim () != "")
+				{
+					waypoint.WayPointName = detail.Strip.ICAO;
+				}
+				else
+				{
+					waypoint.WayPointName = detail.Strip.Dest;
+				}
+
+				if (waypoint.WayPointName.Length > 5)
+				{
+					waypoint.WayPointName = waypoint.WayPointName.Substring (0, 5);
+				}
+
+				waypoint.New = true;
+				waypoint.Type = WebPacket.ExtSerialDataType.StdWayPoint;
+				// The waypoint time is set one day ahead of now.
+				waypoint.WayPointTime = DateTime.UtcNow.AddDays (1);
+
+				App.Messenger.QueueSerialData (EventHub.MessageType.NewWaypoint, waypoint);
+				App.ExtendedSerialData = waypoint;
+
+				// Distance and bearing are shown only when there is a GPS fix. WayPointLat and
+				// WayPointLong are read with .Value, so they must hold values here.
+				if (App.CurrentPosition != null && App.CurrentPosition.Lock)
+				{
+					GeoPoint from = new GeoPoint () { Latitude = App.CurrentPosition.Lat, Longitude = App.CurrentPosition.Lon };
+					GeoPoint to = new GeoPoint ();
+
+					to.Latitude = waypoint.WayPointLat.Value;
+					to.Longitude = waypoint.WayPointLong.Value;
+
+					double distance = GeoMath.DistanceBetween (from, to, UnitsOfLength.NauticalMiles);
+					double bearing = GeoMath.BearingBetween (from, to);
+					string cardinal = GeoMath.GetCardinalPoint (bearing).ToString ();
+
+					lblDetails.Text = lblDetails.Text + StringResources.dti (26294) + distance.ToString (StringResources.dti (26285)) + StringResources.dti (26282) + cardinal + StringResources.dti (26320) + bearing.ToString (StringResources.dti (26323)) + StringResources.dti (26334);
+				}
+
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqCurrentWaypoint);
+			}
+			else if (mode == SelectionMode.Operator)
+			{
+				mirivel.WS.OperatorStr op = (mirivel.WS.OperatorStr)selectedItem.DataObject;
+
+				lblDetails.Text = FormatOperatorName (op);
+
+				btnClear.IsVisible = true;
+
+				App.BluetoothDevice.QueuePacket (App.Messenger.EncodeUnsignedMessage (EventHub.MessageType.SetCurrentOperator, op.OperatorID));
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqCurrentOperator);
+			}
+			else
+			{
+				btnClear.IsVisible = false;
+			}
+
+			if (App.PhoneVersion)
+			{
+				// On phones, choosing an item switches to the details tab, and the tab bar is set
+				// to match.
+				buttonBar.eby = 1;
+
+				OnTabChanged (this, 1);
+			}
+		}
+
+		/// <summary>
+		/// Degrees are shown without a sign. The sign chooses the suffix instead, so -33.5 shows 33
+		/// with the negative suffix. Minutes and seconds are taken as DmsAngle gives them.
+		/// </summary>
+		static string FormatAngle (DmsAngle angle, string negativeSuffix, string positiveSuffix)
+		{
+			string text = "";
+
+			if (angle.Degrees < 0)
+			{
+				text = text + (angle.Degrees * -1).ToString () + StringResources.dti (26234);
+			}
+			else
+			{
+				text = text + angle.Degrees.ToString () + StringResources.dti (26234);
+			}
+
+			text = text + StringResources.dti (26213) + angle.Minutes.ToString () + StringResources.dti (26215);
+			text = text + StringResources.dti (26213) + angle.Seconds.ToString (StringResources.dti (26209)) + StringResources.dti (26221);
+
+			if (angle.Degrees < 0)
+			{
+				text += negativeSuffix;
+			}
+			else
+			{
+				text += positiveSuffix;
+			}
+
+			return text;
+		}
+		#endregion Page_OnListViewItemSelectedInstance
+		
+		#region Page_OnFleetAssetsHashRecInstance
+		
+		/// <summary>
+		/// The asset list is requested only when the reply hash differs from FleetHash, the hash of
+		/// the list already loaded.
+		/// </summary>
+		void OnFleetHashReceived (long e)
+		{
+			receivedFleetHash = e;
+
+			if (e != FleetHash)
+			{
+				App.Messenger.QueueMessage (EventHub.MessageType.ReqFleetAssets);
+			}
+		}
+		#endregion Page_OnFleetAssetsHashRecInstance
+		
+		#region Page_OnFleetAssetsRecInstance
+		
+		/// <summary>
+		/// This can run off the main thread, so every change to the bound allItems is queued to the
+		/// main thread. Queued actions run in order, so the Clear happens before the Adds and the
+		/// empty check comes last.
+		/// </summary>
+		void OnFleetAssetsReceived(mirivel.WS.Fleet e)
+		{
+			Device.BeginInvokeOnMainThread (() => allItems.Clear ());
+			
+			foreach (WS.FleetStr @do in e.FleetList)
+			{
+				ListViewItems id = new ListViewItems (@do.DeviceName, @do.Fleet + " - " + @do.FleetGroup, "", @do, listView.RowHeight);
+			
+				try
+				{
+					// Each DeviceType picks an icon. Unknown types, and any failure while loading
+					// an icon, fall back to the same default icon.
+					switch ((int)@do.DeviceType)
+					{
+						case 0:
+							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+							break;
+						case 4:
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (25966));
+							break;
+						case 1:
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26013));
+							break;
+						case 3:
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (25985));
+							break;
+						case 2:
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26036));
+							break;
+						case 255:
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26041));
+							break;
+						default:
+							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+							break;
+					}
+				}
+				catch
+				{
+					id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+				}
+
+				Device.BeginInvokeOnMainThread (() => allItems.Add (id));
+			}
+
+			// FleetHash is set from the last hash reply, so a later hash reply with the same value
+			// will not trigger another download.
+			FleetHash = receivedFleetHash;
+
+			Device.BeginInvokeOnMainThread (ShowEmptyListAlert);
+		}
+
+		async void ShowEmptyListAlert ()
+		{
+			if (allItems.Count == 0)
+			{
+				await DisplayAlert (StringResources.dti (28256), StringResources.dti (28265), StringResources.dti (27963));
+			}
+		}
+		#endregion Page_OnFleetAssetsRecInstance
+
+		#region Page_OnGotStripInstance
+
+		/// <summary>
+		/// The hash reply is compared with ServerHash, the hash of the locally saved list. If they
+		/// differ, the list is downloaded again: in full when the app is ready, otherwise in
+		/// counted batches. PendingHash keeps the new hash until the batched download completes.
+		/// </summary>
+		void OnHashReceived(object e)
+		{
+			long hash = 0;
+
+			if (mode == SelectionMode.Strip)
+			{
+				hash = ((mirivel.BluetoothMessageClasses.FleetAssetHash)e).Hash;
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				CachedMetarData = (mirivel.WS.METARSL)e;
+				hash = CachedMetarData.Hash;
+			}
+			else
+			{
+				return;
+			}
+
+			PendingHash = hash;
+
+			if (ServerHash != hash)
+			{
+				Device.BeginInvokeOnMainThread (() =>
+				{
+						allItems.Clear ();
+						displayedItems.Clear ();
+				});
+				
+				if (mode == SelectionMode.Strip)
+				{
+					if (App.IsAppReady)
+					{
+						App.Messenger.QueueMessage (EventHub.MessageType.ReqStripRegisterFull);
+					}
+					else
+					{
+						App.Messenger.QueueMessage (EventHub.MessageType.ReqStripRegisterCount);
+					}
+				}
+				else
+				{
+					if (App.IsAppReady)
+					{
+						App.Messenger.QueueMessage (EventHub.MessageType.ReqMetarStationsFull);
+					}
+					else
+					{
+						App.Messenger.QueueMessage (EventHub.MessageType.ReqMetarStationsCount);
+					}
+				}
+
+				return;
+			}
+
+			try
+			{
+				// The hashes match, but the data in memory may belong to another list. In that
+				// case the saved copy is reloaded and the rows are rebuilt from it.
+				if ((mode == SelectionMode.Strip && StripData.Hash != hash) || (mode == SelectionMode.Metar && MetarData.Hash != hash))
+				{
+					if (mode == SelectionMode.Strip)
+					{
+						StripData = App.LoadObject (App.StorageFolder.Local, "DstStripsCurrent", typeof (mirivel.WS.Dst)) as mirivel.WS.Dst;
+					}
+					else
+					{
+						MetarData = App.LoadObject (App.StorageFolder.Local, "MetarStationSourceListCurrent", typeof (mirivel.WS.METARSL)) as mirivel.WS.METARSL;
+					}
+
+					string z = "";
+			
+					if (mode == SelectionMode.Strip)
+					{
+						z = "No Destinations Found";
+					}
+					else if (mode == SelectionMode.Metar)
+					{
+						z = "No Stations Found";
+					}
+			
+					if (listImage == null)
+					{
+						listImage = ImageHelper.GetImageSource (z);
+					}
+
+					Device.BeginInvokeOnMainThread (RebuildFromCache);
+				}
+					
+				if (mode == SelectionMode.Strip)
+				{
+					RequestPositionAndWaypoint ();
+				}
+			}
+			catch
+			{
+				Device.BeginInvokeOnMainThread (() =>
+				{
+						allItems.Clear ();
+						displayedItems.Clear ();
+				});
+					
+				if (mode == SelectionMode.Strip)
+				{
+					App.Messenger.QueueMessage (EventHub.MessageType.ReqStripRegisterCount);
+				}
+				else
+				{
+					App.Messenger.QueueMessage (EventHub.MessageType.ReqMetarStationsCount);
+				}
+			}
+		}
+		#endregion Page_OnGotStripInstance
+
+		#region App_OnBasicGPSRec
+
+		void OnBasicGpsReceived(mirivel.BluetoothMessageClasses.BasicGPSLatLong e)
+		{
+			App.CurrentPosition = e;
+		}
+		#endregion App_OnBasicGPSRec
+
+		#region Page_OnStripInstance
+
+		/// <summary>
+		/// This starts a batched download. pendingIndices holds 0..e-1, so for e = 95 the batches
+		/// start at 0, 30, 60 and 90. For e &lt;= 0 nothing is requested and the progress bar is
+		/// hidden.
+		/// </summary>
+		void OnCountReceived(int e)
+		{
+			expectedCount = e;
+			
+			pendingIndices.Clear ();
+			
+			for (int y = 0; y < e; y++)
+			{
+				pendingIndices.Add (y);
+			}
+			
+			if (pendingIndices.Count > 0)
+			{
+				int k = pendingIndices [0];
+			
+				if (mode == SelectionMode.Strip)
+				{
+					App.Messenger.QueueMultipleStripRegister (k, RequestBatchSize);
+				}
+				else if (mode == SelectionMode.Metar)
+				{
+					App.Messenger.QueueMultipleMetarStations (k, RequestBatchSize);
+				}
+
+				Device.BeginInvokeOnMainThread (() =>
+				{
+						progressBar.Progress = 0;
+						progressBar.IsVisible = true;
+				});
+
+				return;
+			}
+
+			Device.BeginInvokeOnMainThread (() => progressBar.IsVisible = false);
+		}
+		#endregion Page_OnStripInstance
+
+		#region Page_OnGotDSTStripsForDisplaySelf
+
+		void OnItemsReceived(Object e)
+		{
+			ProcessReceivedItems (e);
+		}
+
+		void OnSingleItemReceived(Object e)
+		{
+			var x = new List<object> ();
+
+			x.Add (e);
+
+			ProcessReceivedItems (x);
+		}
+		#endregion Page_OnGotDSTStripsForDisplaySelf
+
+		#region Page_OnGotDSTStripsForDisplay
+		
+		/// <summary>
+		/// Each item received in a batch removes one entry from the front of pendingIndices, so the
+		/// next request always starts at the first index still missing. A batch larger than what
+		/// remains would make RemoveAt(0) throw on the empty list.
+		/// </summary>
+		void ProcessReceivedItems(object e)
+		{
+			List<mirivel.BluetoothMessageClasses.SingleStripDetail> strips = null;
+			List<mirivel.WS.MetarStation> metars = null;
+			
+			if (mode == SelectionMode.Strip)
+			{
+				strips = (List<mirivel.BluetoothMessageClasses.SingleStripDetail>)e;
+
+				for (int x = 0; x < strips.Count; x++)
+				{
+					pendingIndices.RemoveAt (0);
+				}
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				metars = (List<mirivel.WS.MetarStation>)e;
+
+				for (int x = 0; x < metars.Count; x++)
+				{
+					pendingIndices.RemoveAt (0);
+				}
+			}
+
+			// While indices remain, the next batch of RequestBatchSize is requested from the first
+			// missing index. When none remain, PendingHash becomes ServerHash, marking the
+			// downloaded list as current.
+			if (pendingIndices.Count > 0)
+			{
+				int y = pendingIndices [0];
+			
+				if (mode == SelectionMode.Strip)
+				{
+					App.Messenger.QueueMultipleStripRegister (y, RequestBatchSize);
+				}
+				else if (mode == SelectionMode.Metar)
+				{
+					App.Messenger.QueueMultipleMetarStations (y, RequestBatchSize);
+				}
+			}
+			else
+			{
+				ServerHash = PendingHash;
+
+				Device.BeginInvokeOnMainThread (() => progressBar.IsVisible = false);
+
+				if (mode == SelectionMode.Strip)
+				{
+					RequestPositionAndWaypoint ();
+				}
+			}
+
+			string text = "";
+			
+			if (mode == SelectionMode.Strip)
+			{
+				text = "No Destinations Found";
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				text = "No Stations Found";
+			}
+			
+			if (listImage == null)
+			{
+				listImage = ImageHelper.GetImageSource (text);
+			}
+
+			// Items are built on the main thread because allItems and displayedItems are bound to
+			// the ListView. strips or metars is null in the mode that does not use it.
+			Device.BeginInvokeOnMainThread (() => BuildItems (strips, metars));
+		}
+
+		void BuildItems (List<mirivel.BluetoothMessageClasses.SingleStripDetail> strips, List<mirivel.WS.MetarStation> metars)
+		{
+			if (mode == SelectionMode.Strip)
+			{
+				foreach (mirivel.BluetoothMessageClasses.SingleStripDetail strip in strips)
+				{
+					AddListItem (new ListViewItems (strip.Strip.Dest, strip.Strip.IATA + StringResources.dti (26966) + strip.Strip.ICAO, listImage, strip, listView.RowHeight));
+				}
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				foreach (mirivel.WS.MetarStation station in metars)
+				{
+					if (station.State == null || station.State == "")
+					{
+						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.dti (26962) + station.ICAO, listImage, station, listView.RowHeight));
+					}
+					else
+					{
+						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.dti (26966) + station.State + StringResources.dti (26962) + station.ICAO, listImage, station, listView.RowHeight));
+					}
+				}
+			}
+
+			// While batches are still pending, the list is partial, so search stays disabled and
+			// progress is shown. For example, 60 of 95 items gives 0.63. If expectedCount is 0,
+			// float division gives NaN or infinity rather than throwing.
+			if (pendingIndices.Count > 0)
+			{
+				float progress = 0;
+
+				try
+				{
+					progress = (float)allItems.Count / (float)expectedCount;
+				}
+				catch
+				{
+				}
+
+				progressBar.Progress = progress;
+				progressBar.IsVisible = true;
+				searchEntry.IsEnabled = false;
+
+				return;
+			}
+
+			progressBar.IsVisible = false;
+			searchEntry.IsEnabled = true;
+
+			// The complete list is copied back from allItems into the cached data object, in list
+			// order, and saved with the hash so later visits can skip the download.
+			if (mode == SelectionMode.Strip)
+			{
+				StripData = new mirivel.WS.Dst ();
+				StripData.Hash = ServerHash;
+
+				int count = allItems.Count;
+
+				StripData.DestList = new mirivel.WS.DStr [count];
+
+				for (int i = 0; i < count; i++)
+				{
+					StripData.DestList [i] = ((mirivel.BluetoothMessageClasses.SingleStripDetail)allItems [i].DataObject).Strip;
+				}
+
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26948), StripData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26958), (object)ServerHash);
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				MetarData = new mirivel.WS.METARSL ();
+				MetarData.Hash = ServerHash;
+
+				// Source and StationSourceListTime come only from the hash reply. They are copied
+				// only when that reply described this same list.
+				if (MetarData.Hash == CachedMetarData.Hash)
+				{
+					MetarData.Source = CachedMetarData.Source;
+					MetarData.StationSourceListTime = CachedMetarData.StationSourceListTime;
+				}
+
+				int count = allItems.Count;
+
+				MetarData.MetarList = new mirivel.WS.MetarStation [count];
+
+				for (int i = 0; i < count; i++)
+				{
+					MetarData.MetarList [i] = (mirivel.WS.MetarStation)allItems [i].DataObject;
+				}
+
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26995), MetarData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (27002), (object)ServerHash);
+			}
+
+			_ = Application.Current.SavePropertiesAsync ();
+
+			if (mode == SelectionMode.Metar)
+			{
+				ShowSourceAlertOnMainThread ();
+			}
+		}
+		#endregion Page_OnGotDSTStripsForDisplay
+
+		#region Page_OnRefreshListInstance
+
+		/// <summary>
+		/// Every item goes into allItems. The bound displayedItems list stops at MaxDisplayedItems
+		/// (200), and past that the too-many label is shown.
+		/// </summary>
+		void AddListItem (ListViewItems item)
+		{
+			allItems.Add (item);
+
+			if (displayedItems.Count < MaxDisplayedItems)
+			{
+				displayedItems.Add (item);
+			}
+			else
+			{
+				lblTooMany.IsVisible = true;
+			}
+		}
+
+		void RebuildFullList ()
+		{
+			progressBar.IsVisible = false;
+
+			FillItemsFromData (StringResources.dti (25604), StringResources.dti (25600));
+		}
+
+		void RebuildFromCache ()
+		{
+			FillItemsFromData (StringResources.dti (27231), StringResources.dti (27227));
+		}
+		
+		void FillItemsFromData (string separator, string icaoSeparator)
+		{
+			allItems.Clear ();
+			displayedItems.Clear ();
+
+			listView.BatchBegin ();
+		
+			int x = 0;
+
+			if (mode == SelectionMode.Strip)
+			{
+				foreach (WS.DStr @is in StripData.DestList)
+				{
+					ListViewItems by = new ListViewItems (@is.Dest, @is.IATA + separator + @is.ICAO, listImage, null, listView.RowHeight);
+					
+					by.DataObject = new mirivel.BluetoothMessageClasses.SingleStripDetail ();
+					
+					(by.DataObject as mirivel.BluetoothMessageClasses.SingleStripDetail).Strip = @is;
+					(by.DataObject as mirivel.BluetoothMessageClasses.SingleStripDetail).StripIndex = x;
+
+					x++;
+
+					AddListItem (by);
+				}
+			}
+			else if (mode == SelectionMode.Metar)
+			{
+				foreach (WS.MetarStation station in MetarData.MetarList)
+				{
+					ListViewItems by;
+				
+					if (station.State == null || station.State == "")
+					{
+						by = new ListViewItems (station.Loc, station.Country + icaoSeparator + station.ICAO, listImage, station, listView.RowHeight);
+					}
+					else
+					{
+						by = new ListViewItems (station.Loc, station.Country + separator + station.State + icaoSeparator + station.ICAO, listImage, station, listView.RowHeight);
+					}
+
+					AddListItem (by);
+				}
+			}
+
+			listView.BatchCommit ();
+			progressBar.IsVisible = false;
+			searchEntry.IsEnabled = true;
+
+			if (mode == SelectionMode.Metar)
+			{
+				if (MetarData.MetarList != null && MetarData.MetarList.Length != 0)
+				{
+					ShowSourceAlertOnMainThread ();
+				}
+			}
+		}
+		#endregion Page_OnRefreshListInstance
+
+		#region Page_OnListTimeoutInstance
+
+		void ShowSourceAlertOnMainThread ()
+		{
+			Device.BeginInvokeOnMainThread (ShowSourceAlert);
+		}
+		
+		/// <summary>
+		/// Choosing Retry discards MetarData and leaves the page.
+		/// </summary>
+		async void ShowSourceAlert()
+		{
+			bool viewAll = await DisplayAlert ("Select Destination Or Station!", "Unable To Determine Closest Destination Or Station From GPS Position! \n" + "Source ICAO: " + MetarData.Source + "\n" + "Last Obtained: " + MetarData.StationSourceListTime.ToString ("yyyy/MM/dd hh:mm:ss tt") + StringResources.dti (28134), "View All", "Retry");
+				
+			if (viewAll == false)
+			{
+				MetarData = null;
+
+				await App.Navigation.PopAsync (false);
+			}
+		}
+		#endregion Page_OnListTimeoutInstance
+
+		#region App_OnBluetoothWayPointRec
+
+		/// <summary>
+		/// Latitude goes into CachedLongitude and longitude into CachedLatitude. OnClearClicked
+		/// nulls both. An empty name clears the cached waypoint and the details text.
+		/// </summary>
+		void OnWaypointReceived(WebPacket.ExtSerialDataStr e)
+		{
+			if (e.WayPointName != null && e.WayPointName != "")
+			{
+				if (e.WayPointLat.HasValue)
+					App.CachedLongitude = (double)e.WayPointLat.Value;
+				else
+					App.CachedLongitude = null;
+				
+				if (e.WayPointLong.HasValue)
+					App.CachedLatitude = (double)e.WayPointLong.Value;
+				else
+					App.CachedLatitude = null;
+
+				App.StatusText = e.WayPointName;
+
+				return;
+			}
+
+			App.CachedLongitude = null;
+			App.CachedLatitude = null;
+			App.StatusText = "";
+
+			Device.BeginInvokeOnMainThread (() => lblDetails.Text = "");
+		}
+		#endregion
+		
+		#region Page_BuildPlaceholderView
+		
+		public Xamarin.Forms.View BuildPlaceholderView (string e)
+		{
+			StackLayout @bq = new StackLayout();
+		
+			(@bq as View).HeightRequest = 300;
+			(@bq as View).WidthRequest = 300;
+			(@bq as View).BackgroundColor = Color.Black;
+
+			@bq.Children.Add (new Label () { BackgroundColor = mirivel.brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = e, FontSize = 30 });
+			@bq.Children.Add (btnCancel);
+
+			return @bq;
+		}
+		#endregion Page_BuildPlaceholderView
+	}
+}
