@@ -3,6 +3,11 @@ using System;
 class DmsAngle {
 	private int degrees, minutes; 
 	private double seconds; 
+	private bool negative;
+
+	public bool IsNegative {
+		get => negative;
+	}
 
 	public int Degrees {
 		get => degrees; 
@@ -18,10 +23,11 @@ class DmsAngle {
 
 	/// <summary>
 	/// Truncates toward zero, so the sign stays on Degrees and minutes and seconds are
-	/// non-negative; -12.5 gives -12°30'0". Between -1 and 0 the sign is lost because Degrees is 0.
+	/// non-negative; -12.5 gives -12°30'0". Between -1 and 0 Degrees is 0 and IsNegative keeps the sign.
 	/// </summary>
 	public DmsAngle(double d) {
 		
+		negative = d < 0;
 		degrees = (int)d;
 		var m = (Math.Abs(d) - Math.Abs(degrees)) * 60; 
 		minutes = (int)m;
@@ -30,6 +36,7 @@ class DmsAngle {
 
 	
 	public DmsAngle(int deg, int min, double sec) {
+		negative = deg < 0;
 		degrees = deg;
 		minutes = min;
 		seconds = sec;
@@ -43,16 +50,12 @@ class DmsAngle {
 		// Builds the magnitude first; 12°30'0" gives 12 + 0.5 = 12.5.
 		var result = subSign + minutes / 60d + (double)(seconds / 3600d);
 		
-		// Zero degrees would divide by zero, so the result is returned unsigned.
-		if (degrees == 0)
-			return result;
-		else
-			return result * (subSign / degrees);
+		return negative ? -result : result;
 	}
 
 	
 	public override string ToString() {
 		// Char 176 is the degree sign, giving output such as 12°30'0".
-		return degrees.ToString() + (char)176 + minutes + "'" + seconds + '"';
+		return (negative && degrees == 0 ? "-" : "") + degrees.ToString() + (char)176 + minutes + "'" + seconds + '"';
 	}
 }

@@ -39,7 +39,7 @@ static class GzipBase64Codec {
 			var outputBytes = new byte[inputBytesCount];
 			outputStream.Position = 0;
 			using (var scompressionStream = new GZipStream(outputStream, CompressionMode.Decompress)) {
-				scompressionStream.Read(outputBytes, 0, outputBytes.Length);
+				scompressionStream.ReadExactly(outputBytes, 0, outputBytes.Length);
 			}
 			var strResult = Encoding.UTF8.GetString(outputBytes, 0, outputBytes.Length);
 			return strResult;

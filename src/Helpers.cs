@@ -22,9 +22,9 @@ internal class GeoPoint
 			// Rejects values above 90 or below -90 before storing, so the field keeps its old
 			// value on a throw.
 			if (value > 90d)
-				throw new ArgumentOutOfRangeException(StringResources.dti(12532), StringResources.dti(12530));
+				throw new ArgumentOutOfRangeException(StringResources.GetString(12532), StringResources.GetString(12530));
 			if (value < -90d)
-				throw new ArgumentOutOfRangeException(StringResources.dti(12532), StringResources.dti(14084));
+				throw new ArgumentOutOfRangeException(StringResources.GetString(12532), StringResources.GetString(14084));
 			latitude = value;
 		}
 	}
@@ -39,9 +39,9 @@ internal class GeoPoint
 		{
 			// Longitude is limited to -180..180 inclusive.
 			if (value > 180d)
-				throw new ArgumentOutOfRangeException(StringResources.dti(14124), StringResources.dti(14122));
+				throw new ArgumentOutOfRangeException(StringResources.GetString(14124), StringResources.GetString(14122));
 			if (value < -180d)
-				throw new ArgumentOutOfRangeException(StringResources.dti(14124), StringResources.dti(14206));
+				throw new ArgumentOutOfRangeException(StringResources.GetString(14124), StringResources.GetString(14206));
 			longitude = value;
 		}
 	}
@@ -58,7 +58,7 @@ internal static class Base64Checks
 			base64.Contains(" ") || 
 			base64.Contains("\r") || 
 			base64.Contains("\n") ||
-			base64.Contains(StringResources.dti(14308)))
+			base64.Contains(StringResources.GetString(14308)))
 		{
 			return false;
 		}

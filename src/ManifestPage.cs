@@ -40,13 +40,13 @@ class ManifestPage : BasePage
 		SendButton = new CustomButton {
 			BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 			TextColor = Color.White,
-			Text = StringResources.Get(31465),
+			Text = StringResources.GetString(31465),
 			WidthRequest = 200, HeightRequest = 100,
 			FontSize = 30, HorizontalOptions = LayoutOptions.End};
 		ClearButton = new CustomButton {
 			BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 			TextColor = Color.White,
-			Text = StringResources.Get(30994),
+			Text = StringResources.GetString(30994),
 			WidthRequest = 200, HeightRequest = 100,
 			FontSize = 30, HorizontalOptions = LayoutOptions.End };
 		
@@ -60,19 +60,19 @@ class ManifestPage : BasePage
 		entPullingAgentName.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		this.entPullingAgentPhone = new Entry { Text = "", TextColor = Color.White };
 		entPullingAgentPhone.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
-		this.entPullingAgentDNS = new Entry { Text = "", Placeholder = StringResources.Get(31001), TextColor = Color.White };
+		this.entPullingAgentDNS = new Entry { Text = "", Placeholder = StringResources.GetString(31001), TextColor = Color.White };
 		this.entPullingAgentDNS.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		this.entPullingAgentDNS.Keyboard = Keyboard.Numeric;
 		this.entLocation = new Entry { Text = "", TextColor = Color.White };
 		this.entLocation.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		this.entLocation.Keyboard = Keyboard.Numeric;
-		this.entAskingPriceLocal = new Entry { Text = "", Placeholder = StringResources.Get(30980), TextColor = Color.White };
+		this.entAskingPriceLocal = new Entry { Text = "", Placeholder = StringResources.GetString(30980), TextColor = Color.White };
 		entAskingPriceLocal.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		entAskingPriceLocal.Keyboard = Keyboard.Numeric;
-		this.entAskingPriceInCurrency = new Entry { Text = "", Placeholder = StringResources.Get(30979), TextColor = Color.White };
+		this.entAskingPriceInCurrency = new Entry { Text = "", Placeholder = StringResources.GetString(30979), TextColor = Color.White };
 		entAskingPriceInCurrency.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		entAskingPriceInCurrency.Keyboard = Keyboard.Numeric;
-		entAdditionalInfo = new Entry { Text = "", Placeholder = StringResources.Get(30990), TextColor = Color.White };
+		entAdditionalInfo = new Entry { Text = "", Placeholder = StringResources.GetString(30990), TextColor = Color.White };
 		entAdditionalInfo.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		entAdditionalInfo.Keyboard = Keyboard.Numeric;
 		
@@ -81,11 +81,11 @@ class ManifestPage : BasePage
 			VerticalOptions = LayoutOptions.FillAndExpand  };
 		
 		Button b1 = new CustomButton {
-			Text = StringResources.Get(30984),
+			Text = StringResources.GetString(30984),
 			FontAttributes = FontAttributes.Bold, BorderColor = Color.White};
-		Button b2 = new CustomButton { Text = StringResources.Get(31033), FontAttributes = FontAttributes.Bold,BorderColor=Color.White };
-		Button b3 = new CustomButton { Text = StringResources.Get(31010), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-		Button b4 = new CustomButton { Text = StringResources.Get(31019), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+		Button b2 = new CustomButton { Text = StringResources.GetString(31033), FontAttributes = FontAttributes.Bold,BorderColor=Color.White };
+		Button b3 = new CustomButton { Text = StringResources.GetString(31010), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+		Button b4 = new CustomButton { Text = StringResources.GetString(31019), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
 		stepView.initSteps (b1, brabeVikStyles.Colors.DarkGrey);
 		stepView.initSteps (b2, brabeVikStyles.Colors.DarkGrey);
 		stepView.initSteps (b3, brabeVikStyles.Colors.DarkGrey);
@@ -115,7 +115,7 @@ class ManifestPage : BasePage
 	{
 		Device.BeginInvokeOnMainThread (() => {
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> ();
-			alert.Show (StringResources.Get (32026), StringResources.Get (32061), StringResources.Get (32079));
+			alert.Show (StringResources.GetString (32026), StringResources.GetString (32061), StringResources.GetString (32079));
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		});
 	}
@@ -142,31 +142,31 @@ class ManifestPage : BasePage
 	void SendButton_Clicked (object sender, EventArgs ea)
 	{
 		if (!App.IsPendingAction)
-			DisplayAlert (StringResources.Get (31068), StringResources.Get (31101), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31068), StringResources.GetString (31101), StringResources.GetString (31195));
 		else
 		if (entDestinationAgent.Text == null || entDestinationAgent.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (31221), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (31221), StringResources.GetString (31195));
 		else
 		if (entPullingAgentInitial.Text == null || entPullingAgentInitial.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (31210), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (31210), StringResources.GetString (31195));
 		else
 		if (entPullingAgentName.Text == null || entPullingAgentName.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30723), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30723), StringResources.GetString (31195));
 		else
 		if (entPullingAgentPhone.Text == null || entPullingAgentPhone.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30759), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30759), StringResources.GetString (31195));
 		else
 		if (entAskingPriceLocal.Text == null || entAskingPriceLocal.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30784), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30784), StringResources.GetString (31195));
 		else
 		if (entAskingPriceInCurrency.Text == null || entAskingPriceInCurrency.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30833), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30833), StringResources.GetString (31195));
 		else
 		if (entAdditionalInfo.Text == null || entAdditionalInfo.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30828), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30828), StringResources.GetString (31195));
 		else
 		if (entLocation.Text == null || entLocation.Text.Trim () == "")
-			DisplayAlert (StringResources.Get (31174), StringResources.Get (30872), StringResources.Get (31195));
+			DisplayAlert (StringResources.GetString (31174), StringResources.GetString (30872), StringResources.GetString (31195));
 		else {
 			// By this point every field tested above is known to be non-null and to hold more than
 			// whitespace, so the Trim calls on those fields below cannot meet a null Text.
@@ -174,17 +174,17 @@ class ManifestPage : BasePage
 
 			// The creator value is picked from the runtime platform, with a third value used for
 			// any platform that matches neither of the first two.
-			if (Device.RuntimePlatform == StringResources.Get (30856))
-				qtt.Creator = StringResources.Get (30900);
-			else if (Device.RuntimePlatform == StringResources.Get (30897))
-				qtt.Creator = StringResources.Get (30897);
+			if (Device.RuntimePlatform == StringResources.GetString (30856))
+				qtt.Creator = StringResources.GetString (30900);
+			else if (Device.RuntimePlatform == StringResources.GetString (30897))
+				qtt.Creator = StringResources.GetString (30897);
 			else
-				qtt.Creator = StringResources.Get (30905);
+				qtt.Creator = StringResources.GetString (30905);
 
 			// Each field is trimmed and then has every occurrence of this separator removed before
 			// it is joined. This keeps user text from adding extra field breaks, so the receiver
 			// always sees the same number of fields in the same order.
-			string separator = StringResources.Get (30881);
+			string separator = StringResources.GetString (30881);
 
 			qtt.Type = WebPacket.MessageType.TripManifest;
 			qtt.LocalUTCTime = DateTime.UtcNow;
@@ -193,15 +193,15 @@ class ManifestPage : BasePage
 			// own fixed suffix. If you reorder the fields or change a suffix, the receiver will
 			// read the values into the wrong places.
 			qtt.Message =
-				entDestinationAgent.Text.Trim().Replace(separator, "") + StringResources.Get (30883) +
-				entPullingAgentInitial.Text.Trim().Replace(separator, "") + StringResources.Get (30894) +
-				entPullingAgentName.Text.Trim().Replace(separator, "") + StringResources.Get (30890) +
-				entPullingAgentPhone.Text.Trim().Replace(separator, "") + StringResources.Get (30932) +
-				entPullingAgentDNS.Text.Trim().Replace(separator, "") + StringResources.Get (30930) +
-				entLocation.Text.Trim().Replace(separator, "") + StringResources.Get (30941) +
-				entAskingPriceLocal.Text.Trim().Replace(separator, "") + StringResources.Get (30916) +
-				entAskingPriceInCurrency.Text.Trim().Replace(separator, "") + StringResources.Get (30924) +
-				entAdditionalInfo.Text.Trim().Replace(separator, "") + StringResources.Get (30922);
+				entDestinationAgent.Text.Trim().Replace(separator, "") + StringResources.GetString (30883) +
+				entPullingAgentInitial.Text.Trim().Replace(separator, "") + StringResources.GetString (30894) +
+				entPullingAgentName.Text.Trim().Replace(separator, "") + StringResources.GetString (30890) +
+				entPullingAgentPhone.Text.Trim().Replace(separator, "") + StringResources.GetString (30932) +
+				entPullingAgentDNS.Text.Trim().Replace(separator, "") + StringResources.GetString (30930) +
+				entLocation.Text.Trim().Replace(separator, "") + StringResources.GetString (30941) +
+				entAskingPriceLocal.Text.Trim().Replace(separator, "") + StringResources.GetString (30916) +
+				entAskingPriceInCurrency.Text.Trim().Replace(separator, "") + StringResources.GetString (30924) +
+				entAdditionalInfo.Text.Trim().Replace(separator, "") + StringResources.GetString (30922);
 
 			// The manifest is queued here, not sent, and the page does not wait for delivery. The
 			// OnDequeued alert is the only feedback that it went out.
@@ -210,13 +210,13 @@ class ManifestPage : BasePage
 			// The label repeats the manifest without the device and initials fields, using the
 			// same suffixes, so its field layout matches the tail of the message.
 			App.DefaultLabel =
-				entPullingAgentName.Text.Trim().Replace(separator, "") + StringResources.Get (30890) +
-				entPullingAgentPhone.Text.Trim().Replace(separator, "") + StringResources.Get (30932) +
-				entPullingAgentDNS.Text.Trim().Replace(separator, "") + StringResources.Get (30930) +
-				entLocation.Text.Trim().Replace(separator, "") + StringResources.Get (30941) +
-				entAskingPriceLocal.Text.Trim().Replace(separator, "") + StringResources.Get (30916) +
-				entAskingPriceInCurrency.Text.Trim().Replace(separator, "") + StringResources.Get (30924) +
-				entAdditionalInfo.Text.Trim().Replace(separator, "") + StringResources.Get (30922);
+				entPullingAgentName.Text.Trim().Replace(separator, "") + StringResources.GetString (30890) +
+				entPullingAgentPhone.Text.Trim().Replace(separator, "") + StringResources.GetString (30932) +
+				entPullingAgentDNS.Text.Trim().Replace(separator, "") + StringResources.GetString (30930) +
+				entLocation.Text.Trim().Replace(separator, "") + StringResources.GetString (30941) +
+				entAskingPriceLocal.Text.Trim().Replace(separator, "") + StringResources.GetString (30916) +
+				entAskingPriceInCurrency.Text.Trim().Replace(separator, "") + StringResources.GetString (30924) +
+				entAdditionalInfo.Text.Trim().Replace(separator, "") + StringResources.GetString (30922);
 			// The label is raised to any listeners only after the message is queued. An exception
 			// thrown by a listener is swallowed, so a failing listener cannot undo or block the
 			// send that has already happened.
@@ -233,7 +233,7 @@ class ManifestPage : BasePage
 		base.OnAppearing ();
 		
 		if (!App.IsPendingAction)
-			DisplayAlert (StringResources.Get (30965), StringResources.Get (32534), StringResources.Get (32631));
+			DisplayAlert (StringResources.GetString (30965), StringResources.GetString (32534), StringResources.GetString (32631));
 
 		// Phone and name are only filled from app state while they are empty, so any text the user
 		// has already typed is kept when the page reappears.
@@ -302,7 +302,7 @@ class ManifestPage : BasePage
 
 		// The shared label is reset whenever the form is set up or cleared, so a label from an
 		// earlier send does not carry over.
-		App.DefaultLabel = StringResources.Get(32626);
+		App.DefaultLabel = StringResources.GetString(32626);
 	}
 	
 	/// <summary>
@@ -314,7 +314,7 @@ class ManifestPage : BasePage
 		int step = e;
 		if (step > 0) {
 			stepView.activeStep = 0;
-			DisplayAlert (StringResources.Get (32634), StringResources.Get (32658), StringResources.Get (32317));
+			DisplayAlert (StringResources.GetString (32634), StringResources.GetString (32658), StringResources.GetString (32317));
 		}
 	}
 
@@ -373,28 +373,28 @@ class ManifestPage : BasePage
 			incident.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
 			incident.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(300) });
 			
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32312), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32312), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
 			incident.Children.Add (entDestinationAgent, 1, 0);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32302), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32302), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
 			incident.Children.Add (entPullingAgentInitial, 1, 1);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32337), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32337), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
 			incident.Children.Add (entPullingAgentName, 1, 2);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32327), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32327), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
 			incident.Children.Add (entPullingAgentPhone, 1, 3);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32370), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 4);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32370), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 4);
 			incident.Children.Add (entPullingAgentDNS, 1, 4);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32355), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 5);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32355), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 5);
 			incident.Children.Add (entLocation, 1, 5);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32367), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 6);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32367), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 6);
 			incident.Children.Add (entAskingPriceLocal, 1, 6);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32404), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 7);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32404), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 7);
 			incident.Children.Add (entAskingPriceInCurrency, 1, 7);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32403), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 8);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32403), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 8);
 			incident.Children.Add (entAdditionalInfo, 1, 8);
 
 			// On the platform named by this string, portrait adds no fixed 150-unit spacer above
 			// the buttons and, as checked at the end, skips the scroll view too.
-			if (Device.RuntimePlatform != StringResources.Get (32386)) {
+			if (Device.RuntimePlatform != StringResources.GetString (32386)) {
 				Grid spacer = new Grid {
 					ColumnSpacing = 10,
 					RowSpacing = 10,
@@ -410,7 +410,7 @@ class ManifestPage : BasePage
 					BackgroundColor = Color.Black,
 					Children = {
 						retDevSpecific,
-						new Label {TextColor=Color.Gray, Text = StringResources.Get (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
+						new Label {TextColor=Color.Gray, Text = StringResources.GetString (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
 						stepView,
 						incident,
 						spacer,
@@ -422,7 +422,7 @@ class ManifestPage : BasePage
 					BackgroundColor = Color.Black,
 					Children = {
 						retDevSpecific,
-						new Label {TextColor=Color.Gray, Text = StringResources.Get (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
+						new Label {TextColor=Color.Gray, Text = StringResources.GetString (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
 						stepView,
 						incident,
 						fourToTwo
@@ -458,15 +458,15 @@ class ManifestPage : BasePage
 			incident.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
 			incident.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
 			incident.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32312), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32312), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
 			incident.Children.Add (entDestinationAgent, 1, 0);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32302), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32302), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
 			incident.Children.Add (entPullingAgentInitial, 1, 1);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32337), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32337), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
 			incident.Children.Add (entPullingAgentName, 1, 2);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32327), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32327), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
 			incident.Children.Add (entPullingAgentPhone, 1, 3);
-			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32370), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 4);
+			incident.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32370), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 4);
 			incident.Children.Add (entPullingAgentDNS, 1, 4);
 
 			Grid incidentPrice = new Grid {
@@ -482,13 +482,13 @@ class ManifestPage : BasePage
 			incidentPrice.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
 			incidentPrice.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Auto) });
 			incidentPrice.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
-			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32355), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
+			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32355), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 0);
 			incidentPrice.Children.Add (entLocation, 1, 0);
-			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32367), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
+			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32367), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 1);
 			incidentPrice.Children.Add (entAskingPriceLocal, 1, 1);
-			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32404), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
+			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32404), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 2);
 			incidentPrice.Children.Add (entAskingPriceInCurrency, 1, 2);
-			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.Get (32403), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
+			incidentPrice.Children.Add (new Label {TextColor=Color.Gray, Text = StringResources.GetString (32403), VerticalOptions = LayoutOptions.Start, FontSize = 20}, 0, 3);
 			incidentPrice.Children.Add (entAdditionalInfo, 1, 3);
 			
 			Grid incidentPriceOuter = new Grid {
@@ -508,7 +508,7 @@ class ManifestPage : BasePage
 				BackgroundColor = Color.Black,
 				Children = {
 					retDevSpecific,
-					new Label {TextColor=Color.Gray, Text = StringResources.Get (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
+					new Label {TextColor=Color.Gray, Text = StringResources.GetString (32398), VerticalOptions = LayoutOptions.Start, FontSize = 25},
 					stepView, 
 					incidentPriceOuter,
 					gridInner
@@ -518,7 +518,7 @@ class ManifestPage : BasePage
 
 		// Portrait on that one platform returns the stack directly, without scrolling. Every other
 		// case is wrapped in the scroll view so that all nine fields stay reachable.
-		if (Device.RuntimePlatform == StringResources.Get (32386) && portrait)
+		if (Device.RuntimePlatform == StringResources.GetString (32386) && portrait)
 			return contentList;
 
 		contzz.Content = contentList;
@@ -527,6 +527,6 @@ class ManifestPage : BasePage
 
 	void ShowConnectedAlert()
 	{
-		DisplayAlert(StringResources.Get (32446), StringResources.Get (32477), StringResources.Get (32031));
+		DisplayAlert(StringResources.GetString (32446), StringResources.GetString (32477), StringResources.GetString (32031));
 	}
 }

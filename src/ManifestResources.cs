@@ -10,14 +10,14 @@ class ManifestResources
     /// <summary>
     /// Resource name parts are fetched once, when the class is first used.
     /// </summary>
-    private static string _resourcePrefix = StringResources.Get(4904);
-    private static string _mainResourceName = StringResources.Get(4932);
-    private static string _platformResourceName = StringResources.Get(4977);
-    private static string _versionResourceName = StringResources.Get(4973);
-    private static string _kindResourceName = StringResources.Get(5017);
-    private static string _sizeResourceName = StringResources.Get(4995);
-    private static string _nameResourceName = StringResources.Get(5041);
-    private static string _extensionResourceName = StringResources.Get(5051);
+    private static string _resourcePrefix = StringResources.GetString(4904);
+    private static string _mainResourceName = StringResources.GetString(4932);
+    private static string _platformResourceName = StringResources.GetString(4977);
+    private static string _versionResourceName = StringResources.GetString(4973);
+    private static string _kindResourceName = StringResources.GetString(5017);
+    private static string _sizeResourceName = StringResources.GetString(4995);
+    private static string _nameResourceName = StringResources.GetString(5041);
+    private static string _extensionResourceName = StringResources.GetString(5051);
 
     /// <summary>
     /// Each reader composes a manifest resource name from a format string, the shared prefix and
@@ -25,22 +25,22 @@ class ManifestResources
     /// </summary>
     public static string ReadMainResource()
     {
-        return ReadResource(string.Format(StringResources.Get(11496), _resourcePrefix, _mainResourceName));
+        return ReadResource(string.Format(StringResources.GetString(11496), _resourcePrefix, _mainResourceName));
     }
 
     public static string ReadVersionResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4880), _resourcePrefix, _versionResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4880), _resourcePrefix, _versionResourceName));
     }
 
     public static string ReadPlatformResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4888), _resourcePrefix, _platformResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4888), _resourcePrefix, _platformResourceName));
     }
 
     public static string ReadExtensionResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4864), _resourcePrefix, _extensionResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4864), _resourcePrefix, _extensionResourceName));
     }
 
     /// <summary>
@@ -49,22 +49,22 @@ class ManifestResources
     /// </summary>
     public static string ReadAlternateExtensionResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4872), _resourcePrefix, _extensionResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4872), _resourcePrefix, _extensionResourceName));
     }
 
     public static string ReadKindResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4912), _resourcePrefix, _kindResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4912), _resourcePrefix, _kindResourceName));
     }
 
     public static string ReadSizeResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4920), _resourcePrefix, _sizeResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4920), _resourcePrefix, _sizeResourceName));
     }
 
     public static string ReadNameResource()
     {
-        return ReadResource(string.Format(StringResources.Get(4896), _resourcePrefix, _nameResourceName));
+        return ReadResource(string.Format(StringResources.GetString(4896), _resourcePrefix, _nameResourceName));
     }
 
     /// <summary>

@@ -375,7 +375,7 @@ class MarkPositionPage : ContentPage
         string text = "";
         DmsAngle angle = new DmsAngle(lat);
 
-        if (angle.Degrees < 0)
+        if (angle.IsNegative)
         {
             // Degrees are negated so the hemisphere letter, not a sign, carries the direction.
             text = text + "-" + (angle.Degrees * -1).ToString() + "°";
@@ -393,7 +393,7 @@ class MarkPositionPage : ContentPage
             text += "N";
         }
         angle = new DmsAngle(lon);
-        if (angle.Degrees < 0)
+        if (angle.IsNegative)
         {
 
             text = text + ", " + (angle.Degrees * -1).ToString() + "°";
@@ -464,7 +464,7 @@ class MarkPositionPage : ContentPage
         // does nothing here.
         if (options.Count > 1)
         {
-            var choice = await DisplayActionSheet(StringResources.dti(48292), "Cancel", null, options.ToArray());
+            var choice = await DisplayActionSheet(StringResources.GetString(48292), "Cancel", null, options.ToArray());
             if (choice == "Cancel")
             {
                 return;
@@ -521,7 +521,7 @@ class MarkPositionPage : ContentPage
     async void DismissAndClose()
     {
         var alert = DependencyService.Get<IDynamicAlert>();
-        alert.Show(StringResources.dti(48332), "Plase Wait While Loading", StringResources.dti(41761));
+        alert.Show(StringResources.GetString(48332), "Plase Wait While Loading", StringResources.GetString(41761));
         // The loading alert is dismissed after 5000 ms whether or not the pop succeeds.
         AlertDismisser.ScheduleDismiss(alert, 5000);
         // A failed pop is ignored so that the screen-on handling below still runs.
@@ -544,18 +544,18 @@ class MarkPositionPage : ContentPage
         string text = "";
         DmsAngle angle = new DmsAngle(value);
 
-        if (angle.Degrees < 0)
+        if (angle.IsNegative)
         {
             text = text + (angle.Degrees * -1).ToString() + "°";
-            text = text + StringResources.dti(48532) + angle.Minutes.ToString() + "'";
-            text = text + StringResources.dti(48532) + angle.Seconds.ToString("0.0#") + "\"";
+            text = text + StringResources.GetString(48532) + angle.Minutes.ToString() + "'";
+            text = text + StringResources.GetString(48532) + angle.Seconds.ToString("0.0#") + "\"";
             text += "S";
         }
         else
         {
             text = text + angle.Degrees.ToString() + "°";
-            text = text + StringResources.dti(48532) + angle.Minutes.ToString() + "'";
-            text = text + StringResources.dti(48532) + angle.Seconds.ToString("0.0#") + "\"";
+            text = text + StringResources.GetString(48532) + angle.Minutes.ToString() + "'";
+            text = text + StringResources.GetString(48532) + angle.Seconds.ToString("0.0#") + "\"";
             text += "N";
         }
         return text;
@@ -568,18 +568,18 @@ class MarkPositionPage : ContentPage
         string text = "";
         DmsAngle angle = new DmsAngle(value);
 
-        if (angle.Degrees < 0)
+        if (angle.IsNegative)
         {
             text = text + (angle.Degrees * -1).ToString() + "°";
-            text = text + StringResources.dti(48519) + angle.Minutes.ToString() + "'";
-            text = text + StringResources.dti(48519) + angle.Seconds.ToString("0.0#") + "\"";
+            text = text + StringResources.GetString(48519) + angle.Minutes.ToString() + "'";
+            text = text + StringResources.GetString(48519) + angle.Seconds.ToString("0.0#") + "\"";
             text += "W";
         }
         else
         {
             text = text + angle.Degrees.ToString() + "°";
-            text = text + StringResources.dti(48519) + angle.Minutes.ToString() + "'";
-            text = text + StringResources.dti(48519) + angle.Seconds.ToString("0.0#") + "\"";
+            text = text + StringResources.GetString(48519) + angle.Minutes.ToString() + "'";
+            text = text + StringResources.GetString(48519) + angle.Seconds.ToString("0.0#") + "\"";
             text += "E";
         }
         return text;

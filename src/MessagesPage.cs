@@ -144,7 +144,7 @@ internal class MessagesPage : BasePage
         lbResponseTitle = new Label
         {
             TextColor = Color.Gray,
-            Text = StringResources.dti(16933),
+            Text = StringResources.GetString(16933),
             VerticalOptions = LayoutOptions.Start,
             FontSize = App.PhoneVersion ? 20 : 25
         };
@@ -159,7 +159,7 @@ internal class MessagesPage : BasePage
 
         pckType = new MyPicker
         {
-            Title = StringResources.dti(16985),
+            Title = StringResources.GetString(16985),
             HorizontalOptions = LayoutOptions.FillAndExpand,
             VerticalOptions = LayoutOptions.Fill,
             BackgroundColor = Colors.DarkGrey,
@@ -334,7 +334,7 @@ internal class MessagesPage : BasePage
         else
         {
             lbDetails.Text = "Sent to:";
-            lbListTitle.Text = StringResources.dti(17110);
+            lbListTitle.Text = StringResources.GetString(17110);
             EventHub.StartDocument += OnMoreMessagesReceive;
             EventHub.Refreshed += OnMessageUpdate;
             EventHub.Faulted2 += OnMessagesReceive;
@@ -348,11 +348,11 @@ internal class MessagesPage : BasePage
         // The first five picker entries are fixed. Index 0 clears the editor and index 4 turns
         // Send into a position request, so presets must start at index 5. OnAppearing trims back
         // to these five before reloading presets.
-        pckType.Items.Add(StringResources.dti(17095));
-        pckType.Items.Add(StringResources.dti(17098));
-        pckType.Items.Add(StringResources.dti(17142));
-        pckType.Items.Add(StringResources.dti(17138));
-        pckType.Items.Add(StringResources.dti(17149));
+        pckType.Items.Add(StringResources.GetString(17095));
+        pckType.Items.Add(StringResources.GetString(17098));
+        pckType.Items.Add(StringResources.GetString(17142));
+        pckType.Items.Add(StringResources.GetString(17138));
+        pckType.Items.Add(StringResources.GetString(17149));
         // Preset loading is best effort. If PreprogrammedMessages is missing or throws, the picker
         // keeps only its five fixed entries.
         try
@@ -378,13 +378,13 @@ internal class MessagesPage : BasePage
         {
             CustomButton btnListTab = new CustomButton
             {
-                Text = StringResources.dti(17125),
+                Text = StringResources.GetString(17125),
                 FontAttributes = FontAttributes.Bold,
                 BorderColor = Color.White
             };
             CustomButton btnDetailsTab = new CustomButton
             {
-                Text = StringResources.dti(17122),
+                Text = StringResources.GetString(17122),
                 FontAttributes = FontAttributes.Bold,
                 BorderColor = Color.White
             };
@@ -478,11 +478,11 @@ internal class MessagesPage : BasePage
     {
         if (mpType == MessageBoxMode.Inbox)
         {
-            App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(16696), list);
+            App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(16696), list);
         }
         else if (mpType == MessageBoxMode.Archive)
         {
-            App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(16678), list);
+            App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(16678), list);
         }
 
         // ObservableCollection changes raise UI notifications, so the rebuild runs on the main
@@ -565,7 +565,7 @@ internal class MessagesPage : BasePage
         Device.BeginInvokeOnMainThread(delegate
         {
             IDynamicAlert alert = DependencyService.Get<IDynamicAlert>();
-            alert.Show(StringResources.dti(17842), StringResources.dti(17877), StringResources.dti(17910));
+            alert.Show(StringResources.GetString(17842), StringResources.GetString(17877), StringResources.GetString(17910));
             // The confirmation closes itself after 5000 ms (5 s), and so does the one in OnSent.
             AlertDismisser.ScheduleDismiss(alert, 5000);
         });
@@ -575,7 +575,7 @@ internal class MessagesPage : BasePage
     {
         Device.BeginInvokeOnMainThread(delegate
         {
-            DisplayAlert(StringResources.dti(18172), StringResources.dti(17685), StringResources.dti(17706));
+            DisplayAlert(StringResources.GetString(18172), StringResources.GetString(17685), StringResources.GetString(17706));
         });
     }
 
@@ -584,7 +584,7 @@ internal class MessagesPage : BasePage
         Device.BeginInvokeOnMainThread(delegate
         {
             IDynamicAlert alert = DependencyService.Get<IDynamicAlert>();
-            alert.Show(StringResources.dti(17905), StringResources.dti(17899), StringResources.dti(17419));
+            alert.Show(StringResources.GetString(17905), StringResources.GetString(17899), StringResources.GetString(17419));
             AlertDismisser.ScheduleDismiss(alert, 5000);
         });
     }
@@ -593,7 +593,7 @@ internal class MessagesPage : BasePage
     {
         Device.BeginInvokeOnMainThread(delegate
         {
-            DisplayAlert(StringResources.dti(17749), StringResources.dti(17740), StringResources.dti(17799));
+            DisplayAlert(StringResources.GetString(17749), StringResources.GetString(17740), StringResources.GetString(17799));
         });
     }
 
@@ -608,7 +608,7 @@ internal class MessagesPage : BasePage
 
         if (usingSavedMessages)
         {
-            DisplayAlert(StringResources.dti(16686), StringResources.dti(16734), StringResources.dti(16766));
+            DisplayAlert(StringResources.GetString(16686), StringResources.GetString(16734), StringResources.GetString(16766));
             return;
         }
 
@@ -621,7 +621,7 @@ internal class MessagesPage : BasePage
 
         if (edResponse.Text.Length <= 0)
         {
-            DisplayAlert(StringResources.dti(16761), StringResources.dti(16751), StringResources.dti(16766));
+            DisplayAlert(StringResources.GetString(16761), StringResources.GetString(16751), StringResources.GetString(16766));
             return;
         }
 
@@ -653,7 +653,7 @@ internal class MessagesPage : BasePage
 
         if (usingSavedMessages)
         {
-            DisplayAlert(StringResources.dti(16814), StringResources.dti(16862), StringResources.dti(16894));
+            DisplayAlert(StringResources.GetString(16814), StringResources.GetString(16862), StringResources.GetString(16894));
             return;
         }
 
@@ -755,7 +755,7 @@ internal class MessagesPage : BasePage
             lbInfoDetails.Text += " " + msg.DestinationName + " (" + msg.Destination.ToString() + ")";
         }
         else if (msg.MsgType != mirivel.WebPacket.MessageType.EmergencyWebsiteAck && msg.MsgType != mirivel.WebPacket.MessageType.AssetLocation && msg.MsgType != mirivel.WebPacket.MessageType.Metar)
-            lbInfoDetails.Text += StringResources.dti(16404);
+            lbInfoDetails.Text += StringResources.GetString(16404);
 
         lbInfoDetails.Text = lbInfoDetails.Text + " On " + msg.CreatedTime.Value.ToLocalTime().ToString() + ": " + msg.MessageText;
 
@@ -956,7 +956,7 @@ internal class MessagesPage : BasePage
         }
 
         // When the item has the previous message of its thread, its response (or its text if the
-        // response is empty) is added between StringResources.dti(18176) markers. Any failure
+        // response is empty) is added between StringResources.GetString(18176) markers. Any failure
         // while reading it is ignored and the pane stays as it is.
         try
         {
@@ -968,9 +968,9 @@ internal class MessagesPage : BasePage
                 {
                     lbInfoDetails.Text += " (show reply to original message)";
                     if (prev.Response != "")
-                        lbInfoDetails.Text += StringResources.dti(18176) + prev.Response + StringResources.dti(18176);
+                        lbInfoDetails.Text += StringResources.GetString(18176) + prev.Response + StringResources.GetString(18176);
                     else
-                        lbInfoDetails.Text += StringResources.dti(18176) + prev.MessageText + StringResources.dti(18176);
+                        lbInfoDetails.Text += StringResources.GetString(18176) + prev.MessageText + StringResources.GetString(18176);
                 }
             }
         }
@@ -1072,10 +1072,10 @@ internal class MessagesPage : BasePage
             bool hasSavedMessages = false;
             if (mpType == MessageBoxMode.Archive)
             {
-                if (App.LoadObject(App.StorageFolder.Local, StringResources.dti(18178), typeof(MessageList)) != null)
+                if (App.LoadObject(App.StorageFolder.Local, StringResources.GetString(18178), typeof(MessageList)) != null)
                     hasSavedMessages = true;
             }
-            else if (mpType == MessageBoxMode.Inbox && App.LoadObject(App.StorageFolder.Local, StringResources.dti(18186), typeof(MessageList)) != null)
+            else if (mpType == MessageBoxMode.Inbox && App.LoadObject(App.StorageFolder.Local, StringResources.GetString(18186), typeof(MessageList)) != null)
             {
                 hasSavedMessages = true;
             }
@@ -1146,17 +1146,17 @@ internal class MessagesPage : BasePage
             }
         };
         infoLocationDetails.IsVisible = locationVisible;
-        infoLocationDetails.SetDynamicResource(BackgroundColorProperty, StringResources.dti(18224));
+        infoLocationDetails.SetDynamicResource(BackgroundColorProperty, StringResources.GetString(18224));
 
         double captionFontSize = (App.PhoneVersion && App.IsLowResolution) ? 15 : 20;
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18256), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 0);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18244), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 1);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18242), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 2);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18295), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 3);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18272), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 4);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18280), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 5);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18321), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 6);
-        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.dti(18335), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 7);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18256), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 0);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18244), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 1);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18242), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 2);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18295), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 3);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18272), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 4);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18280), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 5);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18321), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 6);
+        infoLocationDetails.Children.Add(new Label { TextColor = Color.Gray, Text = StringResources.GetString(18335), VerticalOptions = LayoutOptions.Start, FontSize = captionFontSize }, 0, 7);
 
         // Value labels go in column 1, in the same row order as the captions in column 0.
         Label[] valueLabels = { lbInfoTitle, lbInfoSender, lbInfoSubTitle, lbInfoWasAt, lbInfoHeading, lbInfoAlt, lbInfoSpeed, infoManifest };
@@ -1166,7 +1166,7 @@ internal class MessagesPage : BasePage
         }
         foreach (Label valueLabel in valueLabels)
         {
-            valueLabel.SetDynamicResource(Label.TextColorProperty, StringResources.dti(18304));
+            valueLabel.SetDynamicResource(Label.TextColorProperty, StringResources.GetString(18304));
         }
 
         if (App.PhoneVersion)
@@ -1257,7 +1257,7 @@ internal class MessagesPage : BasePage
         StackLayout responseStack;
         if (mpType == MessageBoxMode.Inbox)
         {
-            if (Device.RuntimePlatform == StringResources.dti(18314))
+            if (Device.RuntimePlatform == StringResources.GetString(18314))
             {
                 responseStack = new StackLayout
                 {
@@ -1410,11 +1410,11 @@ internal class MessagesPage : BasePage
             VerticalOptions = LayoutOptions.FillAndExpand,
             Children = { topMenu, mainGrid }
         };
-        pageView.SetDynamicResource(BackgroundColorProperty, StringResources.dti(18358));
+        pageView.SetDynamicResource(BackgroundColorProperty, StringResources.GetString(18358));
 
-        // On the platform named by StringResources.dti(18314), the inbox page is wrapped in
+        // On the platform named by StringResources.GetString(18314), the inbox page is wrapped in
         // svView, which edResponse_Unfocused scrolls back when the editor loses focus.
-        if (Device.RuntimePlatform == StringResources.dti(18314) && mpType == MessageBoxMode.Inbox)
+        if (Device.RuntimePlatform == StringResources.GetString(18314) && mpType == MessageBoxMode.Inbox)
         {
             svView.Content = pageView;
             return svView;
@@ -1741,20 +1741,20 @@ internal class MessagesPage : BasePage
             MarkPosDetailsStr details = new MarkPosDetailsStr();
             bool parsed = false;
 
-            if (msg.MessageText.Contains(StringResources.dti(18374)))
+            if (msg.MessageText.Contains(StringResources.GetString(18374)))
             {
                 // Text before the first tab holds the coordinates and text after it holds the
                 // notes; fields[1] throws if there is no tab.
                 string[] fields = msg.MessageText.Split('\t');
                 details.Notes = fields[1];
 
-                if (fields[0].Contains(StringResources.dti(18368)))
+                if (fields[0].Contains(StringResources.GetString(18368)))
                 {
                     string[] coords = fields[0].Split(' ');
                     if (coords.Length == 3)
                     {
-                        coords[0] = coords[0].Replace(StringResources.dti(18370), "");
-                        coords[1] = coords[1].Replace(StringResources.dti(18383), "");
+                        coords[0] = coords[0].Replace(StringResources.GetString(18370), "");
+                        coords[1] = coords[1].Replace(StringResources.GetString(18383), "");
 
                         string[] latParts = coords[0].Split('\u0080');
                         if (latParts.Length < 2)
@@ -1766,51 +1766,51 @@ internal class MessagesPage : BasePage
                             lonParts = coords[1].Split('?');
                         string lonDeg = lonParts[0];
 
-                        details.LatDMS = latParts[0] + StringResources.dti(18420) + latParts[1];
-                        details.LonDMS = lonParts[0] + StringResources.dti(18420) + lonParts[1];
-                        details.LatDMS = details.LatDMS.Replace(StringResources.dti(18416), StringResources.dti(18418));
-                        details.LonDMS = details.LonDMS.Replace(StringResources.dti(18416), StringResources.dti(18418));
-                        details.LatDMS = details.LatDMS.Replace(StringResources.dti(18429), StringResources.dti(18431));
-                        details.LonDMS = details.LonDMS.Replace(StringResources.dti(18429), StringResources.dti(18431));
+                        details.LatDMS = latParts[0] + StringResources.GetString(18420) + latParts[1];
+                        details.LonDMS = lonParts[0] + StringResources.GetString(18420) + lonParts[1];
+                        details.LatDMS = details.LatDMS.Replace(StringResources.GetString(18416), StringResources.GetString(18418));
+                        details.LonDMS = details.LonDMS.Replace(StringResources.GetString(18416), StringResources.GetString(18418));
+                        details.LatDMS = details.LatDMS.Replace(StringResources.GetString(18429), StringResources.GetString(18431));
+                        details.LonDMS = details.LonDMS.Replace(StringResources.GetString(18429), StringResources.GetString(18431));
 
                         string[] latMinSec = latParts[1].Split('\'');
                         string latMin = latMinSec[0];
-                        string latSec = latMinSec[1].Replace(StringResources.dti(18429), "");
+                        string latSec = latMinSec[1].Replace(StringResources.GetString(18429), "");
                         // Drops the last character left after the seconds value.
                         latSec = latSec.Substring(0, latSec.Length - 1);
                         // Decimal degrees = deg + min/60 + sec/3600. For example, 45° 30' 36"
                         // gives 45 + 0.5 + 0.01 = 45.51.
                         details.LatDec = float.Parse(latDeg) + float.Parse(latMin) / 60f + float.Parse(latSec) / 3600f;
-                        details.LatDM = latDeg + StringResources.dti(18426) + latMin + (float.Parse(latSec) / 60f).ToString(StringResources.dti(18401)).Substring(1) + StringResources.dti(18416);
-                        if (coords[0].Contains(StringResources.dti(18414)))
+                        details.LatDM = latDeg + StringResources.GetString(18426) + latMin + (float.Parse(latSec) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
+                        if (coords[0].Contains(StringResources.GetString(18414)))
                         {
                             details.LatDec = details.LatDec * -1f;
-                            details.LatDM += StringResources.dti(18408);
+                            details.LatDM += StringResources.GetString(18408);
                         }
                         else
                         {
-                            details.LatDM += StringResources.dti(18411);
+                            details.LatDM += StringResources.GetString(18411);
                         }
 
                         string[] lonMinSec = lonParts[1].Split('\'');
                         string lonMin = lonMinSec[0];
-                        string lonSec = lonMinSec[1].Replace(StringResources.dti(18429), "");
+                        string lonSec = lonMinSec[1].Replace(StringResources.GetString(18429), "");
                         lonSec = lonSec.Substring(0, lonSec.Length - 1);
                         details.LonDec = float.Parse(lonDeg) + float.Parse(lonMin) / 60f + float.Parse(lonSec) / 3600f;
-                        details.LonDM = lonDeg + StringResources.dti(18426) + lonMin + (float.Parse(lonSec) / 60f).ToString(StringResources.dti(18401)).Substring(1) + StringResources.dti(18416);
-                        if (coords[1].Contains(StringResources.dti(17942)))
+                        details.LonDM = lonDeg + StringResources.GetString(18426) + lonMin + (float.Parse(lonSec) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
+                        if (coords[1].Contains(StringResources.GetString(17942)))
                         {
                             details.LonDec = details.LonDec * -1f;
-                            details.LonDM += StringResources.dti(17936);
+                            details.LonDM += StringResources.GetString(17936);
                         }
                         else
                         {
-                            details.LonDM += StringResources.dti(17939);
+                            details.LonDM += StringResources.GetString(17939);
                         }
 
-                        msg.MessageText = StringResources.dti(17950) + details.LatDMS + StringResources.dti(17975) + details.LonDMS + StringResources.dti(17983);
+                        msg.MessageText = StringResources.GetString(17950) + details.LatDMS + StringResources.GetString(17975) + details.LonDMS + StringResources.GetString(17983);
                         if (details.Notes == null || details.Notes == "")
-                            msg.MessageText += StringResources.dti(17953);
+                            msg.MessageText += StringResources.GetString(17953);
                         else
                             msg.MessageText += details.Notes;
 
@@ -1823,7 +1823,7 @@ internal class MessagesPage : BasePage
             // a standard reply.
             if (!parsed)
             {
-                msg.MessageText = StringResources.dti(18003);
+                msg.MessageText = StringResources.GetString(18003);
                 msg.MsgType = mirivel.WebPacket.MessageType.StandardReply;
             }
         }
@@ -1832,29 +1832,29 @@ internal class MessagesPage : BasePage
 
         if (msg.Local)
         {
-            listItem.Title = StringResources.dti(18039);
+            listItem.Title = StringResources.GetString(18039);
             listItem.Subtitle = msg.CreatedTime.Value.ToLocalTime().ToString();
 
             if (msg.MsgType == mirivel.WebPacket.MessageType.AssetLocation)
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18020));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18020));
             else if (msg.MsgType == mirivel.WebPacket.MessageType.Metar)
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18071));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18071));
             else if (msg.MsgType == mirivel.WebPacket.MessageType.TripManifest)
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18073));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18073));
             else if (msg.MsgType == mirivel.WebPacket.MessageType.MarkPosDevOrig)
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18063));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18063));
             else
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18084));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18084));
         }
         else
         {
             if (msg.MsgType == mirivel.WebPacket.MessageType.AssetLocation)
             {
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18020));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18020));
             }
             else if (msg.MsgType == mirivel.WebPacket.MessageType.Metar)
             {
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18071));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18071));
             }
             else if (msg.MsgType == mirivel.WebPacket.MessageType.EmergencyWebsiteAck)
             {
@@ -1862,17 +1862,17 @@ internal class MessagesPage : BasePage
                 // replies from then on.
                 if (msg.ThreadID.HasValue && msg.ThreadID.Value < 0)
                 {
-                    listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18133));
+                    listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18133));
                     msg.MsgType = mirivel.WebPacket.MessageType.StandardReply;
                 }
                 else
                 {
-                    listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18139));
+                    listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18139));
                 }
             }
             else
             {
-                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.dti(18133));
+                listItem.ImageUri = ImageHelper.GetImageSource(StringResources.GetString(18133));
             }
 
             listItem.Title = msg.From;
@@ -1889,24 +1889,24 @@ internal class MessagesPage : BasePage
     /// </summary>
     async void AskToShowSavedMessages()
     {
-        if (await DisplayAlert(StringResources.dti(17462), StringResources.dti(17449), StringResources.dti(17564), StringResources.dti(17567)))
+        if (await DisplayAlert(StringResources.GetString(17462), StringResources.GetString(17449), StringResources.GetString(17564), StringResources.GetString(17567)))
         {
             try
             {
                 if (mpType == MessageBoxMode.Inbox)
                 {
-                    MessageList savedList = (MessageList)App.LoadObject(App.StorageFolder.Local, StringResources.dti(17542), typeof(MessageList));
+                    MessageList savedList = (MessageList)App.LoadObject(App.StorageFolder.Local, StringResources.GetString(17542), typeof(MessageList));
                     OnMessagesReceive(savedList);
                 }
                 else if (mpType == MessageBoxMode.Archive)
                 {
-                    MessageList savedList = (MessageList)App.LoadObject(App.StorageFolder.Local, StringResources.dti(17548), typeof(MessageList));
+                    MessageList savedList = (MessageList)App.LoadObject(App.StorageFolder.Local, StringResources.GetString(17548), typeof(MessageList));
                     OnMessagesReceive(savedList);
                 }
             }
             catch
             {
-                DisplayAlert(StringResources.dti(17588), StringResources.dti(17582), StringResources.dti(17564));
+                DisplayAlert(StringResources.GetString(17588), StringResources.GetString(17582), StringResources.GetString(17564));
             }
         }
         else
@@ -1921,6 +1921,6 @@ internal class MessagesPage : BasePage
     void Page_SizeChanged(object sender, EventArgs e)
     {
         Content = CreateContentView();
-        Content.SetDynamicResource(BackgroundColorProperty, StringResources.dti(17794));
+        Content.SetDynamicResource(BackgroundColorProperty, StringResources.GetString(17794));
     }
 }

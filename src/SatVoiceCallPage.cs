@@ -81,7 +81,7 @@ class SatVoiceCallPage : BasePage
         img_RetryDelivery = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100,Opacity=0.3f };
         img_SatStatus = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100 };
 
-        lblTitle = new Label { TextColor = Color.White, Text = StringResources.Get(10063), VerticalOptions = LayoutOptions.Center, FontSize = 16 };
+        lblTitle = new Label { TextColor = Color.White, Text = StringResources.GetString(10063), VerticalOptions = LayoutOptions.Center, FontSize = 16 };
 
         gatewaydestinations = new ObservableCollection<ListViewItems>();
         voicedestinations = new ObservableCollection<ListViewItems>();
@@ -98,19 +98,19 @@ class SatVoiceCallPage : BasePage
         lst_sats.MinimumHeightRequest = 250;
         lst_sats.VerticalOptions = LayoutOptions.FillAndExpand;
 
-        lbl_OpenTitle = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.Get(10088), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
-        lbl_Gateways = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.Get(10129), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+        lbl_OpenTitle = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10088), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+        lbl_Gateways = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10129), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
         gateways = new CustomCarousel(true,false) { Step2Mode=0};
-        lbl_StateMsg = new Label { TextColor = Color.Gray, Text = StringResources.Get(10137), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
-        lblCallInHome = new Label { TextColor = Color.White, BackgroundColor = Color.Transparent,Text = StringResources.Get(10123), VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, FontSize = 20 };
+        lbl_StateMsg = new Label { TextColor = Color.Gray, Text = StringResources.GetString(10137), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+        lblCallInHome = new Label { TextColor = Color.White, BackgroundColor = Color.Transparent,Text = StringResources.GetString(10123), VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, FontSize = 20 };
         sv = new ScrollView() { Orientation = ScrollOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand };
         simpleSwitch = new MySwitch() { IsEnabled = false };
         simpleSwitch.Effects.Add(new SwitchEffect());
 
-        lbl_CustomNumber = new Label { TextColor = Color.Gray, Text = StringResources.Get(9497), VerticalOptions = LayoutOptions.Start, FontSize = (App.PhoneVersion && App.IsLowResolution)?10:15 };
-        lblCallinOther = new Label { TextColor = Color.Gray, Text = StringResources.Get(10161), VerticalOptions = LayoutOptions.Start, FontSize = (App.PhoneVersion && App.IsLowResolution) ? 10 : 20,IsVisible=false };
-        lblManual = new Label { TextColor = Color.Gray, Text = StringResources.Get(9591), VerticalOptions = LayoutOptions.Center, FontSize = 15 };
-        customCodeEntry = new Entry() { Placeholder = StringResources.Get(9573), TextColor = Color.White, BackgroundColor = mirivel.brabeVikStyles.Colors.DarkGrey, PlaceholderColor = mirivel.brabeVikStyles.Colors.LightGrey, IsEnabled = true, FontSize = (App.PhoneVersion && App.IsLowResolution) ? 14 : 20, Keyboard=Keyboard.Telephone };
+        lbl_CustomNumber = new Label { TextColor = Color.Gray, Text = StringResources.GetString(9497), VerticalOptions = LayoutOptions.Start, FontSize = (App.PhoneVersion && App.IsLowResolution)?10:15 };
+        lblCallinOther = new Label { TextColor = Color.Gray, Text = StringResources.GetString(10161), VerticalOptions = LayoutOptions.Start, FontSize = (App.PhoneVersion && App.IsLowResolution) ? 10 : 20,IsVisible=false };
+        lblManual = new Label { TextColor = Color.Gray, Text = StringResources.GetString(9591), VerticalOptions = LayoutOptions.Center, FontSize = 15 };
+        customCodeEntry = new Entry() { Placeholder = StringResources.GetString(9573), TextColor = Color.White, BackgroundColor = mirivel.brabeVikStyles.Colors.DarkGrey, PlaceholderColor = mirivel.brabeVikStyles.Colors.LightGrey, IsEnabled = true, FontSize = (App.PhoneVersion && App.IsLowResolution) ? 14 : 20, Keyboard=Keyboard.Telephone };
 
         tabBar = new ButtonBar(true) { SelectedIndex = 0 };
         stk_manual = new StackLayout() { HorizontalOptions = LayoutOptions.Fill };
@@ -118,13 +118,13 @@ class SatVoiceCallPage : BasePage
         InputNumber = "";
         InputColor = Color.White;
 
-        if (Device.RuntimePlatform == StringResources.Get(9616))
+        if (Device.RuntimePlatform == StringResources.GetString(9616))
         {
             
         }
         else 
         {
-            if (Device.RuntimePlatform == StringResources.Get(9628) && App.PhoneVersion == false)
+            if (Device.RuntimePlatform == StringResources.GetString(9628) && App.PhoneVersion == false)
             {
             }
             else
@@ -134,12 +134,12 @@ class SatVoiceCallPage : BasePage
             }
         }
 
-        lblCallInHome.SetDynamicResource(Label.TextColorProperty, StringResources.Get(9624));
-        if (Device.RuntimePlatform != StringResources.Get(9602))
+        lblCallInHome.SetDynamicResource(Label.TextColorProperty, StringResources.GetString(9624));
+        if (Device.RuntimePlatform != StringResources.GetString(9602))
         {                
-            customCodeEntry.SetDynamicResource(Entry.TextColorProperty, StringResources.Get(9624));
-            customCodeEntry.SetDynamicResource(VisualElement.BackgroundColorProperty, StringResources.Get(9610));                
-            customCodeEntry.SetDynamicResource(Entry.PlaceholderColorProperty, StringResources.Get(9638)); 
+            customCodeEntry.SetDynamicResource(Entry.TextColorProperty, StringResources.GetString(9624));
+            customCodeEntry.SetDynamicResource(VisualElement.BackgroundColorProperty, StringResources.GetString(9610));                
+            customCodeEntry.SetDynamicResource(Entry.PlaceholderColorProperty, StringResources.GetString(9638)); 
         }
         else
         {
@@ -148,9 +148,9 @@ class SatVoiceCallPage : BasePage
             customCodeEntry.PlaceholderColor = Color.DarkGray; 
         }
 
-        img_Delivered.Source = ImageHelper.GetImageSource(StringResources.Get(9687));
-        img_RetryDelivery.Source = ImageHelper.GetImageSource(StringResources.Get(9670));
-        img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(9718));
+        img_Delivered.Source = ImageHelper.GetImageSource(StringResources.GetString(9687));
+        img_RetryDelivery.Source = ImageHelper.GetImageSource(StringResources.GetString(9670));
+        img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(9718));
         // These handlers subscribe to static events and are never unsubscribed here, so each page
         // instance keeps receiving them for as long as EventHub holds it.
         EventHub.Progressed += OnAddressBookHashReceived;
@@ -158,9 +158,9 @@ class SatVoiceCallPage : BasePage
         lst_sats.ItemSelected += ListviewSatsSelected;
         gateways.SelectionChanged += SatInstanceSelected;
 
-        var btn_Gateway = new CustomButton() { Text = StringResources.Get(9708), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        var btn_Sat = new CustomButton() { Text = StringResources.Get(9707), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        var btn_Emergency = new CustomButton() { Text = StringResources.Get(9244), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        var btn_Gateway = new CustomButton() { Text = StringResources.GetString(9708), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        var btn_Sat = new CustomButton() { Text = StringResources.GetString(9707), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        var btn_Emergency = new CustomButton() { Text = StringResources.GetString(9244), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
         var carouselStack = new StackLayout() { HorizontalOptions = LayoutOptions.Fill };
         carouselStack.Children.Add(gateways);
         gateways.AddButton(btn_Gateway, mirivel.brabeVikStyles.Colors.DarkGrey, false);
@@ -190,14 +190,14 @@ class SatVoiceCallPage : BasePage
         gridCall.Children.Add(lblManual, 0, 0);
         gridCall.Children.Add(customCodeEntry, 1, 0);
 
-        simpleSwitch.SetDynamicResource(MySwitch.SwitchThemeProperty, StringResources.Get(9216));
+        simpleSwitch.SetDynamicResource(MySwitch.SwitchThemeProperty, StringResources.GetString(9216));
         simpleSwitch.Toggled += TabToManualChanged;
         customCodeEntry.TextChanged += OnCustomCodeEntryTextChanged;
 
         if (App.PhoneVersion)
         {
-            var btn_Home = new CustomButton() { Text = StringResources.Get(9227), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-            var btn_Call = new CustomButton() { Text = StringResources.Get(9279), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+            var btn_Home = new CustomButton() { Text = StringResources.GetString(9227), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+            var btn_Call = new CustomButton() { Text = StringResources.GetString(9279), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
             stk_manual.Children.Add(tabBar);
             tabBar.AddButton(btn_Home, mirivel.brabeVikStyles.Colors.DarkGrey);
             tabBar.AddButton(btn_Call, mirivel.brabeVikStyles.Colors.DarkGrey);
@@ -253,25 +253,25 @@ class SatVoiceCallPage : BasePage
             switch (obj.SatInfo.SigLevel)
             {
                 case 0:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12191));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12191));
                     break;
                 case 1:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12175));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12175));
                     break;
                 case 2:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12223));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12223));
                     break;
                 case 3:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12207));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12207));
                     break;
                 case 4:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12255));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12255));
                     break;
                 case 5:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12239));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12239));
                     break;
                 default:
-                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.Get(12287));
+                    img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(12287));
                     break;
             }
             bool _sim = obj.SatInfo.SimOK;
@@ -382,7 +382,7 @@ class SatVoiceCallPage : BasePage
             foreach (mirivel.WS.MessageAddressesStr item in gw.AddressBook)
             {
                 // Address book groups with this reserved name are skipped entirely.
-                if (item.Name != StringResources.Get(11900))
+                if (item.Name != StringResources.GetString(11900))
                 {
                     foreach (mirivel.WS.GenericMessageItem address in item.ItemList )
                     {
@@ -393,7 +393,7 @@ class SatVoiceCallPage : BasePage
                         switch (address.Type)
                         {
                         case mirivel.WS.MessageDestination.SMS:
-                            imgstr = StringResources.Get(11876);
+                            imgstr = StringResources.GetString(11876);
                             // Icon sources are created once and shared by every row of that type.
                             if (smsicon == null)
                                 smsicon = ImageHelper.GetImageSource(imgstr);
@@ -401,7 +401,7 @@ class SatVoiceCallPage : BasePage
                             gatewaydestinations.Add(_item);
                             break;
                         case mirivel.WS.MessageDestination.Voice:
-                            imgstr = StringResources.Get(11876);
+                            imgstr = StringResources.GetString(11876);
                             if (voiceicon == null)
                                 voiceicon = ImageHelper.GetImageSource(imgstr);
                             ListViewItems _itemvoice = new ListViewItems(item.Name, address.detail, voiceicon, address, lst_gateways.RowHeight);
@@ -419,7 +419,7 @@ class SatVoiceCallPage : BasePage
                                 // case-insensitively, uses a resource image name instead of the
                                 // shared icon.
                                 ListViewItems _otheritem = ((address.id.HasValue) && (address.id.Value == 272) && (address.detail != null) && (address.detail.ToLower().Contains("tcmp100"))) ?
-                                    new ListViewItems(item.Name, address.detail, StringResources.Get(11909), address, lst_gateways.RowHeight) : 
+                                    new ListViewItems(item.Name, address.detail, StringResources.GetString(11909), address, lst_gateways.RowHeight) : 
                                     new ListViewItems(item.Name, address.detail, otherimg, address, lst_gateways.RowHeight);
                                 otherdestinations.Add(_otheritem);
                             }
@@ -464,7 +464,7 @@ class SatVoiceCallPage : BasePage
         // it is visible.
         if (!App.IsPendingAction)
         {
-            DisplayAlert(StringResources.Get(10906), StringResources.Get(10939), StringResources.Get(10977));
+            DisplayAlert(StringResources.GetString(10906), StringResources.GetString(10939), StringResources.GetString(10977));
         }
         // When the app is ready the request goes through bundled commands; otherwise it is sent
         // alone and only if no book hash is known.
@@ -555,7 +555,7 @@ class SatVoiceCallPage : BasePage
 
 
         var _firststepstack = new StackLayout { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill, BackgroundColor = Color.Transparent };
-        _firststepstack.Children.Add(new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.Get(10518), VerticalOptions = LayoutOptions.Center, FontSize = (App.PhoneVersion ? 20 : 25) });
+        _firststepstack.Children.Add(new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10518), VerticalOptions = LayoutOptions.Center, FontSize = (App.PhoneVersion ? 20 : 25) });
         _firststepstack.Children.Add(_headtitlestack);
         _firststepstack.Children.Add(gridCall);
         _firststepstack.Children.Add(lblCallinOther);
@@ -624,7 +624,7 @@ class SatVoiceCallPage : BasePage
             lst_gateways.VerticalOptions = LayoutOptions.FillAndExpand;
 
             stk_Home = new StackLayout() { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.Fill, BackgroundColor = Color.Transparent };
-            stk_Home.Children.Add(new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.Get(10518), VerticalOptions = LayoutOptions.Center, FontSize = 25 });
+            stk_Home.Children.Add(new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10518), VerticalOptions = LayoutOptions.Center, FontSize = 25 });
             stk_Home.Children.Add(_headtitlestack);
             stk_Home.Children.Add(gridCall);
             stk_Home.Children.Add(lblCallinOther);
@@ -752,12 +752,12 @@ class SatVoiceCallPage : BasePage
     {
         if (!App.IsPendingAction)
         {
-            DisplayAlert(StringResources.Get(10538), StringResources.Get(10571), StringResources.Get(10635));
+            DisplayAlert(StringResources.GetString(10538), StringResources.GetString(10571), StringResources.GetString(10635));
             return;
         }
         if (!App.IsBeaconScanActive)
         {
-            DisplayAlert(StringResources.Get(10678), StringResources.Get(10683), StringResources.Get(10635));
+            DisplayAlert(StringResources.GetString(10678), StringResources.GetString(10683), StringResources.GetString(10635));
             return;
         }
         var addresss = new mirivel.BluetoothMessageClasses.SatCall();
@@ -768,7 +768,7 @@ class SatVoiceCallPage : BasePage
             // Checked before validation because InputNumberValidate would throw on a null string.
             if (customCodeEntry.Text == null || customCodeEntry.Text.Length < 5)
             {
-                DisplayAlert(StringResources.Get(10419), StringResources.Get(10454), StringResources.Get(10635));
+                DisplayAlert(StringResources.GetString(10419), StringResources.GetString(10454), StringResources.GetString(10635));
                 return;
             }
             if (InputNumberValidate(customCodeEntry.Text))
@@ -777,7 +777,7 @@ class SatVoiceCallPage : BasePage
             }
             else
             {
-                DisplayAlert(StringResources.Get(10419), StringResources.Get(10481), StringResources.Get(10635));
+                DisplayAlert(StringResources.GetString(10419), StringResources.GetString(10481), StringResources.GetString(10635));
                 return;
             }
         }
@@ -785,7 +785,7 @@ class SatVoiceCallPage : BasePage
         {
             if (selecteddestination == null)
             {
-                DisplayAlert("Information", "Please select the gateway..", StringResources.Get(10635));
+                DisplayAlert("Information", "Please select the gateway..", StringResources.GetString(10635));
                 return;
             }
             addresss.Entry = selecteddestination;
@@ -858,16 +858,16 @@ class SatVoiceCallPage : BasePage
         switch (flip)
         {
             case 0:
-                lbl_StateMsg.Text = StringResources.Get(9447);
+                lbl_StateMsg.Text = StringResources.GetString(9447);
                 lbl_StateMsg.TextColor = Color.Red;
                 lst_gateways.SelectedItem = null;
                 lst_gateways.ItemsSource = gatewaydestinations;
-                lbl_CustomNumber.Text = StringResources.Get(11035);
+                lbl_CustomNumber.Text = StringResources.GetString(11035);
                 lst_gateways.IsVisible = true;
                 selecteddestination = null;
                 break;
             case 1:
-                lbl_StateMsg.Text = StringResources.Get(11119);
+                lbl_StateMsg.Text = StringResources.GetString(11119);
                 lbl_StateMsg.TextColor = Color.Red;
                 lst_gateways.SelectedItem = null;
                 lst_gateways.ItemsSource = voicedestinations;
@@ -876,11 +876,11 @@ class SatVoiceCallPage : BasePage
                 selecteddestination = null;
                 break;
             case 2:
-                lbl_StateMsg.Text = StringResources.Get(10777);
+                lbl_StateMsg.Text = StringResources.GetString(10777);
                 lbl_StateMsg.TextColor = Color.Red;
                 lst_gateways.SelectedItem = null;
                 lst_gateways.ItemsSource = otherdestinations;
-                lbl_CustomNumber.Text = StringResources.Get(10788);
+                lbl_CustomNumber.Text = StringResources.GetString(10788);
                 lst_gateways.IsVisible = true;
                 selecteddestination = null;
                 break;
@@ -908,19 +908,19 @@ class SatVoiceCallPage : BasePage
         {
             InputNumber = lbl_StateMsg.Text;
             InputColor = lbl_StateMsg.TextColor;
-            if (customCodeEntry.Text == null || customCodeEntry.Text.Trim() == "" || !customCodeEntry.Text.StartsWith(StringResources.Get(9367)))
+            if (customCodeEntry.Text == null || customCodeEntry.Text.Trim() == "" || !customCodeEntry.Text.StartsWith(StringResources.GetString(9367)))
             {
-                lbl_StateMsg.Text = StringResources.Get(9361);
+                lbl_StateMsg.Text = StringResources.GetString(9361);
                 lbl_StateMsg.TextColor = Color.Red;
             }
-            else if (customCodeEntry.Text.Contains(StringResources.Get(9367)))
+            else if (customCodeEntry.Text.Contains(StringResources.GetString(9367)))
             {
-                lbl_StateMsg.Text = StringResources.Get(9397);
+                lbl_StateMsg.Text = StringResources.GetString(9397);
                 lbl_StateMsg.TextColor = Color.Gray;
             }
             else
             {
-                lbl_StateMsg.Text = StringResources.Get(9361);
+                lbl_StateMsg.Text = StringResources.GetString(9361);
                 lbl_StateMsg.TextColor = Color.Red;
             }
         }
@@ -961,12 +961,12 @@ class SatVoiceCallPage : BasePage
 
         if (InputNumberValidate(customCodeEntry.Text))
         {
-            lbl_StateMsg.Text = StringResources.Get(9296);
+            lbl_StateMsg.Text = StringResources.GetString(9296);
             lbl_StateMsg.TextColor = Color.Gray;
         }
         else
         {
-            lbl_StateMsg.Text = StringResources.Get(9328);
+            lbl_StateMsg.Text = StringResources.GetString(9328);
             lbl_StateMsg.TextColor = Color.Red;
         }
     }

@@ -44,8 +44,8 @@ namespace mirivel
         internal static readonly int ProtocolMajorVersion = 1;
         internal static readonly int ProtocolMinorVersion = 6;
         internal static readonly int ProtocolPort = 7324;
-        internal static string ProductName = StringTable.dti(15958);
-        internal static string CompanyName = StringTable.dti(8985);
+        internal static string ProductName = StringResources.GetString(15958);
+        internal static string CompanyName = StringResources.GetString(8985);
 
         internal static AlertSubscribersList AlertSubscribers = null;
         internal static ExpandedPreProgrammedList PreprogrammedMessages = null;
@@ -104,7 +104,7 @@ namespace mirivel
         internal static string StatusText = "";
         internal static double? CachedLatitude = null;
         internal static double? CachedLongitude = null;
-        internal static string DefaultLabel = StringTable.dti(8638);
+        internal static string DefaultLabel = StringResources.GetString(8638);
         internal static int? CachedCount = null;
         internal static BasicGPSLatLong CurrentPosition = null;
 
@@ -142,7 +142,7 @@ namespace mirivel
         private static bool operatorsListReceived = true;
         internal static bool IsIdlePacketStarted = false;
 
-        private static readonly string keySalt = StringTable.dti(8614);
+        private static readonly string keySalt = StringResources.GetString(8614);
         private static XmlSerializerNamespaces xmlNamespaces = null;
         private static XmlWriterSettings xmlWriterSettings = null;
         private static UTF8Encoding xmlEncoding = new UTF8Encoding();
@@ -163,13 +163,13 @@ namespace mirivel
             ConnectionRestored += new ConnectionStateCallback(HandleConnectionRestored);
             MessageHub.AfterWrite += new MessageHub.FrontPanelHandler(HandleFrontPanelStatusReceived);
 
-            MessagingCenter.Subscribe<DeviceController.IConnection, BTState>(this, StringTable.dti(14310), HandleWifiBTStateChanged);
-            MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringTable.dti(13845), HandleLosDeviceComm);
+            MessagingCenter.Subscribe<DeviceController.IConnection, BTState>(this, StringResources.GetString(14310), HandleWifiBTStateChanged);
+            MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringResources.GetString(13845), HandleLosDeviceComm);
             // The connection flag is edge-triggered through IsPendingAction. Restored fires only
             // on a false-to-true change and Lost only on true-to-false, so repeated true or false
             // messages raise nothing. The flag changes only after the event is raised, so an
             // exception from it, including one with no subscriber, leaves the state as it was.
-            MessagingCenter.Subscribe<DeviceController.IConnection, bool>(this, StringTable.dti(13829), (s, a) =>
+            MessagingCenter.Subscribe<DeviceController.IConnection, bool>(this, StringResources.GetString(13829), (s, a) =>
             {
                 if (a == true)
                 {
@@ -260,7 +260,7 @@ namespace mirivel
             // and keeps one pool thread for the life of the process.
             Task.Run(() => RunStatusLoop());
 
-            AddEvent(StringTable.dti(13873), StringTable.dti(13856), false);
+            AddEvent(StringResources.GetString(13873), StringResources.GetString(13856), false);
 
             BTDevInfo.PortableAppVersion = AppVersion;
             _ = BTDevInfo.ScreenHeight;
@@ -278,12 +278,12 @@ namespace mirivel
                     // The cached template is loaded first, then the draft copy. An identical hash
                     // means the draft can replace it outright. A different hash only copies
                     // DraftSave fields into azb entries with matching IDs.
-                    TrackerForm.aza = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringTable.dti(13906), typeof(WeightAndBalanceTemplate));
+                    TrackerForm.aza = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13906), typeof(WeightAndBalanceTemplate));
                     if (TrackerForm.aza != null)
                     {
                         try
                         {
-                            WeightAndBalanceTemplate draftTemplate = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringTable.dti(13939), typeof(WeightAndBalanceTemplate));
+                            WeightAndBalanceTemplate draftTemplate = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13939), typeof(WeightAndBalanceTemplate));
                             if (draftTemplate.Hash == TrackerForm.aza.Hash)
                             {
                                 TrackerForm.aza = draftTemplate;
@@ -319,12 +319,12 @@ namespace mirivel
                 {
                     // The sync time is only restored when a template cache exists. A missing file
                     // makes the long cast throw, and the old value is kept.
-                    TrackerForm.azb = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringTable.dti(13969), typeof(WeightAndBalanceTemplate));
+                    TrackerForm.azb = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13969), typeof(WeightAndBalanceTemplate));
                     if (TrackerForm.azb != null)
                     {
                         try
                         {
-                            SyncStateStore.lastSyncTime = DateTime.FromBinary((long)LoadObject(StorageFolder.Primary, StringTable.dti(14009), typeof(long)));
+                            SyncStateStore.lastSyncTime = DateTime.FromBinary((long)LoadObject(StorageFolder.Primary, StringResources.GetString(14009), typeof(long)));
                         }
                         catch
                         {
@@ -332,7 +332,7 @@ namespace mirivel
 
                         try
                         {
-                            WeightAndBalanceTemplate draftTemplate = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringTable.dti(14025), typeof(WeightAndBalanceTemplate));
+                            WeightAndBalanceTemplate draftTemplate = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(14025), typeof(WeightAndBalanceTemplate));
                             // As above: the whole draft is used only when its hash equals the
                             // saved template's hash. Otherwise only the per-template draft fields
                             // are merged.
@@ -369,7 +369,7 @@ namespace mirivel
             {
                 try
                 {
-                    TrackerForm.azd = (brabeVikWS.SyncDataRecords)LoadObject(StorageFolder.Primary, StringTable.dti(13590), typeof(brabeVikWS.SyncDataRecords));
+                    TrackerForm.azd = (brabeVikWS.SyncDataRecords)LoadObject(StorageFolder.Primary, StringResources.GetString(13590), typeof(brabeVikWS.SyncDataRecords));
                 }
                 catch
                 {
@@ -381,7 +381,7 @@ namespace mirivel
                 // Restores operators from cache so they are usable before the tracker connects. If
                 // the cache is missing, the null dereference is caught and OperatorData stays
                 // null.
-                OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringTable.dti(13582), typeof(Operators));
+                OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(13582), typeof(Operators));
                 OperatorsCache.OperatorHash = OperatorsCache.OperatorData.Hash;
             }
             catch
@@ -454,8 +454,8 @@ namespace mirivel
         private void HandleWirelessBeaconsListReceived(WirelessBeaconsList e)
         {
             WirelessBeacons = e;
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(13628), e);
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(13612), e.Hash);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(13628), e);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(13612), e.Hash);
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace mirivel
             long savedHash = 0;
             try
             {
-                savedHash = (long)LoadObject(StorageFolder.Primary, StringTable.dti(13656), typeof(long));
+                savedHash = (long)LoadObject(StorageFolder.Primary, StringResources.GetString(13656), typeof(long));
                 if (savedHash == 0 || e != savedHash)
                 {
                     Messenger.QueueMessage(MessageHub.MessageType.ReqWirelessBeacons);
@@ -478,7 +478,7 @@ namespace mirivel
                 {
                     try
                     {
-                        WirelessBeacons = (WirelessBeaconsList)LoadObject(StorageFolder.Primary, StringTable.dti(13684), typeof(WirelessBeaconsList));
+                        WirelessBeacons = (WirelessBeaconsList)LoadObject(StorageFolder.Primary, StringResources.GetString(13684), typeof(WirelessBeaconsList));
                     }
                     catch
                     {
@@ -513,7 +513,7 @@ namespace mirivel
                     {
                         try
                         {
-                            WirelessBeacons = (WirelessBeaconsList)LoadObject(StorageFolder.Primary, StringTable.dti(13668), typeof(WirelessBeaconsList));
+                            WirelessBeacons = (WirelessBeaconsList)LoadObject(StorageFolder.Primary, StringResources.GetString(13668), typeof(WirelessBeaconsList));
                         }
                         catch
                         {
@@ -522,7 +522,7 @@ namespace mirivel
                     }
 
                     // Bytes 4 and 5 form the firmware version, joined by a separator.
-                    string firmwareVersion = section.Data[4].ToString() + StringTable.dti(13716) + section.Data[5].ToString();
+                    string firmwareVersion = section.Data[4].ToString() + StringResources.GetString(13716) + section.Data[5].ToString();
                     // Byte 6 is the battery percentage. Any value above 100 is treated as unknown
                     // and stored as null, so for example 255 becomes null.
                     int? batteryLevel = section.Data[6];
@@ -621,16 +621,16 @@ namespace mirivel
             if (!isRegistered)
             {
                 bool haveSavedAddress = false;
-                if (Application.Current.Properties.ContainsKey(StringTable.dti(13713)))
+                if (Application.Current.Properties.ContainsKey(StringResources.GetString(13713)))
                 {
-                    string test = Application.Current.Properties[StringTable.dti(13713)].ToString();
+                    string test = Application.Current.Properties[StringResources.GetString(13713)].ToString();
                     haveSavedAddress = test.Length > 5;
                 }
 
                 if (!haveSavedAddress)
                 {
-                    string savedKey = (string)LoadObject(StorageFolder.Primary, StringTable.dti(13696), typeof(string));
-                    if (savedKey != null && savedKey.Length > 0 && savedKey.StartsWith(StringTable.dti(13750)))
+                    string savedKey = (string)LoadObject(StorageFolder.Primary, StringResources.GetString(13696), typeof(string));
+                    if (savedKey != null && savedKey.Length > 0 && savedKey.StartsWith(StringResources.GetString(13750)))
                     {
                         isRegistered = true;
                     }
@@ -639,7 +639,7 @@ namespace mirivel
                     {
                         try
                         {
-                            var SavedDevice = LoadObject(StorageFolder.Primary, StringTable.dti(13730), typeof(brabeVikWS.RegistrationDetails));
+                            var SavedDevice = LoadObject(StorageFolder.Primary, StringResources.GetString(13730), typeof(brabeVikWS.RegistrationDetails));
                             if (((brabeVikWS.RegistrationDetails)SavedDevice).Revoked == false)
                             {
                                 isRegistered = true;
@@ -650,7 +650,7 @@ namespace mirivel
                         }
                     }
 
-                    if (isRegistered && Device.RuntimePlatform == StringTable.dti(13700))
+                    if (isRegistered && Device.RuntimePlatform == StringResources.GetString(13700))
                     {
                         BluetoothDevice.Connect(null);
                     }
@@ -658,7 +658,7 @@ namespace mirivel
                 }
             }
 
-            if (Device.RuntimePlatform == StringTable.dti(13700))
+            if (Device.RuntimePlatform == StringResources.GetString(13700))
             {
                 BluetoothDevice.Connect(null);
             }
@@ -673,20 +673,20 @@ namespace mirivel
                 if (CurrentBtDeviceInfo != null)
                 {
                     BluetoothMessageClasses.BTDeviceInfo info = CurrentBtDeviceInfo;
-                    ieData = StringTable.dti(13778) + info.ID
-                        + StringTable.dti(13766) + info.Type
-                        + StringTable.dti(13766) + info.BTDeviceUID
-                        + StringTable.dti(13766) + info.Platform
-                        + StringTable.dti(13766) + info.Manufacturer
-                        + StringTable.dti(13766) + info.Model
-                        + StringTable.dti(13766) + info.OSVersion
-                        + StringTable.dti(13760) + info.MainAppVersion
-                        + StringTable.dti(13774) + info.PortableAppVersion
-                        + StringTable.dti(13812) + info.ResolutionX.ToString()
-                        + StringTable.dti(13810) + info.ResolutionY.ToString()
-                        + StringTable.dti(13816) + info.DPI.ToString()
-                        + StringTable.dti(13798) + info.ScreenWidth.ToString()
-                        + StringTable.dti(13804) + info.ScreenHeight.ToString();
+                    ieData = StringResources.GetString(13778) + info.ID
+                        + StringResources.GetString(13766) + info.Type
+                        + StringResources.GetString(13766) + info.BTDeviceUID
+                        + StringResources.GetString(13766) + info.Platform
+                        + StringResources.GetString(13766) + info.Manufacturer
+                        + StringResources.GetString(13766) + info.Model
+                        + StringResources.GetString(13766) + info.OSVersion
+                        + StringResources.GetString(13760) + info.MainAppVersion
+                        + StringResources.GetString(13774) + info.PortableAppVersion
+                        + StringResources.GetString(13812) + info.ResolutionX.ToString()
+                        + StringResources.GetString(13810) + info.ResolutionY.ToString()
+                        + StringResources.GetString(13816) + info.DPI.ToString()
+                        + StringResources.GetString(13798) + info.ScreenWidth.ToString()
+                        + StringResources.GetString(13804) + info.ScreenHeight.ToString();
                 }
 
                 Device.BeginInvokeOnMainThread(() =>
@@ -702,15 +702,15 @@ namespace mirivel
         /// </summary>
         internal static void ClearRegistration()
         {
-            if (Application.Current.Properties.ContainsKey(StringTable.dti(13802)))
+            if (Application.Current.Properties.ContainsKey(StringResources.GetString(13802)))
             {
-                Application.Current.Properties.Remove(StringTable.dti(13802));
+                Application.Current.Properties.Remove(StringResources.GetString(13802));
             }
-            DeleteStoredFile(StorageFolder.Primary, StringTable.dti(13341));
-            DeleteStoredFile(StorageFolder.Primary, StringTable.dti(13315));
-            DeleteStoredFile(StorageFolder.Primary, StringTable.dti(13363));
-            DeleteStoredFile(StorageFolder.Primary, StringTable.dti(13403));
-            DeleteStoredFile(StorageFolder.Primary, StringTable.dti(13420));
+            DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(13341));
+            DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(13315));
+            DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(13363));
+            DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(13403));
+            DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(13420));
             isRegistered = false;
         }
 
@@ -718,7 +718,7 @@ namespace mirivel
 
         private void HandleExpandedPreProgrammedMessageList(ExpandedPreProgrammedList e)
         {
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(13444), e);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(13444), e);
             PreprogrammedMessages = e;
         }
 
@@ -738,7 +738,7 @@ namespace mirivel
             bool HaveGoodPreprogrammedMessageList = true;
             try
             {
-                var SavedData = (ExpandedPreProgrammedList)LoadObject(StorageFolder.Primary, StringTable.dti(13492), typeof(ExpandedPreProgrammedList));
+                var SavedData = (ExpandedPreProgrammedList)LoadObject(StorageFolder.Primary, StringResources.GetString(13492), typeof(ExpandedPreProgrammedList));
 
                 if (SavedData == null)
                 {
@@ -786,8 +786,8 @@ namespace mirivel
         private void HandleAlertSubscribersListReceived(AlertSubscribersList e)
         {
             AlertSubscribers = e;
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(13476), e);
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(13525), e.Hash);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(13476), e);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(13525), e.Hash);
         }
 
         /// <summary>
@@ -799,7 +799,7 @@ namespace mirivel
             long savedHash = 0;
             try
             {
-                savedHash = (long)LoadObject(StorageFolder.Primary, StringTable.dti(13506), typeof(long));
+                savedHash = (long)LoadObject(StorageFolder.Primary, StringResources.GetString(13506), typeof(long));
                 if (savedHash == 0 || e != savedHash)
                 {
                     Messenger.QueueMessage(MessageHub.MessageType.ReqAlertSubscribers);
@@ -808,7 +808,7 @@ namespace mirivel
                 {
                     try
                     {
-                        AlertSubscribers = (AlertSubscribersList)LoadObject(StorageFolder.Primary, StringTable.dti(13567), typeof(AlertSubscribersList));
+                        AlertSubscribers = (AlertSubscribersList)LoadObject(StorageFolder.Primary, StringResources.GetString(13567), typeof(AlertSubscribersList));
                     }
                     catch
                     {
@@ -831,45 +831,45 @@ namespace mirivel
         {
             if (e)
             {
-                AddEvent(StringTable.dti(13544), StringTable.dti(15152), false);
+                AddEvent(StringResources.GetString(13544), StringResources.GetString(15152), false);
                 return;
             }
-            AddEvent(StringTable.dti(15149), StringTable.dti(15217), true);
+            AddEvent(StringResources.GetString(15149), StringResources.GetString(15217), true);
         }
 
         private void HandleStopped()
         {
-            AddEvent(StringTable.dti(15210), StringTable.dti(15283), false);
+            AddEvent(StringResources.GetString(15210), StringResources.GetString(15283), false);
         }
 
         private void HandleResumed()
         {
-            AddEvent(StringTable.dti(15279), StringTable.dti(15350), false);
+            AddEvent(StringResources.GetString(15279), StringResources.GetString(15350), false);
         }
 
         private void HandleSent()
         {
-            AddEvent(StringTable.dti(15330), StringTable.dti(14901), false);
+            AddEvent(StringResources.GetString(15330), StringResources.GetString(14901), false);
         }
 
         private void HandleOpened()
         {
-            AddEvent(StringTable.dti(14886), StringTable.dti(14916), false);
+            AddEvent(StringResources.GetString(14886), StringResources.GetString(14916), false);
         }
 
         private void HandleDisconnected()
         {
-            AddEvent(StringTable.dti(14965), StringTable.dti(14955), false);
+            AddEvent(StringResources.GetString(14965), StringResources.GetString(14955), false);
         }
 
         private void HandleDequeued()
         {
-            AddEvent(StringTable.dti(14982), StringTable.dti(15032), false);
+            AddEvent(StringResources.GetString(14982), StringResources.GetString(15032), false);
         }
 
         private void HandleSucceeded()
         {
-            AddEvent(StringTable.dti(15022), StringTable.dti(15040), false);
+            AddEvent(StringResources.GetString(15022), StringResources.GetString(15040), false);
         }
 
         private void HandleCurrentOperatorCleared()
@@ -878,7 +878,7 @@ namespace mirivel
             operatorRequested = true;
             try
             {
-                DeleteStoredFile(StorageFolder.Primary, StringTable.dti(15090));
+                DeleteStoredFile(StorageFolder.Primary, StringResources.GetString(15090));
             }
             catch
             {
@@ -891,7 +891,7 @@ namespace mirivel
             operatorRequested = true;
             try
             {
-                TrySaveObject(StorageFolder.Primary, StringTable.dti(15074), e);
+                TrySaveObject(StorageFolder.Primary, StringResources.GetString(15074), e);
             }
             catch
             {
@@ -902,40 +902,40 @@ namespace mirivel
         {
             if (e)
             {
-                AddEvent(StringTable.dti(14610), StringTable.dti(14640), false);
+                AddEvent(StringResources.GetString(14610), StringResources.GetString(14640), false);
                 return;
             }
-            AddEvent(StringTable.dti(14655), StringTable.dti(14687), true);
+            AddEvent(StringResources.GetString(14655), StringResources.GetString(14687), true);
         }
 
         private void HandleProgressResult(bool e)
         {
             if (e)
             {
-                AddEvent(StringTable.dti(14704), StringTable.dti(14703), false);
+                AddEvent(StringResources.GetString(14704), StringResources.GetString(14703), false);
                 return;
             }
-            AddEvent(StringTable.dti(14742), StringTable.dti(14735), true);
+            AddEvent(StringResources.GetString(14742), StringResources.GetString(14735), true);
         }
 
         private void HandleErrorResult(bool e)
         {
             if (e)
             {
-                AddEvent(StringTable.dti(14752), StringTable.dti(14790), false);
+                AddEvent(StringResources.GetString(14752), StringResources.GetString(14790), false);
                 return;
             }
-            AddEvent(StringTable.dti(14797), StringTable.dti(14829), true);
+            AddEvent(StringResources.GetString(14797), StringResources.GetString(14829), true);
         }
 
         private void HandleDataSentResult(bool e)
         {
             if (e)
             {
-                AddEvent(StringTable.dti(14342), StringTable.dti(14392), false);
+                AddEvent(StringResources.GetString(14342), StringResources.GetString(14392), false);
                 return;
             }
-            AddEvent(StringTable.dti(14375), StringTable.dti(14427), true);
+            AddEvent(StringResources.GetString(14375), StringResources.GetString(14427), true);
         }
 
         /// <summary>
@@ -958,9 +958,9 @@ namespace mirivel
         private void HandleConnectionRestored()
         {
             if (BluetoothDevice.UsingWiFi())
-                AddEvent(StringTable.dti(14460), StringTable.dti(14487), false);
+                AddEvent(StringResources.GetString(14460), StringResources.GetString(14487), false);
             else
-                AddEvent(StringTable.dti(14488), StringTable.dti(14520), false);
+                AddEvent(StringResources.GetString(14488), StringResources.GetString(14520), false);
 
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -972,9 +972,9 @@ namespace mirivel
         private void HandleConnectionLost()
         {
             if (BluetoothDevice.UsingWiFi())
-                AddEvent(StringTable.dti(14510), StringTable.dti(14535), true);
+                AddEvent(StringResources.GetString(14510), StringResources.GetString(14535), true);
             else
-                AddEvent(StringTable.dti(14536), StringTable.dti(14574), true);
+                AddEvent(StringResources.GetString(14536), StringResources.GetString(14574), true);
 
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -1010,8 +1010,8 @@ namespace mirivel
             OperatorsCache.OperatorData = e;
             operatorsHashReceived = true;
             operatorsListReceived = true;
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(16156), e);
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(16130), e.Hash);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(16156), e);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(16130), e.Hash);
         }
 
         /// <summary>
@@ -1025,7 +1025,7 @@ namespace mirivel
             long savedHash = 0;
             try
             {
-                savedHash = (long)LoadObject(StorageFolder.Primary, StringTable.dti(16176), typeof(long));
+                savedHash = (long)LoadObject(StorageFolder.Primary, StringResources.GetString(16176), typeof(long));
                 if (savedHash == 0 || e != savedHash)
                 {
                     operatorsListReceived = false;
@@ -1035,7 +1035,7 @@ namespace mirivel
                 {
                     try
                     {
-                        OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringTable.dti(16166), typeof(Operators));
+                        OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(16166), typeof(Operators));
                         OperatorsCache.OperatorHash = OperatorsCache.OperatorData.Hash;
                         operatorsListReceived = true;
                     }
@@ -1079,7 +1079,7 @@ namespace mirivel
             weightHashesReceived = true;
             weightCompleteReceived = true;
 
-            TrySaveObject(StorageFolder.Primary, StringTable.dti(16212), e);
+            TrySaveObject(StorageFolder.Primary, StringResources.GetString(16212), e);
             // Signals TrackerForm.ayr only after the new template is assigned and saved.
             TrackerForm.ayr.Set();
         }
@@ -1200,7 +1200,7 @@ namespace mirivel
                     {
                         try
                         {
-                            ProgressChanged.Invoke(StringTable.dti(16245), 1f, HasNewMessages);
+                            ProgressChanged.Invoke(StringResources.GetString(16245), 1f, HasNewMessages);
                         }
                         catch
                         {
@@ -1211,9 +1211,9 @@ namespace mirivel
                         try
                         {
                             if (BluetoothDevice.UsingWiFi())
-                                ProgressChanged.Invoke(StringTable.dti(16238), 1f, HasNewMessages);
+                                ProgressChanged.Invoke(StringResources.GetString(16238), 1f, HasNewMessages);
                             else
-                                ProgressChanged.Invoke(StringTable.dti(16279), 1f, HasNewMessages);
+                                ProgressChanged.Invoke(StringResources.GetString(16279), 1f, HasNewMessages);
                         }
                         catch
                         {
@@ -1228,9 +1228,9 @@ namespace mirivel
                     try
                     {
                         if (BluetoothDevice.UsingWiFi())
-                            ProgressChanged.Invoke(StringTable.dti(16238), 1f, HasNewMessages);
+                            ProgressChanged.Invoke(StringResources.GetString(16238), 1f, HasNewMessages);
                         else
-                            ProgressChanged.Invoke(StringTable.dti(16279), 1f, HasNewMessages);
+                            ProgressChanged.Invoke(StringResources.GetString(16279), 1f, HasNewMessages);
                     }
                     catch
                     {
@@ -1428,11 +1428,11 @@ namespace mirivel
                 try
                 {
                     AssemblyName name = new AssemblyName(typeof(App).GetTypeInfo().Assembly.FullName);
-                    return name.Version.Major.ToString() + StringTable.dti(16261) + name.Version.Minor.ToString() + StringTable.dti(16261) + name.Version.Build.ToString();
+                    return name.Version.Major.ToString() + StringResources.GetString(16261) + name.Version.Minor.ToString() + StringResources.GetString(16261) + name.Version.Build.ToString();
                 }
                 catch
                 {
-                    return StringTable.dti(16263);
+                    return StringResources.GetString(16263);
                 }
             }
         }
@@ -1442,7 +1442,7 @@ namespace mirivel
         /// </summary>
         internal static bool MatchesPattern(string value)
         {
-            return new Regex(StringTable.dti(16271), RegexOptions.IgnoreCase).IsMatch(value);
+            return new Regex(StringResources.GetString(16271), RegexOptions.IgnoreCase).IsMatch(value);
         }
 
         /// <summary>
@@ -1502,27 +1502,27 @@ namespace mirivel
             {
                 case StorageFolder.Primary:
                     {
-                        return StringTable.dti(16344);
+                        return StringResources.GetString(16344);
                     }
                 case StorageFolder.Secondary:
                     {
-                        return StringTable.dti(16334);
+                        return StringResources.GetString(16334);
                     }
                 case StorageFolder.Tertiary:
                     {
-                        return StringTable.dti(16377);
+                        return StringResources.GetString(16377);
                     }
                 case StorageFolder.Quaternary:
                     {
-                        return StringTable.dti(15892);
+                        return StringResources.GetString(15892);
                     }
                 case StorageFolder.Quinary:
                     {
-                        return StringTable.dti(15873);
+                        return StringResources.GetString(15873);
                     }
                 default:
                     {
-                        return StringTable.dti(15934);
+                        return StringResources.GetString(15934);
                     }
             }
         }
@@ -1758,7 +1758,7 @@ namespace mirivel
             {
                 try
                 {
-                    CurrentOperator = (OperatorStr)LoadObject(StorageFolder.Primary, StringTable.dti(15910), typeof(OperatorStr));
+                    CurrentOperator = (OperatorStr)LoadObject(StorageFolder.Primary, StringResources.GetString(15910), typeof(OperatorStr));
                 }
                 catch
                 {

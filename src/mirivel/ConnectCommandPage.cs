@@ -40,22 +40,22 @@ namespace mirivel
 			this.commandEntry = new Entry();
 			this.userLabel = new Label
 			{
-				Text = StringResources.dti(25439),
+				Text = StringResources.GetString(25439),
 				FontSize = 20.0
 			};
 			this.passwordLabel = new Label
 			{
-				Text = StringResources.dti(25409),
+				Text = StringResources.GetString(25409),
 				FontSize = 20.0
 			};
 			this.commandLabel = new Label
 			{
-				Text = StringResources.dti(25419),
+				Text = StringResources.GetString(25419),
 				FontSize = 20.0
 			};
 			this.footerLabel = new Label
 			{
-				Text = StringResources.dti(25468),
+				Text = StringResources.GetString(25468),
 				FontSize = 20.0
 			};
 			this.responseLabel = new Label
@@ -67,7 +67,7 @@ namespace mirivel
 			{
 				BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 				TextColor = Color.White,
-				Text = StringResources.dti(25446),
+				Text = StringResources.GetString(25446),
 				HeightRequest = 100.0,
 				FontSize = 30.0,
 				HorizontalOptions = LayoutOptions.Fill
@@ -76,7 +76,7 @@ namespace mirivel
 			{
 				BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 				TextColor = Color.White,
-				Text = StringResources.dti(25451),
+				Text = StringResources.GetString(25451),
 				HeightRequest = 100.0,
 				FontSize = 30.0,
 				HorizontalOptions = LayoutOptions.Fill
@@ -85,7 +85,7 @@ namespace mirivel
 			{
 				BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 				TextColor = Color.White,
-				Text = StringResources.dti(25499),
+				Text = StringResources.GetString(25499),
 				HeightRequest = 100.0,
 				FontSize = 30.0,
 				HorizontalOptions = LayoutOptions.Fill
@@ -94,14 +94,14 @@ namespace mirivel
 			{
 				BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 				TextColor = Color.White,
-				Text = StringResources.dti(25524),
+				Text = StringResources.GetString(25524),
 				HeightRequest = 100.0,
 				FontSize = 30.0,
 				HorizontalOptions = LayoutOptions.Fill
 			};
-			if (Device.RuntimePlatform != StringResources.dti(25510))
+			if (Device.RuntimePlatform != StringResources.GetString(25510))
 			{
-				if (Device.RuntimePlatform != StringResources.dti(25506) || App.PhoneVersion)
+				if (Device.RuntimePlatform != StringResources.GetString(25506) || App.PhoneVersion)
 				{
 					NavigationPage.SetHasNavigationBar(this, false);
 				}
@@ -239,7 +239,7 @@ namespace mirivel
 			formLayout.Children.Add(new Label
 			{
 				TextColor = Color.Gray,
-				Text = StringResources.dti(25518),
+				Text = StringResources.GetString(25518),
 				VerticalOptions = LayoutOptions.Start,
 				FontSize = 25.0
 			});
@@ -295,7 +295,7 @@ namespace mirivel
 			this.sendButton.Clicked += new EventHandler(this.OnSendClicked);
 			try
 			{
-				this.userEntry.Text = (string)App.LoadObject(App.StorageFolder.Local, StringResources.dti(25541), typeof(string));
+				this.userEntry.Text = (string)App.LoadObject(App.StorageFolder.Local, StringResources.GetString(25541), typeof(string));
 			}
 			catch
 			{
@@ -303,7 +303,7 @@ namespace mirivel
 			}
 			try
 			{
-				this.passwordEntry.Text = (string)App.LoadObject(App.StorageFolder.Local, StringResources.dti(25596), typeof(string));
+				this.passwordEntry.Text = (string)App.LoadObject(App.StorageFolder.Local, StringResources.GetString(25596), typeof(string));
 			}
 			catch
 			{
@@ -315,26 +315,26 @@ namespace mirivel
 		{
 			this.passwordEntry.Text = "";
 			this.userEntry.Text = "";
-			App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(25579), this.userEntry.Text);
-			App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(25090), this.passwordEntry.Text);
-			base.DisplayAlert(StringResources.dti(25145), StringResources.dti(25168), StringResources.dti(25206));
+			App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(25579), this.userEntry.Text);
+			App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(25090), this.passwordEntry.Text);
+			base.DisplayAlert(StringResources.GetString(25145), StringResources.GetString(25168), StringResources.GetString(25206));
 		}
 
 		private void OnSendClicked(object sender, EventArgs args)
 		{
 			if (this.commandEntry.Text == null || this.commandEntry.Text.Trim() == "")
 			{
-				base.DisplayAlert(StringResources.dti(25201), StringResources.dti(25185), StringResources.dti(25218));
+				base.DisplayAlert(StringResources.GetString(25201), StringResources.GetString(25185), StringResources.GetString(25218));
 				return;
 			}
 			if (this.userEntry.Text == null || this.userEntry.Text.Trim() == "")
 			{
-				base.DisplayAlert(StringResources.dti(25229), StringResources.dti(25278), StringResources.dti(25218));
+				base.DisplayAlert(StringResources.GetString(25229), StringResources.GetString(25278), StringResources.GetString(25218));
 				return;
 			}
 			if (this.passwordEntry.Text == null || this.passwordEntry.Text.Trim() == "")
 			{
-				base.DisplayAlert(StringResources.dti(25296), StringResources.dti(25281), StringResources.dti(25218));
+				base.DisplayAlert(StringResources.GetString(25296), StringResources.GetString(25281), StringResources.GetString(25218));
 				return;
 			}
 			BluetoothMessageClasses.brabeVikCommand command = new BluetoothMessageClasses.brabeVikCommand();
@@ -350,7 +350,7 @@ namespace mirivel
 			Device.BeginInvokeOnMainThread(delegate
 			{
 				Label label = this.responseLabel;
-				label.Text = label.Text + StringResources.dti(25025) + message.Command + StringResources.dti(25036) + message.Response;
+				label.Text = label.Text + StringResources.GetString(25025) + message.Command + StringResources.GetString(25036) + message.Response;
 			});
 		}
 
@@ -358,18 +358,18 @@ namespace mirivel
 		{
 			if (this.userEntry.Text == null || this.userEntry.Text.Trim() == "")
 			{
-				base.DisplayAlert(StringResources.dti(25339), StringResources.dti(24852), StringResources.dti(24869));
+				base.DisplayAlert(StringResources.GetString(25339), StringResources.GetString(24852), StringResources.GetString(24869));
 				return;
 			}
 			if (this.passwordEntry.Text == null || this.passwordEntry.Text.Trim() == "")
 			{
-				base.DisplayAlert(StringResources.dti(24864), StringResources.dti(24913), StringResources.dti(24869));
+				base.DisplayAlert(StringResources.GetString(24864), StringResources.GetString(24913), StringResources.GetString(24869));
 				return;
 			}
-			App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(24930), this.userEntry.Text);
-			App.TrySaveObject(App.StorageFolder.Local, StringResources.dti(24985), this.passwordEntry.Text);
+			App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(24930), this.userEntry.Text);
+			App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(24985), this.passwordEntry.Text);
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert>(DependencyFetchTarget.GlobalInstance);
-			alert.Show(StringResources.dti(25008), StringResources.dti(25005), StringResources.dti(24869));
+			alert.Show(StringResources.GetString(25008), StringResources.GetString(25005), StringResources.GetString(24869));
 			AlertDismisser.ScheduleDismiss(alert, 5000);
 		}
 

@@ -32,7 +32,7 @@ namespace mirivel
 			};
 			labelStatus = new Label {
 				TextColor = Color.Red,
-				Text = StringResources.dti (5641),
+				Text = StringResources.GetString (5641),
 				VerticalOptions = LayoutOptions.Start,
 				FontSize = 20
 			};
@@ -43,7 +43,7 @@ namespace mirivel
 				FontSize = 20
 			};
 			entryValue = new Entry {
-				Placeholder = StringResources.dti (5677),
+				Placeholder = StringResources.GetString (5677),
 				TextColor = Color.White,
 				BackgroundColor = brabeVikStyles.Colors.DarkGrey,
 				IsEnabled = false
@@ -57,8 +57,8 @@ namespace mirivel
 
 			waitEvent = new AutoResetEvent (false);
 
-			if (Device.RuntimePlatform != StringResources.dti (5722)) {
-				if (Device.RuntimePlatform != StringResources.dti (5702) || App.PhoneVersion)
+			if (Device.RuntimePlatform != StringResources.GetString (5722)) {
+				if (Device.RuntimePlatform != StringResources.GetString (5702) || App.PhoneVersion)
 				{
 					NavigationPage.SetHasNavigationBar (this, false);
 				}
@@ -83,7 +83,7 @@ namespace mirivel
 				Children = { 
 					new Label {
 						TextColor = Color.White,
-						Text = StringResources.dti (5698),
+						Text = StringResources.GetString (5698),
 						VerticalOptions = LayoutOptions.Start,
 						FontSize = 20
 					},
@@ -128,7 +128,7 @@ namespace mirivel
 					sl_right,
 					new Label {
 						TextColor = Color.Gray,
-						Text = StringResources.dti (5745),
+						Text = StringResources.GetString (5745),
 						VerticalOptions = LayoutOptions.Start,
 						FontSize = 25
 					},
@@ -136,14 +136,14 @@ namespace mirivel
 				}
 			};
 			Content = sl_body;
-			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (5730)); ;
+			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (5730)); ;
 			sliderLevel.ValueChanged += OnSliderValueChanged;
 			EventHub.Validated2 += OnDimmerValidated;
 			EventHub.Updated2 += OnUpdated;
 
-			labelValue.SetDynamicResource (Label.TextColorProperty, StringResources.dti (5778));
-			sliderLevel.SetDynamicResource (Slider.MaximumTrackColorProperty, StringResources.dti (5764));
-			sliderLevel.SetDynamicResource (Slider.MinimumTrackColorProperty, StringResources.dti (5764));
+			labelValue.SetDynamicResource (Label.TextColorProperty, StringResources.GetString (5778));
+			sliderLevel.SetDynamicResource (Slider.MaximumTrackColorProperty, StringResources.GetString (5764));
+			sliderLevel.SetDynamicResource (Slider.MinimumTrackColorProperty, StringResources.GetString (5764));
 		}
 
 		void OnSliderValueChanged (object sender, ValueChangedEventArgs args)
@@ -203,11 +203,11 @@ namespace mirivel
 				// Setting the slider here raises OnSliderValueChanged, so a reported level can
 				// itself become a requested level.
 				sliderLevel.Value = dimmer.Value;
-				labelValue.Text = StringResources.dti (5801) + dimmer.Value.ToString () + StringResources.dti (5854);
+				labelValue.Text = StringResources.GetString (5801) + dimmer.Value.ToString () + StringResources.GetString (5854);
 				// A null lock state is treated like unlocked and leaves the slider enabled.
 				if (dimmer.Locked.HasValue) {
 					if (dimmer.Locked.Value) {
-						labelStatus.Text = StringResources.dti (5848) + dimmer.Method;
+						labelStatus.Text = StringResources.GetString (5848) + dimmer.Method;
 						labelStatus.TextColor = Color.Red;
 						sliderLevel.IsEnabled=false;
 					} else {
@@ -231,7 +231,7 @@ namespace mirivel
 			// change a level that has not been read yet.
 			sliderLevel.IsEnabled = false;
 			labelStatus.TextColor = Color.Red;
-			labelStatus.Text = StringResources.dti (5813);
+			labelStatus.Text = StringResources.GetString (5813);
 			App.Messenger.QueueMessage (EventHub.MessageType.ReqDimmerStatus);
 		}
 

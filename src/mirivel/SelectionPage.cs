@@ -34,14 +34,14 @@ namespace mirivel
 		SelectionMode mode;
 		ListViewItems selectedItem;
 
-		CustomButton btnRequest = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25032), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
-		CustomButton btnQuickLookup = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25080), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
-		CustomButton btnClear = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (25071), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
-		CustomButton btnCancel = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.dti (24601), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.Center };
+		CustomButton btnRequest = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.GetString (25032), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnQuickLookup = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.GetString (25080), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnClear = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.GetString (25071), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.End };
+		CustomButton btnCancel = new CustomButton () { BackgroundColor = brabeVikStyles.Colors.DarkGrey, TextColor = Color.White, Text = StringResources.GetString (24601), WidthRequest = 300, HeightRequest = (App.PhoneVersion && App.IsLowResolution) ? 50 : 100, FontSize = App.PhoneVersion ? 20 : 30, HorizontalOptions = LayoutOptions.Center };
 
 		Label lblDetails = new Label () { TextColor = Color.White, Text = "", VerticalOptions = LayoutOptions.Start, FontSize = App.PhoneVersion ? 20 : 25, BackgroundColor = brabeVikStyles.Colors.DarkGrey, HeightRequest = 300 };
-		Label lblListHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.dti (24577), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
-		Label lblDetailsHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.dti (24629), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+		Label lblListHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString (24577), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
+		Label lblDetailsHeader = new Label () { TextColor = brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString (24629), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
 
 		ObservableCollection<ListViewItems> allItems = new ObservableCollection<ListViewItems> ();
 		ObservableCollection<ListViewItems> displayedItems = new ObservableCollection<ListViewItems> ();
@@ -52,8 +52,8 @@ namespace mirivel
 		long receivedFleetHash;
 
 		ProgressBar progressBar = new ProgressBar () { Progress = 0.5 };
-		Entry searchEntry = new Entry () { Placeholder = StringResources.dti (24612), TextColor = Color.White, BackgroundColor = brabeVikStyles.Colors.DarkGrey, IsEnabled = false };
-		Label lblTooMany = new Label () { TextColor = Color.Red, Text = StringResources.dti (24617), VerticalOptions = LayoutOptions.Center, FontSize = 13, IsVisible = false };
+		Entry searchEntry = new Entry () { Placeholder = StringResources.GetString (24612), TextColor = Color.White, BackgroundColor = brabeVikStyles.Colors.DarkGrey, IsEnabled = false };
+		Label lblTooMany = new Label () { TextColor = Color.Red, Text = StringResources.GetString (24617), VerticalOptions = LayoutOptions.Center, FontSize = 13, IsVisible = false };
 
 		public long ServerHash;
 		public long PendingHash;
@@ -78,9 +78,9 @@ namespace mirivel
 		/// </summary>
 		public SelectionPage (SelectionMode e)
 		{
-			if (Device.RuntimePlatform != StringResources.dti (24675))
+			if (Device.RuntimePlatform != StringResources.GetString (24675))
 			{
-				if (Device.RuntimePlatform != StringResources.dti (24687) || App.PhoneVersion)
+				if (Device.RuntimePlatform != StringResources.GetString (24687) || App.PhoneVersion)
 				{
 					NavigationPage.SetHasNavigationBar (this, false);
 				}
@@ -90,25 +90,25 @@ namespace mirivel
 
 			if (mode == SelectionMode.Fleet)
 			{
-				lblDetailsHeader.Text = StringResources.dti (24683);
-				lblListHeader.Text = StringResources.dti (24729);
+				lblDetailsHeader.Text = StringResources.GetString (24683);
+				lblListHeader.Text = StringResources.GetString (24729);
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				lblDetailsHeader.Text = StringResources.dti (24716);
-				lblListHeader.Text = StringResources.dti (24754);
+				lblDetailsHeader.Text = StringResources.GetString (24716);
+				lblListHeader.Text = StringResources.GetString (24754);
 			}
 			else if (mode == SelectionMode.Strip)
 			{
-				lblDetailsHeader.Text = StringResources.dti (24738);
-				lblListHeader.Text = StringResources.dti (24798);
-				btnClear.Text = StringResources.dti (25071);
+				lblDetailsHeader.Text = StringResources.GetString (24738);
+				lblListHeader.Text = StringResources.GetString (24798);
+				btnClear.Text = StringResources.GetString (25071);
 			}
 			else if (mode == SelectionMode.Operator)
 			{
-				lblDetailsHeader.Text = StringResources.dti (24783);
-				lblListHeader.Text = StringResources.dti (24815);
-				btnClear.Text = StringResources.dti (26368);
+				lblDetailsHeader.Text = StringResources.GetString (24783);
+				lblListHeader.Text = StringResources.GetString (24815);
+				btnClear.Text = StringResources.GetString (26368);
 				btnClear.FontSize = 20;
 			}
 
@@ -171,8 +171,8 @@ namespace mirivel
 
 			if (App.PhoneVersion)
 			{
-				CustomButton btnListTab = new CustomButton () { Text = StringResources.dti (26406), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-				CustomButton btnDetailsTab = new CustomButton () { Text = StringResources.dti (26403), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+				CustomButton btnListTab = new CustomButton () { Text = StringResources.GetString (26406), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+				CustomButton btnDetailsTab = new CustomButton () { Text = StringResources.GetString (26403), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
 
 				buttonBarLayout.Children.Add (buttonBar);
 				buttonBar.cal (btnListTab, brabeVikStyles.Colors.DarkGrey);
@@ -322,12 +322,12 @@ namespace mirivel
 			btnClear.Clicked += OnClearClicked;
 			btnCancel.Clicked += OnCancelClicked;
 
-			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26411));
-			lblDetails.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26459));
-			lblDetails.SetDynamicResource (Label.TextColorProperty, StringResources.dti (26487));
-			searchEntry.SetDynamicResource (Entry.TextColorProperty, StringResources.dti (26487));
-			searchEntry.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.dti (26459));
-			searchEntry.SetDynamicResource (Entry.PlaceholderColorProperty, StringResources.dti (26489));
+			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (26411));
+			lblDetails.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (26459));
+			lblDetails.SetDynamicResource (Label.TextColorProperty, StringResources.GetString (26487));
+			searchEntry.SetDynamicResource (Entry.TextColorProperty, StringResources.GetString (26487));
+			searchEntry.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (26459));
+			searchEntry.SetDynamicResource (Entry.PlaceholderColorProperty, StringResources.GetString (26489));
 		}
 
 		/// <summary>
@@ -443,11 +443,11 @@ namespace mirivel
 
 			if (mode == SelectionMode.Strip)
 			{
-				text = StringResources.dti (26474);
+				text = StringResources.GetString (26474);
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				text = StringResources.dti (26496);
+				text = StringResources.GetString (26496);
 			}
 
 			if (listImage == null)
@@ -466,13 +466,13 @@ namespace mirivel
 
 			if (mode == SelectionMode.Strip)
 			{
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26506), StripData);
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26556), (object)StripData.Hash);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26506), StripData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26556), (object)StripData.Hash);
 			}
 			else
 			{
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26529), MetarData);
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26536), (object)MetarData.Hash);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26529), MetarData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26536), (object)MetarData.Hash);
 			}
 		}
 
@@ -561,11 +561,11 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Fleet)
 			{
-				_ = DisplayAlert (StringResources.dti (25610), StringResources.dti (25641), StringResources.dti (25746));
+				_ = DisplayAlert (StringResources.GetString (25610), StringResources.GetString (25641), StringResources.GetString (25746));
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				_ = DisplayAlert (StringResources.dti (25757), StringResources.dti (25776), StringResources.dti (25746));
+				_ = DisplayAlert (StringResources.GetString (25757), StringResources.GetString (25776), StringResources.GetString (25746));
 			}
 		}
 
@@ -575,11 +575,11 @@ namespace mirivel
 
 			if (mode == SelectionMode.Fleet)
 			{
-				alert.Show (StringResources.dti (25853), StringResources.dti (27411), StringResources.dti (27428));
+				alert.Show (StringResources.GetString (25853), StringResources.GetString (27411), StringResources.GetString (27428));
 			}
 			else
 			{
-				alert.Show (StringResources.dti (27431), StringResources.dti (27481), StringResources.dti (27428));
+				alert.Show (StringResources.GetString (27431), StringResources.GetString (27481), StringResources.GetString (27428));
 			}
 
 			AlertDismisser.ScheduleDismiss (alert, 5000);
@@ -587,19 +587,19 @@ namespace mirivel
 
 		void ShowPausedAlert ()
 		{
-			_ = DisplayAlert (StringResources.dti (27494), StringResources.dti (27547), StringResources.dti (27578));
+			_ = DisplayAlert (StringResources.GetString (27494), StringResources.GetString (27547), StringResources.GetString (27578));
 		}
 
 		void ShowCancelledAlert ()
 		{
-			_ = DisplayAlert (StringResources.dti (27557), StringResources.dti (27588), StringResources.dti (27643));
+			_ = DisplayAlert (StringResources.GetString (27557), StringResources.GetString (27588), StringResources.GetString (27643));
 		}
 
 		static void ShowFleetAlert ()
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
-			alert.Show (StringResources.dti (27213), StringResources.dti (27245), StringResources.dti (27286));
+			alert.Show (StringResources.GetString (27213), StringResources.GetString (27245), StringResources.GetString (27286));
 
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		}
@@ -608,7 +608,7 @@ namespace mirivel
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
-			alert.Show (StringResources.dti (27281), StringResources.dti (27312), StringResources.dti (27321));
+			alert.Show (StringResources.GetString (27281), StringResources.GetString (27312), StringResources.GetString (27321));
 
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		}
@@ -617,7 +617,7 @@ namespace mirivel
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
-			alert.Show (StringResources.dti (27300), StringResources.dti (27350), StringResources.dti (26923));
+			alert.Show (StringResources.GetString (27300), StringResources.GetString (27350), StringResources.GetString (26923));
 
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		}
@@ -803,14 +803,14 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Fleet)
 			{
-				await DisplayAlert (StringResources.dti (26755), StringResources.dti (26807), StringResources.dti (26793));
+				await DisplayAlert (StringResources.GetString (26755), StringResources.GetString (26807), StringResources.GetString (26793));
 
 				FleetHash = 0;
 				receivedFleetHash = 0;
 			}
 			else
 			{
-				await DisplayAlert (StringResources.dti (26836), StringResources.dti (26807), StringResources.dti (26793));
+				await DisplayAlert (StringResources.GetString (26836), StringResources.GetString (26807), StringResources.GetString (26793));
 
 				ServerHash = 0;
 			}
@@ -863,7 +863,7 @@ namespace mirivel
 				return;
 			}
 
-			_ = DisplayAlert (StringResources.dti (27170), "Please Select Some Thing To Locate!", "Ok");
+			_ = DisplayAlert (StringResources.GetString (27170), "Please Select Some Thing To Locate!", "Ok");
 		}
 		#endregion Page_ButtonClicks
 
@@ -1021,11 +1021,11 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Fleet)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (StringResources.dti (26736)));
+				await Navigation.PushModalAsync (new MessagePage2 (StringResources.GetString (26736)));
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (StringResources.dti (26731)));
+				await Navigation.PushModalAsync (new MessagePage2 (StringResources.GetString (26731)));
 			}
 		}
 
@@ -1045,11 +1045,11 @@ namespace mirivel
 
 			if (mode == SelectionMode.Fleet)
 			{
-				await DisplayAlert (StringResources.dti (26840), StringResources.dti (26877), StringResources.dti (28517));
+				await DisplayAlert (StringResources.GetString (26840), StringResources.GetString (26877), StringResources.GetString (28517));
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				await DisplayAlert (StringResources.dti (28512), StringResources.dti (26877), StringResources.dti (28517));
+				await DisplayAlert (StringResources.GetString (28512), StringResources.GetString (26877), StringResources.GetString (28517));
 			}
 		}
 
@@ -1084,11 +1084,11 @@ namespace mirivel
 
 			if (mode == SelectionMode.Fleet)
 			{
-				await DisplayAlert (StringResources.dti (28548), StringResources.dti (28586), StringResources.dti (28181));
+				await DisplayAlert (StringResources.GetString (28548), StringResources.GetString (28586), StringResources.GetString (28181));
 			}
 			else
 			{
-				await DisplayAlert (StringResources.dti (28176), StringResources.dti (28197), StringResources.dti (28181));
+				await DisplayAlert (StringResources.GetString (28176), StringResources.GetString (28197), StringResources.GetString (28181));
 			}
 		}
 		#endregion Page_ModalHandlers
@@ -1110,7 +1110,7 @@ namespace mirivel
 			{
 				WS.MetarStation station = (WS.MetarStation)selectedItem.DataObject;
 
-				lblDetails.Text = station.Loc + StringResources.dti (26610) + station.ICAO + StringResources.dti (26619) + station.IATA + StringResources.dti (26604) + station.Country + StringResources.dti (26128) + station.State + StringResources.dti (26138) + station.Lat + StringResources.dti (26114) + station.Lon + StringResources.dti (26122) + station.Synop;
+				lblDetails.Text = station.Loc + StringResources.GetString (26610) + station.ICAO + StringResources.GetString (26619) + station.IATA + StringResources.GetString (26604) + station.Country + StringResources.GetString (26128) + station.State + StringResources.GetString (26138) + station.Lat + StringResources.GetString (26114) + station.Lon + StringResources.GetString (26122) + station.Synop;
 			}
 			else if (mode == SelectionMode.Fleet)
 			{
@@ -1120,21 +1120,21 @@ namespace mirivel
 
 				if (fleet.DetailedName != fleet.DeviceName)
 				{
-					lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.DetailedName;
+					lblDetails.Text = lblDetails.Text + StringResources.GetString (26172) + fleet.DetailedName;
 				}
 
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.DeviceDesc;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.AssetType;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.Fleet;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26172) + fleet.FleetGroup;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26172) + fleet.DeviceDesc;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26172) + fleet.AssetType;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26172) + fleet.Fleet;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26172) + fleet.FleetGroup;
 
 				if (fleet.MessageEnabled)
 				{
-					lblDetails.Text += StringResources.dti (26175);
+					lblDetails.Text += StringResources.GetString (26175);
 				}
 				else
 				{
-					lblDetails.Text += StringResources.dti (26204);
+					lblDetails.Text += StringResources.GetString (26204);
 				}
 			}
 			else if (mode == SelectionMode.Strip)
@@ -1142,14 +1142,14 @@ namespace mirivel
 				mirivel.BluetoothMessageClasses.SingleStripDetail detail = (mirivel.BluetoothMessageClasses.SingleStripDetail)selectedItem.DataObject;
 
 				lblDetails.Text = detail.Strip.Dest;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26610) + detail.Strip.ICAO;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26226) + detail.Strip.IATA;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26610) + detail.Strip.ICAO;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26226) + detail.Strip.IATA;
 
-				string latitude = FormatAngle (new DmsAngle ((double)detail.Strip.Lat), StringResources.dti (26223), StringResources.dti (26218));
-				string longitude = FormatAngle (new DmsAngle ((double)detail.Strip.Long), StringResources.dti (26261), StringResources.dti (26256));
+				string latitude = FormatAngle (new DmsAngle ((double)detail.Strip.Lat), StringResources.GetString (26223), StringResources.GetString (26218));
+				string longitude = FormatAngle (new DmsAngle ((double)detail.Strip.Long), StringResources.GetString (26261), StringResources.GetString (26256));
 
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26259) + latitude;
-				lblDetails.Text = lblDetails.Text + StringResources.dti (26240) + longitude;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26259) + latitude;
+				lblDetails.Text = lblDetails.Text + StringResources.GetString (26240) + longitude;
 
 				btnClear.IsVisible = true;
 
@@ -1201,7 +1201,7 @@ namespace mirivel
 					double bearing = GeoMath.BearingBetween (from, to);
 					string cardinal = GeoMath.GetCardinalPoint (bearing).ToString ();
 
-					lblDetails.Text = lblDetails.Text + StringResources.dti (26294) + distance.ToString (StringResources.dti (26285)) + StringResources.dti (26282) + cardinal + StringResources.dti (26320) + bearing.ToString (StringResources.dti (26323)) + StringResources.dti (26334);
+					lblDetails.Text = lblDetails.Text + StringResources.GetString (26294) + distance.ToString (StringResources.GetString (26285)) + StringResources.GetString (26282) + cardinal + StringResources.GetString (26320) + bearing.ToString (StringResources.GetString (26323)) + StringResources.GetString (26334);
 				}
 
 				App.Messenger.QueueMessage (EventHub.MessageType.ReqCurrentWaypoint);
@@ -1240,19 +1240,19 @@ namespace mirivel
 		{
 			string text = "";
 
-			if (angle.Degrees < 0)
+			if (angle.IsNegative)
 			{
-				text = text + (angle.Degrees * -1).ToString () + StringResources.dti (26234);
+				text = text + (angle.Degrees * -1).ToString () + StringResources.GetString (26234);
 			}
 			else
 			{
-				text = text + angle.Degrees.ToString () + StringResources.dti (26234);
+				text = text + angle.Degrees.ToString () + StringResources.GetString (26234);
 			}
 
-			text = text + StringResources.dti (26213) + angle.Minutes.ToString () + StringResources.dti (26215);
-			text = text + StringResources.dti (26213) + angle.Seconds.ToString (StringResources.dti (26209)) + StringResources.dti (26221);
+			text = text + StringResources.GetString (26213) + angle.Minutes.ToString () + StringResources.GetString (26215);
+			text = text + StringResources.GetString (26213) + angle.Seconds.ToString (StringResources.GetString (26209)) + StringResources.GetString (26221);
 
-			if (angle.Degrees < 0)
+			if (angle.IsNegative)
 			{
 				text += negativeSuffix;
 			}
@@ -1307,19 +1307,19 @@ namespace mirivel
 							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
 							break;
 						case 4:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (25966));
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25966));
 							break;
 						case 1:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26013));
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26013));
 							break;
 						case 3:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (25985));
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25985));
 							break;
 						case 2:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26036));
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26036));
 							break;
 						case 255:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.dti (26041));
+							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26041));
 							break;
 						default:
 							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
@@ -1345,7 +1345,7 @@ namespace mirivel
 		{
 			if (allItems.Count == 0)
 			{
-				await DisplayAlert (StringResources.dti (28256), StringResources.dti (28265), StringResources.dti (27963));
+				await DisplayAlert (StringResources.GetString (28256), StringResources.GetString (28265), StringResources.GetString (27963));
 			}
 		}
 		#endregion Page_OnFleetAssetsRecInstance
@@ -1625,7 +1625,7 @@ namespace mirivel
 			{
 				foreach (mirivel.BluetoothMessageClasses.SingleStripDetail strip in strips)
 				{
-					AddListItem (new ListViewItems (strip.Strip.Dest, strip.Strip.IATA + StringResources.dti (26966) + strip.Strip.ICAO, listImage, strip, listView.RowHeight));
+					AddListItem (new ListViewItems (strip.Strip.Dest, strip.Strip.IATA + StringResources.GetString (26966) + strip.Strip.ICAO, listImage, strip, listView.RowHeight));
 				}
 			}
 			else if (mode == SelectionMode.Metar)
@@ -1634,11 +1634,11 @@ namespace mirivel
 				{
 					if (station.State == null || station.State == "")
 					{
-						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.dti (26962) + station.ICAO, listImage, station, listView.RowHeight));
+						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.GetString (26962) + station.ICAO, listImage, station, listView.RowHeight));
 					}
 					else
 					{
-						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.dti (26966) + station.State + StringResources.dti (26962) + station.ICAO, listImage, station, listView.RowHeight));
+						AddListItem (new ListViewItems (station.Loc, station.Country + StringResources.GetString (26966) + station.State + StringResources.GetString (26962) + station.ICAO, listImage, station, listView.RowHeight));
 					}
 				}
 			}
@@ -1684,8 +1684,8 @@ namespace mirivel
 					StripData.DestList [i] = ((mirivel.BluetoothMessageClasses.SingleStripDetail)allItems [i].DataObject).Strip;
 				}
 
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26948), StripData);
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26958), (object)ServerHash);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26948), StripData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26958), (object)ServerHash);
 			}
 			else if (mode == SelectionMode.Metar)
 			{
@@ -1709,8 +1709,8 @@ namespace mirivel
 					MetarData.MetarList [i] = (mirivel.WS.MetarStation)allItems [i].DataObject;
 				}
 
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (26995), MetarData);
-				App.TrySaveObject (App.StorageFolder.Local, StringResources.dti (27002), (object)ServerHash);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (26995), MetarData);
+				App.TrySaveObject (App.StorageFolder.Local, StringResources.GetString (27002), (object)ServerHash);
 			}
 
 			_ = Application.Current.SavePropertiesAsync ();
@@ -1746,12 +1746,12 @@ namespace mirivel
 		{
 			progressBar.IsVisible = false;
 
-			FillItemsFromData (StringResources.dti (25604), StringResources.dti (25600));
+			FillItemsFromData (StringResources.GetString (25604), StringResources.GetString (25600));
 		}
 
 		void RebuildFromCache ()
 		{
-			FillItemsFromData (StringResources.dti (27231), StringResources.dti (27227));
+			FillItemsFromData (StringResources.GetString (27231), StringResources.GetString (27227));
 		}
 		
 		void FillItemsFromData (string separator, string icaoSeparator)
@@ -1824,7 +1824,7 @@ namespace mirivel
 		/// </summary>
 		async void ShowSourceAlert()
 		{
-			bool viewAll = await DisplayAlert ("Select Destination Or Station!", "Unable To Determine Closest Destination Or Station From GPS Position! \n" + "Source ICAO: " + MetarData.Source + "\n" + "Last Obtained: " + MetarData.StationSourceListTime.ToString ("yyyy/MM/dd hh:mm:ss tt") + StringResources.dti (28134), "View All", "Retry");
+			bool viewAll = await DisplayAlert ("Select Destination Or Station!", "Unable To Determine Closest Destination Or Station From GPS Position! \n" + "Source ICAO: " + MetarData.Source + "\n" + "Last Obtained: " + MetarData.StationSourceListTime.ToString ("yyyy/MM/dd hh:mm:ss tt") + StringResources.GetString (28134), "View All", "Retry");
 				
 			if (viewAll == false)
 			{

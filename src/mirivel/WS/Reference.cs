@@ -18,7 +18,7 @@ namespace mirivel.WS {
             }
             set {
                 this.nameField = value;
-                this.RaisePropertyChanged(StringTable.dti(43620));
+                this.RaisePropertyChanged(StringResources.GetString(43620));
             }
         }
         
@@ -29,7 +29,7 @@ namespace mirivel.WS {
             }
             set {
                 this.itemListField = value;
-                this.RaisePropertyChanged(StringTable.dti(43617));
+                this.RaisePropertyChanged(StringResources.GetString(43617));
             }
         }
         
@@ -65,7 +65,7 @@ namespace mirivel.WS {
             }
             set {
                 this.idField = value;
-                this.RaisePropertyChanged(StringTable.dti(43626));
+                this.RaisePropertyChanged(StringResources.GetString(43626));
             }
         }
         
@@ -76,7 +76,7 @@ namespace mirivel.WS {
             }
             set {
                 this.typeField = value;
-                this.RaisePropertyChanged(StringTable.dti(43669));
+                this.RaisePropertyChanged(StringResources.GetString(43669));
             }
         }
         
@@ -87,7 +87,7 @@ namespace mirivel.WS {
             }
             set {
                 this.nameField = value;
-                this.RaisePropertyChanged(StringTable.dti(43666));
+                this.RaisePropertyChanged(StringResources.GetString(43666));
             }
         }
         
@@ -98,7 +98,7 @@ namespace mirivel.WS {
             }
             set {
                 this.detailField = value;
-                this.RaisePropertyChanged(StringTable.dti(43679));
+                this.RaisePropertyChanged(StringResources.GetString(43679));
             }
         }
         
@@ -109,7 +109,7 @@ namespace mirivel.WS {
             }
             set {
                 this.detail2Field = value;
-                this.RaisePropertyChanged(StringTable.dti(43654));
+                this.RaisePropertyChanged(StringResources.GetString(43654));
             }
         }
         
@@ -161,7 +161,7 @@ namespace mirivel.WS {
             }
             set {
                 this.iDField = value;
-                this.RaisePropertyChanged(StringTable.dti(43662));
+                this.RaisePropertyChanged(StringResources.GetString(43662));
             }
         }
         
@@ -172,7 +172,7 @@ namespace mirivel.WS {
             }
             set {
                 this.beaconIDField = value;
-                this.RaisePropertyChanged(StringTable.dti(43657));
+                this.RaisePropertyChanged(StringResources.GetString(43657));
             }
         }
         
@@ -183,7 +183,7 @@ namespace mirivel.WS {
             }
             set {
                 this.beaconTypeField = value;
-                this.RaisePropertyChanged(StringTable.dti(43698));
+                this.RaisePropertyChanged(StringResources.GetString(43698));
             }
         }
         
@@ -194,7 +194,7 @@ namespace mirivel.WS {
             }
             set {
                 this.beaconTypeStrField = value;
-                this.RaisePropertyChanged(StringTable.dti(43685));
+                this.RaisePropertyChanged(StringResources.GetString(43685));
             }
         }
         
@@ -205,7 +205,7 @@ namespace mirivel.WS {
             }
             set {
                 this.categoryField = value;
-                this.RaisePropertyChanged(StringTable.dti(43691));
+                this.RaisePropertyChanged(StringResources.GetString(43691));
             }
         }
         
@@ -216,7 +216,7 @@ namespace mirivel.WS {
             }
             set {
                 this.descriptionField = value;
-                this.RaisePropertyChanged(StringTable.dti(43740));
+                this.RaisePropertyChanged(StringResources.GetString(43740));
             }
         }
         
@@ -227,7 +227,7 @@ namespace mirivel.WS {
             }
             set {
                 this.nameField = value;
-                this.RaisePropertyChanged(StringTable.dti(43712));
+                this.RaisePropertyChanged(StringResources.GetString(43712));
             }
         }
         
@@ -238,7 +238,7 @@ namespace mirivel.WS {
             }
             set {
                 this.weightField = value;
-                this.RaisePropertyChanged(StringTable.dti(43725));
+                this.RaisePropertyChanged(StringResources.GetString(43725));
             }
         }
         
@@ -249,7 +249,7 @@ namespace mirivel.WS {
             }
             set {
                 this.weightUnitField = value;
-                this.RaisePropertyChanged(StringTable.dti(43764));
+                this.RaisePropertyChanged(StringResources.GetString(43764));
             }
         }
         
@@ -260,7 +260,7 @@ namespace mirivel.WS {
             }
             set {
                 this.photoField = value;
-                this.RaisePropertyChanged(StringTable.dti(43775));
+                this.RaisePropertyChanged(StringResources.GetString(43775));
             }
         }
         
@@ -271,7 +271,7 @@ namespace mirivel.WS {
             }
             set {
                 this.photoURLField = value;
-                this.RaisePropertyChanged(StringTable.dti(43749));
+                this.RaisePropertyChanged(StringResources.GetString(43749));
             }
         }
         
@@ -282,7 +282,7 @@ namespace mirivel.WS {
             }
             set {
                 this.beaconGuidField = value;
-                this.RaisePropertyChanged(StringTable.dti(43758));
+                this.RaisePropertyChanged(StringResources.GetString(43758));
             }
         }
         
@@ -293,7 +293,7 @@ namespace mirivel.WS {
             }
             set {
                 this.operatorIDMatchField = value;
-                this.RaisePropertyChanged(StringTable.dti(43281));
+                this.RaisePropertyChanged(StringResources.GetString(43281));
             }
         }
         

@@ -1,0 +1,51 @@
+using System;
+using System.Text;
+using mirivel;
+using Xunit;
+
+public class GeoTests
+{
+	[Fact]
+	public void DmsAngleKeepsTheSignBelowOneDegree()
+	{
+		var half = new DmsAngle(-0.5);
+		Assert.True(half.IsNegative);
+		Assert.Equal(30, half.Minutes);
+		Assert.Equal(-0.5, half.ToDecimalDegrees(), 9);
+		Assert.Equal("-0°30'0\"", half.ToString());
+
+		var whole = new DmsAngle(-12.5);
+		Assert.True(whole.IsNegative);
+		Assert.Equal(-12, whole.Degrees);
+		Assert.Equal(-12.5, whole.ToDecimalDegrees(), 9);
+		Assert.False(new DmsAngle(0.5).IsNegative);
+	}
+
+	[Fact]
+	public void DistanceAndBearingBetweenKnownPoints()
+	{
+		// One degree of latitude along a meridian is 60 nautical miles, due north.
+		var south = new GeoPoint { Latitude = 10, Longitude = 20 };
+		var north = new GeoPoint { Latitude = 11, Longitude = 20 };
+		Assert.Equal(60, GeoMath.DistanceBetween(south, north, UnitsOfLength.NauticalMiles), 0);
+		Assert.Equal(0, GeoMath.BearingBetween(south, north), 6);
+		Assert.Equal(180, GeoMath.BearingBetween(north, south), 6);
+
+		// Along the equator, due east and back due west.
+		var west = new GeoPoint { Latitude = 0, Longitude = 0 };
+		var east = new GeoPoint { Latitude = 0, Longitude = 1 };
+		Assert.Equal(90, GeoMath.BearingBetween(west, east), 6);
+		Assert.Equal(270, GeoMath.BearingBetween(east, west), 6);
+	}
+
+	[Fact]
+	public void LargeTextRoundTripsThroughGzipBase64()
+	{
+		var random = new Random(7);
+		var text = new StringBuilder();
+		while (text.Length < 300000)
+			text.Append("<Msg id=\"").Append(random.Next()).Append("\">é ").Append(random.NextDouble()).Append("</Msg>");
+		string original = text.ToString();
+		Assert.Equal(original, GzipBase64Codec.DecompressFromBase64(GzipBase64Codec.CompressToBase64(original)));
+	}
+}
