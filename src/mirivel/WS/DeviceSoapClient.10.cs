@@ -3,8 +3,6 @@ namespace mirivel.WS
 	using System;
 
 
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	public partial class DeviceSoapClient : System.ServiceModel.ClientBase<mirivel.WS.DeviceSoap>, mirivel.WS.DeviceSoap
 	{
 		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -24,10 +24,10 @@ namespace mirivel.WS {
 			// A second call before the first one finishes shares them, and each completion is
 			// still told apart only by userState.
 			if ((this.onBeginCheckExpandedPreProgrammedMessagesDelegate == null)) {
-				this.onBeginCheckExpandedPreProgrammedMessagesDelegate = new System.ServiceModel.ClientBase<DeviceSoap>.BeginOperationDelegate(this.OnBeginCheckExpandedPreProgrammedMessages);
+				this.onBeginCheckExpandedPreProgrammedMessagesDelegate = new System.ServiceModel.ClientBase<DeviceSoap>.BeginOperationDelegate(this.BeginCheckExpandedPreProgrammedMessagesFromArray);
 			}
 			if ((this.onEndCheckExpandedPreProgrammedMessagesDelegate == null)) {
-				this.onEndCheckExpandedPreProgrammedMessagesDelegate = new System.ServiceModel.ClientBase<DeviceSoap>.EndOperationDelegate(this.OnEndCheckExpandedPreProgrammedMessages);
+				this.onEndCheckExpandedPreProgrammedMessagesDelegate = new System.ServiceModel.ClientBase<DeviceSoap>.EndOperationDelegate(this.EndCheckExpandedPreProgrammedMessagesToArray);
 			}
 			if ((this.onCheckExpandedPreProgrammedMessagesCompletedDelegate == null)) {
 				this.onCheckExpandedPreProgrammedMessagesCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnCheckExpandedPreProgrammedMessagesCompleted);

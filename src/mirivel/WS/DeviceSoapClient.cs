@@ -407,124 +407,14 @@ namespace mirivel.WS {
             }
         }
         
-        public event System.EventHandler<CheckMessageDevicesCompletedEventArgs> CheckMessageDevicesCompleted;
+        public event System.EventHandler<CheckMessageDevicesCompletedEventArgs> CheckMessageDevicesCompleted {
+            add { this.checkMessageDevicesCompletedHandler += value; }
+            remove { this.checkMessageDevicesCompletedHandler -= value; }
+        }
         
-        public event System.EventHandler<MessageDevicesCompletedEventArgs> MessageDevicesCompleted;
-        
-        public event System.EventHandler<CheckPreProgrammedMessagesCompletedEventArgs> CheckPreProgrammedMessagesCompleted;
-
-        public event System.EventHandler<PreprogrammedMessagesCompletedEventArgs> PreprogrammedMessagesCompleted;
-
-        public event System.EventHandler<CheckExpandedPreProgrammedMessagesCompletedEventArgs> CheckExpandedPreProgrammedMessagesCompleted;
-
-        public event System.EventHandler<GetExpandedPreprogrammedMessagesCompletedEventArgs> GetExpandedPreprogrammedMessagesCompleted;
-
-        public event System.EventHandler<CheckCellularAPNListCompletedEventArgs> CheckCellularAPNListCompleted;
-
-        public event System.EventHandler<GetCellularAPNListCompletedEventArgs> GetCellularAPNListCompleted;
-
-        public event System.EventHandler<CheckAirstripsCompletedEventArgs> CheckAirstripsCompleted;
-
-        public event System.EventHandler<GetAirstripsCompletedEventArgs> GetAirstripsCompleted;
-
-        public event System.EventHandler<UpdateAirstripsHashCompletedEventArgs> UpdateAirstripsHashCompleted;
-
-        public event System.EventHandler<CheckAirstripsHashCompletedEventArgs> CheckAirstripsHashCompleted;
-
-        public event System.EventHandler<GetAirstripsHashFastCompletedEventArgs> GetAirstripsHashFastCompleted;
-
-        public event System.EventHandler<SubmitLogCompletedEventArgs> SubmitLogCompleted;
-
-        public event System.EventHandler<SubmitLogCompressedCompletedEventArgs> SubmitLogCompressedCompleted;
-
-        public event System.EventHandler<SubmitGPSLogCompletedEventArgs> SubmitGPSLogCompleted;
-        
-        public event System.EventHandler<SubmitByteLogCompletedEventArgs> SubmitByteLogCompleted;
-
-        public event System.EventHandler<SubmitMotionLogCompletedEventArgs> SubmitMotionLogCompleted;
-
-        public event System.EventHandler<SubmitMotionLogCompressedCompletedEventArgs> SubmitMotionLogCompressedCompleted;
-
-        public event System.EventHandler<GetFleetCompletedEventArgs> GetFleetCompleted;
-
-        public event System.EventHandler<CheckFleetCompletedEventArgs> CheckFleetCompleted;
-
-        public event System.EventHandler<GetFleetPositionsCompletedEventArgs> GetFleetPositionsCompleted;
-
-        public event System.EventHandler<GetAssetPositionCompletedEventArgs> GetAssetPositionCompleted;
-
-        public event System.EventHandler<GetAssetPositionSummaryCompletedEventArgs> GetAssetPositionSummaryCompleted;
-
-        public event System.EventHandler<GetOperatorsCompletedEventArgs> GetOperatorsCompleted;
-
-        public event System.EventHandler<CheckOperatorsCompletedEventArgs> CheckOperatorsCompleted;
-
-        public event System.EventHandler<GetBluetoothDevicesCompletedEventArgs> GetBluetoothDevicesCompleted;
-
-        public event System.EventHandler<CheckBluetoothDevicesFullCompletedEventArgs> CheckBluetoothDevicesFullCompleted;
-
-        public event System.EventHandler<GetBluetoothDevicesFullCompletedEventArgs> GetBluetoothDevicesFullCompleted;
-
-        public event System.EventHandler<GetBluetoothDevicesFullHashCompletedEventArgs> GetBluetoothDevicesFullHashCompleted;
-
-        public event System.EventHandler<SyncTrackerParamsCompCompletedEventArgs> SyncTrackerParamsCompCompleted;
-
-        public event System.EventHandler<SyncTrackerParamsCompletedEventArgs> SyncTrackerParamsCompleted;
-
-        public event System.EventHandler<GetSyncTrackerParamsVersionCompletedEventArgs> GetSyncTrackerParamsVersionCompleted;
-
-        public event System.EventHandler<GetTrackerDisplayNameCompletedEventArgs> GetTrackerDisplayNameCompleted;
-
-        public event System.EventHandler<CheckTrackerDetailsCompletedEventArgs> CheckTrackerDetailsCompleted;
-
-        public event System.EventHandler<GetTrackerDetailsCompletedEventArgs> GetTrackerDetailsCompleted;
-
-        public event System.EventHandler<GetMETARStationsCompletedEventArgs> GetMETARStationsCompleted;
-
-        public event System.EventHandler<CheckMETARStationsCompletedEventArgs> CheckMETARStationsCompleted;
-
-        public event System.EventHandler<GetMETARCompletedEventArgs> GetMETARCompleted;
-
-        public event System.EventHandler<GetFlightCheckListsCompletedEventArgs> GetFlightCheckListsCompleted;
-
-        public event System.EventHandler<CheckFlightCheckListsCompletedEventArgs> CheckFlightCheckListsCompleted;
-
-        public event System.EventHandler<GetFlightCheckListsExCompletedEventArgs> GetFlightCheckListsExCompleted;
-
-        public event System.EventHandler<CheckFlightCheckListsExCompletedEventArgs> CheckFlightCheckListsExCompleted;
-
-        public event System.EventHandler<GetGeoFenceListCompletedEventArgs> GetGeoFenceListCompleted;
-
-        public event System.EventHandler<UploadTemplateResultCompletedEventArgs> UploadTemplateResultCompleted;
-
-        public event System.EventHandler<GetWeightAndBalanceTemplatesCompletedEventArgs> GetWeightAndBalanceTemplatesCompleted;
-
-        public event System.EventHandler<CheckWeightAndBalanceTemplatesCompletedEventArgs> CheckWeightAndBalanceTemplatesCompleted;
-        
-        public event System.EventHandler<GetFormsCompletedEventArgs> GetFormsCompleted;
-
-        public event System.EventHandler<CheckFormsCompletedEventArgs> CheckFormsCompleted;
-
-        public event System.EventHandler<GetAlertSubscribersCompletedEventArgs> GetAlertSubscribersCompleted;
-
-        public event System.EventHandler<CheckAlertSubscribersCompletedEventArgs> CheckAlertSubscribersCompleted;
-        
-        public event System.EventHandler<SubmitBulkDataCompletedEventArgs> SubmitBulkDataCompleted;
-
-        public event System.EventHandler<UploadDeviceTestDataCompletedEventArgs> UploadDeviceTestDataCompleted;
-
-        public event System.EventHandler<UploadMessageAttachmentCompletedEventArgs> UploadMessageAttachmentCompleted;
-
-        public event System.EventHandler<ProvisionNewDeviceCompletedEventArgs> ProvisionNewDeviceCompleted;
-
-        public event System.EventHandler<RegisterNewCellularConnectionCompletedEventArgs> RegisterNewCellularConnectionCompleted;
-
-        public event System.EventHandler<GetWirelessBeaconsCompletedEventArgs> GetWirelessBeaconsCompleted;
-
-        public event System.EventHandler<CheckWirelessBeaconsCompletedEventArgs> CheckWirelessBeaconsCompleted;
-
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OpenCompleted;
-
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted;
+        public event System.EventHandler<MessageDevicesCompletedEventArgs> MessageDevicesCompleted {
+            add { this.messageDevicesCompletedHandler += value; }
+            remove { this.messageDevicesCompletedHandler -= value; }
+        }
     }
 }
