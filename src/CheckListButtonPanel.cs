@@ -106,7 +106,7 @@ internal class CheckListButtonPanel : ContentView {
 	internal void SetButtonText(int i, string sButtonText) {
 		int CCount = sl.Children.Count;
 		if (i < 0 || i >= CCount)
-			throw new IndexOutOfRangeException (Resources.Language.EX_INDEXOUTOFRANGE);
+			throw new IndexOutOfRangeException (mirivel.Resources.Language.EX_INDEXOUTOFRANGE);
     
     Xamarin.Forms.Button myButton = ((Xamarin.Forms.Button)sl.Children[i]);
 		myButton.Text = sButtonText;	

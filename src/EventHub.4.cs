@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 
 using Xamarin.Forms;
-using XLabs;
-using XLabs.Ioc;
 
 using mirivel;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.Messaging;
-using mirivel.Messaging.OutgoingMessaging;
-using mirivel.WebPacket;
-using mirivel.WebPacket.FileOps;
+using static mirivel.WebPacket;
 
 internal partial class EventHub
 {
@@ -131,10 +127,9 @@ internal partial class EventHub
 	private bool IsOutgoingMessage(MessageType id)
 	{
 		switch (id) {
-		case MessageType.MessageResponse:
-		case MessageType.CommandBundleResponse:
-		case MessageType.NewGeofenceResponse:
-		case MessageType.ManualFFChangeResponse:
+		case MessageType.MessageReponse:
+		case MessageType.ResponseBundledCommands:
+		case MessageType.ManualFFChageResponse:
 		case MessageType.ManualFFChangeResponseDelayed:
 			return false;
 		default:

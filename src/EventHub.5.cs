@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using System.Runtime.Serialization.Json;
 using System.Linq;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.WS;
 using mirivel.Messaging;
-using mirivel.WebPacket;
+using static mirivel.WebPacket;
 using Xamarin.Forms;
 
 //Implements Message Functions, and Callbacks

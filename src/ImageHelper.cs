@@ -14,7 +14,7 @@ class ImageHelper
 	{
 		// Windows Phone needs the assembly passed so the embedded resource is found in this
 		// library.
-		if (Device.RuntimePlatform == Device.WinPhone)
+		if (Device.RuntimePlatform == Device.UWP)
 		{
 			return ImageSource.FromResource(string.Format(@"{0}.{1}", folder, location), typeof(ImageHelper));
 		}

@@ -1,3 +1,4 @@
+using Xamarin.Forms;
 /// <summary>
 /// Row cell for a list bound to a ListViewItems-shaped context. The bindings are by property name
 /// only, so renaming Title, Subtitle, Detail, DetailVisible or ImageUri on the model breaks them

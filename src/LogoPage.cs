@@ -25,8 +25,8 @@ internal class LogoPage : ContentPage {
 			NavigationPage.SetHasNavigationBar (this, false);
 		}
 
-		imgNumbers.Source = ImageHelper.GetImageSource (Resources.Files.IMG_THREENUMBERS);
-		imgArrows.Source = ImageHelper.GetImageSource (Resources.Files.IMG_ARROWS);
+		imgNumbers.Source = ImageHelper.GetImageSource (mirivel.Resources.Files.IMG_THREENUMBERS);
+		imgArrows.Source = ImageHelper.GetImageSource (mirivel.Resources.Files.IMG_ARROWS);
 
 		StackLayout topBar = new StackLayout () { 
 			Orientation = StackOrientation.Horizontal,

@@ -1,5 +1,5 @@
 using mirivel;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using Xamarin.Forms;
 using System;
 
@@ -15,7 +15,7 @@ class ManifestPage : BasePage
 
 	CustomButton SendButton;
 	CustomButton ClearButton;
-	ButtonBar stepView;
+	SegmentedControl stepView;
 
 	Entry entDestinationAgent;
 	Entry entPullingAgentInitial;
@@ -50,7 +50,7 @@ class ManifestPage : BasePage
 			WidthRequest = 200, HeightRequest = 100,
 			FontSize = 30, HorizontalOptions = LayoutOptions.End };
 		
-		stepView = new ButtonBar(true) { activeStep = 0 };
+		stepView = new SegmentedControl(true, false) { SelectedIndex = 0 };
 
 		this.entDestinationAgent = new Entry { Text = "", TextColor = Color.White };
 		entDestinationAgent.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
@@ -86,12 +86,12 @@ class ManifestPage : BasePage
 		Button b2 = new CustomButton { Text = StringResources.GetString(31033), FontAttributes = FontAttributes.Bold,BorderColor=Color.White };
 		Button b3 = new CustomButton { Text = StringResources.GetString(31010), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
 		Button b4 = new CustomButton { Text = StringResources.GetString(31019), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-		stepView.initSteps (b1, brabeVikStyles.Colors.DarkGrey);
-		stepView.initSteps (b2, brabeVikStyles.Colors.DarkGrey);
-		stepView.initSteps (b3, brabeVikStyles.Colors.DarkGrey);
-		stepView.initSteps (b4, brabeVikStyles.Colors.DarkGrey);
+		stepView.AddButton (b1, brabeVikStyles.Colors.DarkGrey);
+		stepView.AddButton (b2, brabeVikStyles.Colors.DarkGrey);
+		stepView.AddButton (b3, brabeVikStyles.Colors.DarkGrey);
+		stepView.AddButton (b4, brabeVikStyles.Colors.DarkGrey);
 		
-		stepView.activeStepEvent += StepView_activeStepEvent;
+		stepView.SelectionChanged += StepView_activeStepEvent;
 		
 		// The content is built before setMessageMainContent runs, so the fields already sit in the
 		// layout when their defaults are filled in.
@@ -313,7 +313,7 @@ class ManifestPage : BasePage
 	{
 		int step = e;
 		if (step > 0) {
-			stepView.activeStep = 0;
+			stepView.SelectedIndex = 0;
 			DisplayAlert (StringResources.GetString (32634), StringResources.GetString (32658), StringResources.GetString (32317));
 		}
 	}

@@ -4,7 +4,7 @@ using Plugin.Media;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using mirivel;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.WS;
 
 class MarkPositionPage : ContentPage

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using XLabs.Serialization;
-using XLabs.Serialization.JsonNET;
 
 using Xamarin.Forms;
 
@@ -108,7 +106,7 @@ class MenuPage : BasePage
 		// the phone build. Row0Nav takes its place as the top row.
 		if (Device.RuntimePlatform != Device.Android)
 		{
-			if ((Device.RuntimePlatform != Device.WinPhone) || App.PhoneVersion) {
+			if ((Device.RuntimePlatform != Device.UWP) || App.PhoneVersion) {
 				NavigationPage.SetHasNavigationBar (this, false);
 			}
 		}

@@ -7,11 +7,10 @@ using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using mirivel;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.WS;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using XLabs.Ioc;
 
 class MessagePage : BasePage
 {
@@ -67,7 +66,7 @@ class MessagePage : BasePage
     Label defaultMessageLabel = new Label { TextColor = brabeVikStyles.Colors.DarkGrey, Text = "Please select a message:", VerticalOptions = LayoutOptions.Center, FontSize = 25 };
 
     StackLayout headerLayout;
-    MessageTypeButtons messageTypeSelector;
+    SegmentedControl messageTypeSelector;
     bool addressesLoaded;
     Label messageTypeText = new Label { TextColor = Color.Gray, Text = "SMS", VerticalOptions = LayoutOptions.Center, FontSize = 25 };
     bool mftActive;
@@ -80,7 +79,7 @@ class MessagePage : BasePage
     Label destinationLabel = new Label { TextColor = Color.Gray, Text = "Destination:", VerticalOptions = LayoutOptions.Center, FontSize = 15 };
 
     Entry manualEntry = new Entry { Placeholder = "enter phone number or email address", TextColor = Color.White, BackgroundColor = brabeVikStyles.Colors.DarkGrey, PlaceholderColor = brabeVikStyles.Colors.LightGrey, IsEnabled = true, FontSize = App.PhoneVersion && App.IsLowResolution ? 14 : 20 };
-    ButtonBar MsgType = new ButtonBar(true) { SelectedIndex = 0 };
+    SegmentedControl MsgType = new SegmentedControl(true, false) { SelectedIndex = 0 };
     StackLayout MsgFlowPhones = new StackLayout { HorizontalOptions = LayoutOptions.Fill };
 
     string origDefaultMessageLabel = "";
@@ -174,7 +173,7 @@ class MessagePage : BasePage
             MsgType.AddButton(PortraitModeSelection, brabeVikStyles.Colors.DarkGrey);
             MsgType.AddButton(LandscapeModeSelection, brabeVikStyles.Colors.DarkGrey);
             MsgType.AddButton(ManualFFModeSelection, brabeVikStyles.Colors.DarkGrey);
-            MsgType.SelectedButtonIndexChanged += BtnSend_SelectedButtonIndexChanged;
+            MsgType.SelectionChanged += BtnSend_SelectedButtonIndexChanged;
         }
 
         Content = SetLayout();
@@ -870,14 +869,14 @@ class MessagePage : BasePage
         // MsgType_SelectedIndexChanged is not left wired to a discarded control.
         if (messageTypeSelector != null)
         {
-            messageTypeSelector.SelectedIndexChanged -= MsgType_SelectedIndexChanged;
+            messageTypeSelector.SelectionChanged -= MsgType_SelectedIndexChanged;
         }
 
         // A new selector always starts at index 0 (standard reply), so any earlier destination
         // choice is not carried across a rebuild.
-        messageTypeSelector = new MessageTypeButtons(true, com && !App.PhoneVersion) { SelectedIndex = 0 };
+        messageTypeSelector = new SegmentedControl(true, com && !App.PhoneVersion) { SelectedIndex = 0 };
 
-        messageTypeSelector.SelectedIndexChanged += MsgType_SelectedIndexChanged;
+        messageTypeSelector.SelectionChanged += MsgType_SelectedIndexChanged;
 
         CustomButton btnAPI1 = new CustomButton() { Text = "ENTER MSG", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
         CustomButton btnAPI2 = new CustomButton() { Text = "REPLY", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };

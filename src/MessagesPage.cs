@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using mirivel;
-using mirivel.brabeVikStyles;
+using static mirivel.brabeVikStyles;
 using mirivel.Messaging;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.WS;
 
 /// <summary>
@@ -27,7 +27,8 @@ internal class MessagesPage : BasePage
     public enum MessageBoxMode
     {
         Inbox = 0,
-        Archive = 1
+        Archive = 1,
+        Default = Inbox
     }
 
     public struct PendingRequest
@@ -85,7 +86,7 @@ internal class MessagesPage : BasePage
     Label infoManifest;
     Label alertVisualLabel;
 
-    ButtonBar tabBar;
+    SegmentedControl tabBar;
     StackLayout tbMenuWrapper;
     Grid phoneLayout;
     StackLayout stInnerLayout;
@@ -273,7 +274,7 @@ internal class MessagesPage : BasePage
             IsVisible = false
         };
 
-        tabBar = new ButtonBar(true) { eby = 0 };
+        tabBar = new SegmentedControl(true, false) { SelectedIndex = 0 };
 
         tbMenuWrapper = new StackLayout
         {
@@ -389,9 +390,9 @@ internal class MessagesPage : BasePage
                 BorderColor = Color.White
             };
             tbMenuWrapper.Children.Add(tabBar);
-            tabBar.cal(btnListTab, Colors.DarkGrey);
-            tabBar.cal(btnDetailsTab, Colors.DarkGrey);
-            tabBar.ebz += OnTabSelected;
+            tabBar.AddButton(btnListTab, Colors.DarkGrey);
+            tabBar.AddButton(btnDetailsTab, Colors.DarkGrey);
+            tabBar.SelectionChanged += OnTabSelected;
         }
 
         Content = CreateContentView();
@@ -633,11 +634,11 @@ internal class MessagesPage : BasePage
         if (pckType.SelectedIndex == 4)
         {
             // query position
-            App.BluetoothDevice.QueuePacket(App.Messenger.EncodeMessageWithValue(EventHub.MessageType.ReqAssetLocation, ((MessageStr)item.DataObject).MessageID.Value));
+            App.BluetoothDevice.QueuePacket(App.Messenger.EncodeMessageWithValue(EventHub.MessageType.ReqFleetLocStruct, ((MessageStr)item.DataObject).MessageID.Value));
         }
         else
         {
-            App.Messenger.QueueMessageWithValueAndText(EventHub.MessageType.SendMessageReply, ((MessageStr)item.DataObject).MessageID.Value, edResponse.Text);
+            App.Messenger.QueueMessageWithValueAndText(EventHub.MessageType.MessageReponse, ((MessageStr)item.DataObject).MessageID.Value, edResponse.Text);
         }
         // Sending clears the selection and asks for the whole mailbox again through OnAppearing.
         RefreshPage();
@@ -660,7 +661,7 @@ internal class MessagesPage : BasePage
         if (mpType != MessageBoxMode.Inbox)
             return;
 
-        App.BluetoothDevice.QueuePacket(App.Messenger.EncodeMessageWithValue(EventHub.MessageType.ReqAssetLocation, ((MessageStr)item.DataObject).MessageID.Value));
+        App.BluetoothDevice.QueuePacket(App.Messenger.EncodeMessageWithValue(EventHub.MessageType.ReqFleetLocStruct, ((MessageStr)item.DataObject).MessageID.Value));
         btnResponse.IsVisible = false;
         RefreshPage();
     }
@@ -979,7 +980,7 @@ internal class MessagesPage : BasePage
         // On phones, picking a message switches to the details tab.
         if (App.PhoneVersion)
         {
-            tabBar.eby = 1;
+            tabBar.SelectedIndex = 1;
             OnTabSelected(this, 1);
         }
     }
@@ -1094,9 +1095,9 @@ internal class MessagesPage : BasePage
         }
 
         // On phones the list tab is shown again on each appearance.
-        if (App.PhoneVersion && tabBar.eby != 0)
+        if (App.PhoneVersion && tabBar.SelectedIndex != 0)
         {
-            tabBar.eby = 0;
+            tabBar.SelectedIndex = 0;
             OnTabSelected(null, 0);
         }
     }

@@ -27,7 +27,7 @@ class BeaconPage : BasePage
     private static List<App.BeaconDetailsStr> detectedBeacondDetails = new List<App.BeaconDetailsStr>();
     private static object detectedBeacondDetailsLock = new object();
 
-    ButtonBar starbBar;
+    SegmentedControl starbBar;
 
     bool _sizeChangedHooked;
 
@@ -104,7 +104,7 @@ class BeaconPage : BasePage
 
         // The navigation bar is hidden on iOS and other non-Windows platforms, and on Android only
         // for phones; Windows and Android tablets keep it.
-        if (Device.RuntimePlatform != Device.Windows)
+        if (Device.RuntimePlatform != Device.UWP)
         {
             if (Device.RuntimePlatform != Device.Android || App.PhoneVersion)
             {
@@ -114,18 +114,18 @@ class BeaconPage : BasePage
 
         if (App.PhoneVersion)
         {
-            starbBar = new ButtonBar(allowMoveToHotspotStandardPage: true, allowMoveToHotspotMobilePage: true) { CurrentSelectedSubtabNum = 0 };
+            starbBar = new SegmentedControl(true, true) { SelectedIndex = 0 };
         }
         else
         {
-            starbBar = new ButtonBar(allowMoveToHotspotStandardPage: true) { CurrentSelectedSubtabNum = 0 };
+            starbBar = new SegmentedControl(true, false) { SelectedIndex = 0 };
         }
 
         var tabB1 = new CustomButton() { Text = "Create", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        starbBar.AddSubTabButtonInTabBarRow(tabB1, brabeVikStyles.Colors.DarkGrey);
+        starbBar.AddButton(tabB1, brabeVikStyles.Colors.DarkGrey);
 
         var tabB2 = new CustomButton() { Text = "Detected", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        starbBar.AddSubTabButtonInTabBarRow(tabB2, brabeVikStyles.Colors.DarkGrey);
+        starbBar.AddButton(tabB2, brabeVikStyles.Colors.DarkGrey);
 
         // The content is built before the handlers are attached, so the initial layout runs
         // without any handler firing.
@@ -138,10 +138,10 @@ class BeaconPage : BasePage
         _btnToggleStatus.Clicked += BtnToggleStatus_Clicked;
         _bluetoothBeaconManagerListView.ItemSelected += ListBluetoothBeacomManager_ItemSelected;
         _btnClearList.Clicked += BtnClearList_Clicked;
-        starbBar.subTabChanged += StarbBar_subTabChanged;
+        starbBar.SelectionChanged += StarbBar_subTabChanged;
 
         starbBar.IsEnabled = true;
-        starbBar.CurrentSelectedSubtabNum = 0;
+        starbBar.SelectedIndex = 0;
     }
 
     private void StarbBar_subTabChanged(object sender, int subTabNumber)
@@ -427,12 +427,12 @@ class BeaconPage : BasePage
 
         // Only the label for the current sub-tab is placed, so the hidden one stays out of the
         // tree.
-        LeftLayout.Children.Add(starbBar.CurrentSelectedSubtabNum == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
+        LeftLayout.Children.Add(starbBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
         LeftLayout.Children.Add(_bluetoothBeaconManagerListView);
 
         // A single column is used for portrait, phones and the registered-beacons tab; only the
         // detected tab in landscape on a tablet gets the two-column grid.
-        if (isPortLand || App.PhoneVersion || starbBar.CurrentSelectedSubtabNum == 1)
+        if (isPortLand || App.PhoneVersion || starbBar.SelectedIndex == 1)
         {
             var phoneLayout = new StackLayout
             {
@@ -443,7 +443,7 @@ class BeaconPage : BasePage
             phoneLayout.Children.Add(Layout);
             phoneLayout.Children.Add(_lblListTitle);
             phoneLayout.Children.Add(btnStacklayout);
-            phoneLayout.Children.Add(starbBar.CurrentSelectedSubtabNum == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
+            phoneLayout.Children.Add(starbBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
 
             // The labels are sized to the main page width here and to half of it in the two-column
             // grid, so long messages wrap inside their column.

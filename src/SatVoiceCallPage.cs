@@ -44,7 +44,7 @@ class SatVoiceCallPage : BasePage
     StackLayout topandbotnavstack;
     Label lbl_OpenTitle;
     Label lbl_Gateways;
-    CustomCarousel gateways;
+    SegmentedControl gateways;
     Label lbl_StateMsg;
     ScrollView sv;
     MySwitch simpleSwitch;
@@ -58,7 +58,7 @@ class SatVoiceCallPage : BasePage
 
     Grid gridCall;
 
-    ButtonBar tabBar;
+    SegmentedControl tabBar;
     StackLayout stk_manual;
     Grid gridManual;
     Grid gridMain;
@@ -100,7 +100,7 @@ class SatVoiceCallPage : BasePage
 
         lbl_OpenTitle = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10088), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
         lbl_Gateways = new Label { TextColor = mirivel.brabeVikStyles.Colors.DarkGrey, Text = StringResources.GetString(10129), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
-        gateways = new CustomCarousel(true,false) { Step2Mode=0};
+        gateways = new SegmentedControl(true,false) { SelectedIndex=0};
         lbl_StateMsg = new Label { TextColor = Color.Gray, Text = StringResources.GetString(10137), VerticalOptions = LayoutOptions.Center, FontSize = 25 };
         lblCallInHome = new Label { TextColor = Color.White, BackgroundColor = Color.Transparent,Text = StringResources.GetString(10123), VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, FontSize = 20 };
         sv = new ScrollView() { Orientation = ScrollOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand };
@@ -112,7 +112,7 @@ class SatVoiceCallPage : BasePage
         lblManual = new Label { TextColor = Color.Gray, Text = StringResources.GetString(9591), VerticalOptions = LayoutOptions.Center, FontSize = 15 };
         customCodeEntry = new Entry() { Placeholder = StringResources.GetString(9573), TextColor = Color.White, BackgroundColor = mirivel.brabeVikStyles.Colors.DarkGrey, PlaceholderColor = mirivel.brabeVikStyles.Colors.LightGrey, IsEnabled = true, FontSize = (App.PhoneVersion && App.IsLowResolution) ? 14 : 20, Keyboard=Keyboard.Telephone };
 
-        tabBar = new ButtonBar(true) { SelectedIndex = 0 };
+        tabBar = new SegmentedControl(true, false) { SelectedIndex = 0 };
         stk_manual = new StackLayout() { HorizontalOptions = LayoutOptions.Fill };
 
         InputNumber = "";
@@ -804,7 +804,7 @@ class SatVoiceCallPage : BasePage
         if (e.SelectedItem == null)
             return;
         selecteddestination = (mirivel.WS.GenericMessageItem)((ListViewItems)e.SelectedItem).DataObject;
-        switch (gateways.Step2Mode)
+        switch (gateways.SelectedIndex)
         {
             case 0:
                 {

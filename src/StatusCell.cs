@@ -1,5 +1,4 @@
 using mirivel;
-using XLabs;
 using Xamarin.Forms;
 
 /// <summary>

@@ -8,7 +8,7 @@ using Xamarin.Essentials;
 using System.Threading.Tasks;
 
 using mirivel;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.brabeVikWS;
 using mirivel.WS;
 
@@ -57,7 +57,7 @@ static class TemplateUploader
 						(e.Result.Result != null ) && 
 					     (e.Result.Status != UploadGeneralTemplateStatus.AccessExpired ))
 					{
-						if ( e.Result.Status == UploadGeneralTemplateStatus.OK )
+						if ( e.Result.Status == UploadGeneralTemplateStatus.Success )
 						{
 							currentBeingUploadedMessage.SubmitResponse = e.Result.Result.SubmitResponseFull;
 							currentBeingUploadedMessage.SubmitResponseSummary = e.Result.Result.SubmitResponseShort;

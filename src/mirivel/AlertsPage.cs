@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using mirivel.brabeVikStyles;
+using static mirivel.brabeVikStyles;
 using mirivel.WS;
 
 namespace mirivel
@@ -28,7 +28,7 @@ namespace mirivel
         List<ObservableCollection<ListViewItems>> obsList = new List<ObservableCollection<ListViewItems>>();
         ListView lstDestinationList;
         Object obj = new Object();
-        ButtonBar imgAlertTabMenu;
+        SegmentedControl imgAlertTabMenu;
 
         #endregion
 
@@ -98,14 +98,14 @@ namespace mirivel
                 NavigationPage.SetHasNavigationBar(this, false);
 
             if (App.PhoneVersion)
-                imgAlertTabMenu = new ButtonBar(true, true)
+                imgAlertTabMenu = new SegmentedControl(true, true)
                 {
-                    SelectedTab = 0
+                    SelectedIndex = 0
                 };
             else
-                imgAlertTabMenu = new ButtonBar(true)
+                imgAlertTabMenu = new SegmentedControl(true, false)
                 {
-                    SelectedTab = 0
+                    SelectedIndex = 0
                 };
 
             // This must run after imgAlertTabMenu is created, because the layout adds the tab bar
@@ -118,7 +118,7 @@ namespace mirivel
 
             #region *** Change styling ***
 
-            imgAlertTabMenu.OnChangeTab += imgAlertTabMenu_OnChangeTab;
+            imgAlertTabMenu.SelectionChanged += imgAlertTabMenu_OnChangeTab;
 
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += (s, e) =>
@@ -300,7 +300,7 @@ namespace mirivel
 
             imgAlertTabMenu.IsEnabled = true;
             // Tab 0 is selected here, and its list and details are filled in directly below.
-            imgAlertTabMenu.SelectedTab = 0;
+            imgAlertTabMenu.SelectedIndex = 0;
 
             // obsList is empty only when there are no alerts at all.
             if (obsList.Count > 0)

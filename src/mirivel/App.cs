@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Serialization;
 using Xamarin.Forms;
-using BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using mirivel.WS;
 using PCLStorage;
 using PCLCrypto;
@@ -69,36 +69,59 @@ namespace mirivel
 
         internal static DeviceController.BluetoothDeviceInfo SelectedDevice = null;
 
-        internal static DeviceSettingsStore DeviceSettings = null;
-        internal static RegistrationStore Registration = null;
-        internal static PilotStore PrimaryPilot = null;
-        internal static PilotStore SecondaryPilot = null;
-        internal static OperatorsCache OperatorsPrimary = null;
-        internal static OperatorsCache OperatorsSecondary = null;
-        internal static OperatorsCache OperatorsTertiary = null;
-        internal static OperatorsCache OperatorsQuaternary = null;
-        internal static SyncStateStore SyncState = null;
-        internal static TrackerForm TrackerPage = null;
-        internal static TrackerForm SecondaryTrackerPage = null;
-        internal static SessionStore Session = null;
-        internal static SessionStore SessionBackup = null;
-        internal static FlightLogStore FlightLog = null;
-        internal static MessageQueue Messages = null;
-        internal static MaintenanceStore Maintenance = null;
-        internal static BluetoothDevicesPage Weights = null;
-        internal static LocationStore Locations = null;
-        internal static ConfigStore Config = null;
-        internal static FleetStore Fleet = null;
-        internal static ReportStore Reports = null;
-        internal static AircraftStore Aircraft = null;
+        internal static MessagePage Registration = null;
+        internal static SelectionPage OperatorsPrimary = null;
+        internal static SelectionPage OperatorsSecondary = null;
+        internal static SelectionPage OperatorsTertiary = null;
+        internal static SelectionPage OperatorsQuaternary = null;
+        internal static ActivePage TrackerPage = null;
+        internal static ActivePage SecondaryTrackerPage = null;
+        internal static ArchivePage Session = null;
+        internal static ArchivePage SessionBackup = null;
+        internal static DimmerPage Maintenance = null;
+        internal static OverviewPage Weights = null;
+        internal static AlertsPage Config = null;
+        internal static ConnectCommandPage Fleet = null;
+        internal static BeaconPage Reports = null;
+        internal static MessagesPage myMyMessagesPage = null;
+        internal static MessagesPage ManualFollowingPage = null;
         internal static ObservableCollection<EventLogItems> EventLog = new ObservableCollection<EventLogItems>();
 
         internal static bool IsPendingAction = false;
 
+        /// <summary>
+        /// The checklists of the current flight, shown by the checklist buttons.
+        /// </summary>
+        internal static FlightSessionStr FlightSession = null;
+
+        internal class FlightSessionStr
+        {
+            public FlightCheckListSync FlightCheckLists;
+        }
+
+        // Images of the status bar, embedded resources of the app.
+        internal const string ManualFFx_PNG = "ManualFFx.png";
+        internal const string BluetoothConnx_PNG = "BluetoothConnx.png";
+        internal const string BluetoothConn_PNG = "BluetoothConn.png";
+        internal const string WiFi_PNG = "WiFi.png";
+        internal const string NewMessage_PNG = "NewMessage.png";
+        internal const string BlackHouse_PNG = "BlackHouse.png";
+        internal const string CreateMessage_PNG = "CreateMessage.png";
+
+        // Binding paths and resource key of StatusCell's rows.
+        internal const string ImageResourceSourceBinding = "ImageResource";
+        internal const string CONST_heading = "Heading";
+        internal const string VehicleNameSourceBinding = "VehicleName";
+        internal const string VehicleDetailsSourceBinding = "VehicleDetails";
+        internal const string VehicleNewstring = "VehicleNew";
+        internal const string VehicleIsNew = "VehicleIsNew";
+        internal const string Converter_Convert_BackgroundColor = "BackgroundColor";
+        internal const string Converter_Convert_TextColor = "TextColor";
+
         internal static TrackerInfo CurrentTracker = new TrackerInfo();
         internal static string CurrentLocationCode = "";
         internal static bool IsInitialized = false;
-        internal static MessageHub Messenger = new MessageHub();
+        internal static EventHub Messenger = new EventHub();
         public static bool HaveBTData = false;
         internal static WebPacket.ExtSerialDataStr ExtendedSerialData;
         internal static string StatusText = "";
@@ -156,12 +179,12 @@ namespace mirivel
             if (Current.Resources == null)
                 Current.Resources = new ResourceDictionary();
 
-            brabeVikStyles.cbj();
+            brabeVikStyles.ApplyThemeResources();
 
-            MessageHub.Closed += new MessageHub.Callback(HandleShowConnected);
+            EventHub.Closed += new EventHub.Callback(HandleShowConnected);
             ConnectionLost += new ConnectionStateCallback(HandleConnectionLost);
             ConnectionRestored += new ConnectionStateCallback(HandleConnectionRestored);
-            MessageHub.AfterWrite += new MessageHub.FrontPanelHandler(HandleFrontPanelStatusReceived);
+            EventHub.AfterWrite += new EventHub.AfterWriteHandler(HandleFrontPanelStatusReceived);
 
             MessagingCenter.Subscribe<DeviceController.IConnection, BTState>(this, StringResources.GetString(14310), HandleWifiBTStateChanged);
             MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringResources.GetString(13845), HandleLosDeviceComm);
@@ -194,7 +217,7 @@ namespace mirivel
                 }
             });
 
-            NavigationPage navigationPage = new NavigationPage(new HomePage());
+            NavigationPage navigationPage = new NavigationPage(new MainMenuPage());
             Navigation = navigationPage.Navigation;
 
             navigationPage.BarBackgroundColor = brabeVikStyles.Colors.DarkestGrey;
@@ -223,40 +246,40 @@ namespace mirivel
             {
             }
 
-            MessageHub.CommentWritten += new MessageHub.CommentHandler(HandleTrackerInfoReceived);
-            MessageHub.TextWritten += new MessageHub.AllMessageCountsHandler(HandleAllMessageCounts);
-            MessageHub.Stopped3 += new MessageHub.MyLocationHandler(HandleMyLocationReceived);
-            MessageHub.Connected3 += new MessageHub.Callback(HandleLocationDetailsReceived);
-            MessageHub.DataSent += new MessageHub.BoolCallback(HandleDataSentResult);
-            MessageHub.ErrorRaised += new MessageHub.BoolCallback(HandleErrorResult);
-            MessageHub.Cancelled3 += new MessageHub.BoolCallback(HandleCancelledResult);
-            MessageHub.ProgressChanged += new MessageHub.BoolCallback(HandleProgressResult);
-            MessageHub.Completed2 += new MessageHub.BoolCallback(HandleCompletedResult);
-            MessageHub.Cancelled += new MessageHub.CancelledHandler(HandleCurrentOperatorReceived);
-            MessageHub.Failed2 += new MessageHub.Callback(HandleCurrentOperatorCleared);
-            MessageHub.Succeeded += new MessageHub.Callback(HandleSucceeded);
-            MessageHub.Dequeued += new MessageHub.Callback(HandleDequeued);
-            MessageHub.Disconnected2 += new MessageHub.Callback(HandleDisconnected);
-            MessageHub.Opened2 += new MessageHub.Callback(HandleOpened);
-            MessageHub.Sent += new MessageHub.Callback(HandleSent);
-            MessageHub.Resumed2 += new MessageHub.Callback(HandleResumed);
-            MessageHub.Stopped2 += new MessageHub.Callback(HandleStopped);
-            MessageHub.Removed += new MessageHub.Callback(HandleDeviceInfoRemoved);
-            MessageHub.DataStatusChanged += new MessageHub.DataEventHandler(HandleWeightAndBalanceUpdate);
-            MessageHub.StatusUpdated += new MessageHub.StateHandlerAv(HandleWeightAndBalanceCompleteReceived);
-            MessageHub.Resumed += new MessageHub.HashChangedHandler(HandleOperatorsHashReceived);
-            MessageHub.Disconnected += new MessageHub.DisconnectedHandler(HandleOperatorsReceived);
-            MessageHub.NotificationSent += new MessageHub.HashChangedHandler(HandleAlertSubscribersListHashReceived);
-            MessageHub.AlertRaised += new MessageHub.AlertEventHandler(HandleAlertSubscribersListReceived);
-            MessageHub.Closed2 += new MessageHub.ClosedHandler(HandleExtendedGPSLastCaptured);
-            MessageHub.ResponseReceived += new MessageHub.ResponseEventHandler(HandleCommandReceived);
-            MessageHub.ResponseCompleted += new MessageHub.ResponseEventHandler(HandleCommandCompleted);
-            MessageHub.Paused += new MessageHub.HashChangedHandler(HandlePreProgrammedMessageHashReceived);
-            MessageHub.RegistrationCompleted += new MessageHub.ExpandedPreProgrammedListHandler(HandleExpandedPreProgrammedMessageList);
-            MessageHub.NotificationAcknowledged += new MessageHub.HashChangedHandler(HandleWirelessBeaconsHashReceived);
-            MessageHub.SessionStarted += new MessageHub.SessionEventHandler(HandleWirelessBeaconsListReceived);
+            EventHub.CommentWritten += new EventHub.CommentHandler(HandleTrackerInfoReceived);
+            EventHub.TextWritten += new EventHub.AllMessageCountsHandler(HandleAllMessageCounts);
+            EventHub.Stopped3 += new EventHub.MyLocationHandler(HandleMyLocationReceived);
+            EventHub.Connected3 += new EventHub.Callback(HandleLocationDetailsReceived);
+            EventHub.DataSent += new EventHub.BoolCallback(HandleDataSentResult);
+            EventHub.ErrorRaised += new EventHub.BoolCallback(HandleErrorResult);
+            EventHub.Cancelled3 += new EventHub.BoolCallback(HandleCancelledResult);
+            EventHub.ProgressChanged += new EventHub.BoolCallback(HandleProgressResult);
+            EventHub.Completed2 += new EventHub.BoolCallback(HandleCompletedResult);
+            EventHub.Cancelled += new EventHub.CancelledHandler(HandleCurrentOperatorReceived);
+            EventHub.Failed2 += new EventHub.Callback(HandleCurrentOperatorCleared);
+            EventHub.Succeeded += new EventHub.Callback(HandleSucceeded);
+            EventHub.Dequeued += new EventHub.Callback(HandleDequeued);
+            EventHub.Disconnected2 += new EventHub.Callback(HandleDisconnected);
+            EventHub.Opened2 += new EventHub.Callback(HandleOpened);
+            EventHub.Sent += new EventHub.Callback(HandleSent);
+            EventHub.Resumed2 += new EventHub.Callback(HandleResumed);
+            EventHub.Stopped2 += new EventHub.Callback(HandleStopped);
+            EventHub.Removed += new EventHub.Callback(HandleDeviceInfoRemoved);
+            EventHub.DataStatusChanged += new EventHub.DataEventHandler(HandleWeightAndBalanceUpdate);
+            EventHub.StatusUpdated += new EventHub.StateHandlerAv(HandleWeightAndBalanceCompleteReceived);
+            EventHub.Resumed += new EventHub.LongHandler(HandleOperatorsHashReceived);
+            EventHub.Disconnected += new EventHub.DisconnectedHandler(HandleOperatorsReceived);
+            EventHub.NotificationSent += new EventHub.LongHandler(HandleAlertSubscribersListHashReceived);
+            EventHub.AlertRaised += new EventHub.AlertEventHandler(HandleAlertSubscribersListReceived);
+            EventHub.Closed2 += new EventHub.ClosedHandler(HandleExtendedGPSLastCaptured);
+            EventHub.ResponseReceived += new EventHub.ResponseEventHandler(HandleCommandReceived);
+            EventHub.ResponseCompleted += new EventHub.ResponseEventHandler(HandleCommandCompleted);
+            EventHub.Paused += new EventHub.LongHandler(HandlePreProgrammedMessageHashReceived);
+            EventHub.RegistrationCompleted += new EventHub.ExpandedPreProgrammedListHandler(HandleExpandedPreProgrammedMessageList);
+            EventHub.NotificationAcknowledged += new EventHub.LongHandler(HandleWirelessBeaconsHashReceived);
+            EventHub.SessionStarted += new EventHub.SessionEventHandler(HandleWirelessBeaconsListReceived);
 
-            // The status loop starts after the MessageHub handlers are attached. It never exits
+            // The status loop starts after the EventHub handlers are attached. It never exits
             // and keeps one pool thread for the life of the process.
             Task.Run(() => RunStatusLoop());
 
@@ -271,33 +294,33 @@ namespace mirivel
                 BTDevInfo.Type = Device.Idiom.ToString();
             }
 
-            if (TrackerForm.aza == null)
+            if (ActivePage.manifestItem == null)
             {
                 try
                 {
                     // The cached template is loaded first, then the draft copy. An identical hash
                     // means the draft can replace it outright. A different hash only copies
                     // DraftSave fields into azb entries with matching IDs.
-                    TrackerForm.aza = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13906), typeof(WeightAndBalanceTemplate));
-                    if (TrackerForm.aza != null)
+                    ActivePage.manifestItem = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13906), typeof(WeightAndBalanceTemplate));
+                    if (ActivePage.manifestItem != null)
                     {
                         try
                         {
                             WeightAndBalanceTemplate draftTemplate = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13939), typeof(WeightAndBalanceTemplate));
-                            if (draftTemplate.Hash == TrackerForm.aza.Hash)
+                            if (draftTemplate.Hash == ActivePage.manifestItem.Hash)
                             {
-                                TrackerForm.aza = draftTemplate;
+                                ActivePage.manifestItem = draftTemplate;
                             }
-                            else if (draftTemplate != null && draftTemplate.Template != null && TrackerForm.azb != null && TrackerForm.azb.Template != null)
+                            else if (draftTemplate != null && draftTemplate.Template != null && ActivePage.FormReqResponse != null && ActivePage.FormReqResponse.Template != null)
                             {
                                 foreach (CompleteTemplates saved in draftTemplate.Template)
                                 {
-                                    for (int i = 0; i < TrackerForm.azb.Template.Length; i++)
+                                    for (int i = 0; i < ActivePage.FormReqResponse.Template.Length; i++)
                                     {
-                                        if (TrackerForm.azb.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
+                                        if (ActivePage.FormReqResponse.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
                                         {
-                                            TrackerForm.azb.Template[i].DraftSave = saved.DraftSave;
-                                            TrackerForm.azb.Template[i].DraftSaveShort = saved.DraftSaveShort;
+                                            ActivePage.FormReqResponse.Template[i].DraftSave = saved.DraftSave;
+                                            ActivePage.FormReqResponse.Template[i].DraftSaveShort = saved.DraftSaveShort;
                                         }
                                     }
                                 }
@@ -313,18 +336,18 @@ namespace mirivel
                 }
             }
 
-            if (TrackerForm.azb == null)
+            if (ActivePage.FormReqResponse == null)
             {
                 try
                 {
                     // The sync time is only restored when a template cache exists. A missing file
                     // makes the long cast throw, and the old value is kept.
-                    TrackerForm.azb = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13969), typeof(WeightAndBalanceTemplate));
-                    if (TrackerForm.azb != null)
+                    ActivePage.FormReqResponse = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13969), typeof(WeightAndBalanceTemplate));
+                    if (ActivePage.FormReqResponse != null)
                     {
                         try
                         {
-                            SyncStateStore.lastSyncTime = DateTime.FromBinary((long)LoadObject(StorageFolder.Primary, StringResources.GetString(14009), typeof(long)));
+                            MainMenuPage.lastSyncTime = DateTime.FromBinary((long)LoadObject(StorageFolder.Primary, StringResources.GetString(14009), typeof(long)));
                         }
                         catch
                         {
@@ -336,20 +359,20 @@ namespace mirivel
                             // As above: the whole draft is used only when its hash equals the
                             // saved template's hash. Otherwise only the per-template draft fields
                             // are merged.
-                            if (draftTemplate.Hash == TrackerForm.azb.Hash)
+                            if (draftTemplate.Hash == ActivePage.FormReqResponse.Hash)
                             {
-                                TrackerForm.azb = draftTemplate;
+                                ActivePage.FormReqResponse = draftTemplate;
                             }
-                            else if (draftTemplate != null && draftTemplate.Template != null && TrackerForm.azb != null && TrackerForm.azb.Template != null)
+                            else if (draftTemplate != null && draftTemplate.Template != null && ActivePage.FormReqResponse != null && ActivePage.FormReqResponse.Template != null)
                             {
                                 foreach (CompleteTemplates saved in draftTemplate.Template)
                                 {
-                                    for (int i = 0; i < TrackerForm.azb.Template.Length; i++)
+                                    for (int i = 0; i < ActivePage.FormReqResponse.Template.Length; i++)
                                     {
-                                        if (TrackerForm.azb.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
+                                        if (ActivePage.FormReqResponse.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
                                         {
-                                            TrackerForm.azb.Template[i].DraftSave = saved.DraftSave;
-                                            TrackerForm.azb.Template[i].DraftSaveShort = saved.DraftSaveShort;
+                                            ActivePage.FormReqResponse.Template[i].DraftSave = saved.DraftSave;
+                                            ActivePage.FormReqResponse.Template[i].DraftSaveShort = saved.DraftSaveShort;
                                         }
                                     }
                                 }
@@ -365,11 +388,11 @@ namespace mirivel
                 }
             }
 
-            if (TrackerForm.azd == null)
+            if (ActivePage.SyncDataResponse == null)
             {
                 try
                 {
-                    TrackerForm.azd = (brabeVikWS.SyncDataRecords)LoadObject(StorageFolder.Primary, StringResources.GetString(13590), typeof(brabeVikWS.SyncDataRecords));
+                    ActivePage.SyncDataResponse = (brabeVikWS.SyncDataRecords)LoadObject(StorageFolder.Primary, StringResources.GetString(13590), typeof(brabeVikWS.SyncDataRecords));
                 }
                 catch
                 {
@@ -381,8 +404,8 @@ namespace mirivel
                 // Restores operators from cache so they are usable before the tracker connects. If
                 // the cache is missing, the null dereference is caught and OperatorData stays
                 // null.
-                OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(13582), typeof(Operators));
-                OperatorsCache.OperatorHash = OperatorsCache.OperatorData.Hash;
+                SelectionPage.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(13582), typeof(Operators));
+                SelectionPage.OperatorHash = SelectionPage.OperatorData.Hash;
             }
             catch
             {
@@ -391,8 +414,8 @@ namespace mirivel
             Task.Run(() => RunOnMainThreadRefresh());
             Task.Run(() => RunOnMainThreadUpdate());
 
-            DatabaseInitializer.PruneOldMessages();
-            DatabaseInitializer.Start2();
+            TemplateUploader.PruneOldMessages();
+            TemplateUploader.Start2();
 
             BeaconInterface = DependencyService.Get<IBluetoothPacketProvider>();
             BeaconInterface.AdvertisementPacketReceived += new EventHandler<BLEAdvertisementPacketArgs>(HandleAdvertisementPacketReceived);
@@ -472,7 +495,7 @@ namespace mirivel
                 savedHash = (long)LoadObject(StorageFolder.Primary, StringResources.GetString(13656), typeof(long));
                 if (savedHash == 0 || e != savedHash)
                 {
-                    Messenger.QueueMessage(MessageHub.MessageType.ReqWirelessBeacons);
+                    Messenger.QueueMessage(EventHub.MessageType.ReqWirelessBeacons);
                 }
                 else
                 {
@@ -482,13 +505,13 @@ namespace mirivel
                     }
                     catch
                     {
-                        Messenger.QueueMessage(MessageHub.MessageType.ReqWirelessBeacons);
+                        Messenger.QueueMessage(EventHub.MessageType.ReqWirelessBeacons);
                     }
                 }
             }
             catch
             {
-                Messenger.QueueMessage(MessageHub.MessageType.ReqWirelessBeacons);
+                Messenger.QueueMessage(EventHub.MessageType.ReqWirelessBeacons);
             }
         }
 
@@ -761,7 +784,7 @@ namespace mirivel
 
             if (HaveGoodPreprogrammedMessageList)
             {
-                Messenger.QueueMessage(MessageHub.MessageType.ReqPreprogrammedMsgsV2);
+                Messenger.QueueMessage(EventHub.MessageType.ReqPreprogrammedMsgsV2);
             }
         }
 
@@ -802,7 +825,7 @@ namespace mirivel
                 savedHash = (long)LoadObject(StorageFolder.Primary, StringResources.GetString(13506), typeof(long));
                 if (savedHash == 0 || e != savedHash)
                 {
-                    Messenger.QueueMessage(MessageHub.MessageType.ReqAlertSubscribers);
+                    Messenger.QueueMessage(EventHub.MessageType.ReqAlertSubscribers);
                 }
                 else
                 {
@@ -812,13 +835,13 @@ namespace mirivel
                     }
                     catch
                     {
-                        Messenger.QueueMessage(MessageHub.MessageType.ReqAlertSubscribers);
+                        Messenger.QueueMessage(EventHub.MessageType.ReqAlertSubscribers);
                     }
                 }
             }
             catch
             {
-                Messenger.QueueMessage(MessageHub.MessageType.ReqAlertSubscribers);
+                Messenger.QueueMessage(EventHub.MessageType.ReqAlertSubscribers);
             }
         }
 
@@ -1006,8 +1029,8 @@ namespace mirivel
 
         private void HandleOperatorsReceived(Operators e)
         {
-            OperatorsCache.OperatorHash = e.Hash;
-            OperatorsCache.OperatorData = e;
+            SelectionPage.OperatorHash = e.Hash;
+            SelectionPage.OperatorData = e;
             operatorsHashReceived = true;
             operatorsListReceived = true;
             TrySaveObject(StorageFolder.Primary, StringResources.GetString(16156), e);
@@ -1029,27 +1052,27 @@ namespace mirivel
                 if (savedHash == 0 || e != savedHash)
                 {
                     operatorsListReceived = false;
-                    Messenger.QueueMessage(MessageHub.MessageType.ReqOperatorsList);
+                    Messenger.QueueMessage(EventHub.MessageType.ReqOperatorsList);
                 }
                 else
                 {
                     try
                     {
-                        OperatorsCache.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(16166), typeof(Operators));
-                        OperatorsCache.OperatorHash = OperatorsCache.OperatorData.Hash;
+                        SelectionPage.OperatorData = (Operators)LoadObject(StorageFolder.Primary, StringResources.GetString(16166), typeof(Operators));
+                        SelectionPage.OperatorHash = SelectionPage.OperatorData.Hash;
                         operatorsListReceived = true;
                     }
                     catch
                     {
                         operatorsListReceived = false;
-                        Messenger.QueueMessage(MessageHub.MessageType.ReqOperatorsList);
+                        Messenger.QueueMessage(EventHub.MessageType.ReqOperatorsList);
                     }
                 }
             }
             catch
             {
                 operatorsListReceived = false;
-                Messenger.QueueMessage(MessageHub.MessageType.ReqOperatorsList);
+                Messenger.QueueMessage(EventHub.MessageType.ReqOperatorsList);
             }
         }
 
@@ -1060,9 +1083,9 @@ namespace mirivel
         /// </summary>
         private void HandleWeightAndBalanceCompleteReceived(WeightAndBalanceTemplate e)
         {
-            if (e != null && e.Template != null && TrackerForm.aza != null && TrackerForm.aza.Template != null)
+            if (e != null && e.Template != null && ActivePage.manifestItem != null && ActivePage.manifestItem.Template != null)
             {
-                foreach (CompleteTemplates saved in TrackerForm.aza.Template)
+                foreach (CompleteTemplates saved in ActivePage.manifestItem.Template)
                 {
                     for (int i = 0; i < e.Template.Length; i++)
                     {
@@ -1075,13 +1098,13 @@ namespace mirivel
                 }
             }
 
-            TrackerForm.aza = e;
+            ActivePage.manifestItem = e;
             weightHashesReceived = true;
             weightCompleteReceived = true;
 
             TrySaveObject(StorageFolder.Primary, StringResources.GetString(16212), e);
-            // Signals TrackerForm.ayr only after the new template is assigned and saved.
-            TrackerForm.ayr.Set();
+            // Signals ActivePage.receivedRecords only after the new template is assigned and saved.
+            ActivePage.receivedRecords.Set();
         }
 
         /// <summary>
@@ -1092,21 +1115,21 @@ namespace mirivel
         private void HandleWeightAndBalanceUpdate(BluetoothMessageClasses.WeightAndBalanceHashes e)
         {
             weightHashesReceived = true;
-            if (TrackerForm.aza != null && TrackerForm.aza.Hash == e.MainHash)
+            if (ActivePage.manifestItem != null && ActivePage.manifestItem.Hash == e.MainHash)
             {
                 weightCompleteReceived = true;
                 return;
             }
 
-            TrackerForm.aza = null;
+            ActivePage.manifestItem = null;
             weightCompleteReceived = false;
 
             if (UseExpandedWeightAndBalance)
             {
-                Messenger.QueueMessage(MessageHub.MessageType.ReqWeightAndBalanceCompleteEx);
+                Messenger.QueueMessage(EventHub.MessageType.ReqWeightAndBalanceCompleteEx);
                 return;
             }
-            Messenger.QueueMessage(MessageHub.MessageType.ReqWeightAndBalanceComplete);
+            Messenger.QueueMessage(EventHub.MessageType.ReqWeightAndBalanceComplete);
         }
 
         protected override void OnStart()
@@ -1266,7 +1289,7 @@ namespace mirivel
             if (CurrentTracker == null || CurrentTracker.HardwareVersion == null)
             {
                 IsIdlePacketStarted = false;
-                return Messenger.EncodeMessage(MessageHub.MessageType.DeviceInfoReq);
+                return Messenger.EncodeMessage(EventHub.MessageType.DeviceInfoReq);
             }
 
             // The first packet after the tracker is known bundles every startup request into one
@@ -1274,19 +1297,19 @@ namespace mirivel
             if (!IsIdlePacketStarted)
             {
                 IsIdlePacketStarted = true;
-                List<MessageHub.MessageType> commands = new List<MessageHub.MessageType>();
-                commands.Add(MessageHub.MessageType.ReqCurrentOperator);
-                commands.Add(MessageHub.MessageType.ReqCurrentWaypoint);
-                commands.Add(MessageHub.MessageType.ReqAircraftLocationDetails);
+                List<EventHub.MessageType> commands = new List<EventHub.MessageType>();
+                commands.Add(EventHub.MessageType.ReqCurrentOperator);
+                commands.Add(EventHub.MessageType.ReqCurrentWaypoint);
+                commands.Add(EventHub.MessageType.ReqAircraftLocationDetails);
                 if (UseExpandedWeightAndBalance)
-                    commands.Add(MessageHub.MessageType.ReqWeightAndBalanceHashesEx);
+                    commands.Add(EventHub.MessageType.ReqWeightAndBalanceHashesEx);
                 else
-                    commands.Add(MessageHub.MessageType.ReqWeightAndBalanceHashes);
-                commands.Add(MessageHub.MessageType.FrontPanelStatusReq);
-                commands.Add(MessageHub.MessageType.ReqAllMessageCounts);
-                commands.Add(MessageHub.MessageType.ReqAlertSubscribersHash);
-                commands.Add(MessageHub.MessageType.ReqPreprogrammedMessageHash);
-                return Messenger.EncodeBundledCommands(MessageHub.MessageType.ExecuteBundledCommands, commands);
+                    commands.Add(EventHub.MessageType.ReqWeightAndBalanceHashes);
+                commands.Add(EventHub.MessageType.FrontPanelStatusReq);
+                commands.Add(EventHub.MessageType.ReqAllMessageCounts);
+                commands.Add(EventHub.MessageType.ReqAlertSubscribersHash);
+                commands.Add(EventHub.MessageType.ReqPreprogrammedMessageHash);
+                return Messenger.EncodeBundledCommands(EventHub.MessageType.ExecuteBundledCommands, commands);
             }
 
             // As written this reduces to !operatorRequested. The request is re-sent whenever the
@@ -1295,7 +1318,7 @@ namespace mirivel
             if (CurrentOperator == null && !operatorRequested || !operatorRequested)
             {
                 operatorRequested = true;
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqCurrentOperator);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqCurrentOperator);
             }
 
             // This also reduces to !waypointRequested. The waypoint is asked for again after every
@@ -1303,7 +1326,7 @@ namespace mirivel
             if (!ExtendedSerialData.WayPointLat.HasValue && !waypointRequested || !waypointRequested)
             {
                 waypointRequested = true;
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqCurrentWaypoint);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqCurrentWaypoint);
             }
 
             // Unlike the two checks above, this one is skipped once any location code is known,
@@ -1311,7 +1334,7 @@ namespace mirivel
             if (CurrentLocationCode == "" && !locationRequested)
             {
                 locationRequested = true;
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqAircraftLocationDetails);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqAircraftLocationDetails);
             }
 
             // Device info is registered once per connection. After the tracker reports it removed,
@@ -1320,17 +1343,17 @@ namespace mirivel
             if (BTDevInfo != null && !deviceInfoRegistered && DateTime.Now - deviceInfoRemovedTime > TimeSpan.FromSeconds(30))
             {
                 deviceInfoRegistered = true;
-                return Messenger.EncodeDeviceInfo(MessageHub.MessageType.RegisterConnectedBTDevice, BTDevInfo);
+                return Messenger.EncodeDeviceInfo(EventHub.MessageType.RegisterConnectedBTDevice, BTDevInfo);
             }
 
             // The operator sync is a two-stage handshake. First the hash is polled until a reply
             // arrives, then the list until it is received. HandleOperatorsHashReceived clears
             // operatorsListReceived only when the cached copy is missing or stale.
             if (!operatorsHashReceived)
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqOperatorsHash);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqOperatorsHash);
 
             if (!operatorsListReceived)
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqOperatorsList);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqOperatorsList);
 
             // Weight and balance syncs in the same two stages. The Ex variants are used throughout
             // when UseExpandedWeightAndBalance is set, so the hash and the complete template must
@@ -1338,28 +1361,28 @@ namespace mirivel
             if (!weightHashesReceived)
             {
                 if (UseExpandedWeightAndBalance)
-                    return Messenger.EncodeMessage(MessageHub.MessageType.ReqWeightAndBalanceHashesEx);
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqWeightAndBalanceHashes);
+                    return Messenger.EncodeMessage(EventHub.MessageType.ReqWeightAndBalanceHashesEx);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqWeightAndBalanceHashes);
             }
 
             if (!weightCompleteReceived)
             {
                 if (UseExpandedWeightAndBalance)
-                    return Messenger.EncodeMessage(MessageHub.MessageType.ReqWeightAndBalanceCompleteEx);
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqWeightAndBalanceComplete);
+                    return Messenger.EncodeMessage(EventHub.MessageType.ReqWeightAndBalanceCompleteEx);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqWeightAndBalanceComplete);
             }
 
             // The beacon hash is only polled when the tracker has beacons. The flag is never
             // cleared here, so the hash is fetched once per app run.
             if (HasWirelessBeacons && !beaconsHashReceived)
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqWirelessBeaconsHash);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqWirelessBeaconsHash);
 
             // The counter must exceed 10, so with nothing else pending this fires on every 11th
             // call. It then restarts from zero, for example 11 calls, then 11 more.
             if (locationRequestCounter > 10)
             {
                 locationRequestCounter = 0;
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqAircraftLocationDetails);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqAircraftLocationDetails);
             }
 
             // The same pattern with a threshold of 15 gives a waypoint refresh every 16th call.
@@ -1368,7 +1391,7 @@ namespace mirivel
             if (waypointRequestCounter > 15)
             {
                 waypointRequestCounter = 0;
-                return Messenger.EncodeMessage(MessageHub.MessageType.ReqCurrentWaypoint);
+                return Messenger.EncodeMessage(EventHub.MessageType.ReqCurrentWaypoint);
             }
 
             // The fallback alternates between the front panel request and the message count
@@ -1376,11 +1399,11 @@ namespace mirivel
             if (frontPanelToggle)
             {
                 frontPanelToggle = !frontPanelToggle;
-                return Messenger.EncodeMessage(MessageHub.MessageType.FrontPanelStatusReq);
+                return Messenger.EncodeMessage(EventHub.MessageType.FrontPanelStatusReq);
             }
 
             frontPanelToggle = !frontPanelToggle;
-            return Messenger.EncodeMessage(MessageHub.MessageType.ReqAllMessageCounts);
+            return Messenger.EncodeMessage(EventHub.MessageType.ReqAllMessageCounts);
         }
 
         /// <summary>
@@ -1405,11 +1428,11 @@ namespace mirivel
         /// </summary>
         public static byte[] GetNewConnectionStartedPackets()
         {
-            return Messenger.ConcatBytes(Messenger.EncodeMessage(MessageHub.MessageType.DeviceInfoReq), Messenger.EncodeMessage(MessageHub.MessageType.ReqDeviceID));
+            return Messenger.ConcatBytes(Messenger.EncodeMessage(EventHub.MessageType.DeviceInfoReq), Messenger.EncodeMessage(EventHub.MessageType.ReqDeviceID));
         }
 
         /// <summary>
-        /// Thin wrappers so platform code can use MessageHub framing without reaching Messenger.
+        /// Thin wrappers so platform code can use EventHub framing without reaching Messenger.
         /// </summary>
         public static byte[] AppendArrays(byte[] Arr1, byte[] Arr2)
         {
@@ -1519,6 +1542,20 @@ namespace mirivel
                 case StorageFolder.Quinary:
                     {
                         return StringResources.GetString(15873);
+                    }
+                // The folders added after Quinary are named after their value.
+                case StorageFolder.Local:
+                case StorageFolder.PERSISTENT:
+                case StorageFolder.OUTBOX:
+                case StorageFolder.DRAFTS:
+                case StorageFolder.Documents:
+                case StorageFolder.Logs:
+                case StorageFolder.Studies:
+                case StorageFolder.Settings:
+                case StorageFolder.CreatedTemplate:
+                case StorageFolder.DeferredUploadsOccured:
+                    {
+                        return folder.ToString();
                     }
                 default:
                     {
@@ -1738,7 +1775,7 @@ namespace mirivel
         /// </summary>
         public static bool ReceiveAvPlanGPX(string GPXData)
         {
-            TrackerForm.azn = GPXData;
+            ActivePage.azn = GPXData;
 
             bool isReady = false;
             try
@@ -1775,7 +1812,7 @@ namespace mirivel
 
             if (TrackerPage == null)
             {
-                TrackerPage = new TrackerForm(TrackerForm.FormType.Tracker);
+                TrackerPage = new ActivePage(ActivePage.FormType.Tracker);
             }
 
             try
@@ -1784,7 +1821,7 @@ namespace mirivel
             }
             catch
             {
-                TrackerForm.azx();
+                ActivePage.azx();
             }
             return true;
         }
@@ -1908,6 +1945,16 @@ namespace mirivel
             Tertiary = 2,
             Quaternary = 3,
             Quinary = 4,
+            Local = 5,
+            PERSISTENT = 6,
+            OUTBOX = 7,
+            DRAFTS = 8,
+            Documents = 9,
+            Logs = 10,
+            Studies = 11,
+            Settings = 12,
+            CreatedTemplate = 13,
+            DeferredUploadsOccured = 14,
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
-using XLabs;
-using BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using Xamarin.Forms;
 
 namespace mirivel

@@ -1,8 +1,8 @@
 using System.Threading;
 using System.Threading.Tasks;
-using mirivel.BluetoothMessageClasses;
+using static mirivel.BluetoothMessageClasses;
 using Xamarin.Forms;
-using mirivel.brabeVikStyles;
+using static mirivel.brabeVikStyles;
 
 namespace mirivel
 {

@@ -262,7 +262,7 @@ namespace mirivel
 
 				// The stored hash matched, so nothing is downloaded. Only the sync time moves
 				// forward.
-				case CheckResponses.NoChange:
+				case CheckResponses.Match:
 					{
 						// If we already have the sync data, we don't need to write it to memory, just update timestamp
 						lastSyncTime = DateTime.Now;
@@ -644,7 +644,7 @@ namespace mirivel
 
 				// No template download took place, so formsReceivedAndUpdated stays false and the
 				// chain goes straight to the sync-data check.
-				case CheckResponses.NoChange:
+				case CheckResponses.Match:
 					{
 						Device.BeginInvokeOnMainThread(() =>
 						{

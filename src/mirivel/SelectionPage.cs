@@ -61,7 +61,7 @@ namespace mirivel
 		int expectedCount = 100;
 		List<int> pendingIndices = new List<int> ();
 
-		ButtonBar buttonBar = new ButtonBar (true) { eby = 0 };
+		SegmentedControl buttonBar = new SegmentedControl (true, false) { SelectedIndex = 0 };
 		StackLayout buttonBarLayout = new StackLayout () { HorizontalOptions = LayoutOptions.Fill };
 		StackLayout phoneLayout;
 		StackLayout detailsPanel;
@@ -175,9 +175,9 @@ namespace mirivel
 				CustomButton btnDetailsTab = new CustomButton () { Text = StringResources.GetString (26403), FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
 
 				buttonBarLayout.Children.Add (buttonBar);
-				buttonBar.cal (btnListTab, brabeVikStyles.Colors.DarkGrey);
-				buttonBar.cal (btnDetailsTab, brabeVikStyles.Colors.DarkGrey);
-				buttonBar.ebz += new EventHandler<int> (OnTabChanged);
+				buttonBar.AddButton (btnListTab, brabeVikStyles.Colors.DarkGrey);
+				buttonBar.AddButton (btnDetailsTab, brabeVikStyles.Colors.DarkGrey);
+				buttonBar.SelectionChanged += new EventHandler<int> (OnTabChanged);
 
 				listGrid = CreatePhoneGrid ();
 
@@ -1021,11 +1021,11 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Fleet)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (StringResources.GetString (26736)));
+				await Navigation.PushModalAsync (new MessagePage2 (BuildPlaceholderView (StringResources.GetString (26736))));
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (StringResources.GetString (26731)));
+				await Navigation.PushModalAsync (new MessagePage2 (BuildPlaceholderView (StringResources.GetString (26731))));
 			}
 		}
 
@@ -1063,13 +1063,13 @@ namespace mirivel
 			{
 			}
 
-			// The inbox page is created once and reused through App.abs.
-			if (App.abs == null)
+			// The inbox page is created once and reused through App.myMyMessagesPage.
+			if (App.myMyMessagesPage == null)
 			{
-				App.abs = new MessagesPage (MessagesPage.MessageBoxMode.Inbox);
+				App.myMyMessagesPage = new MessagesPage (MessagesPage.MessageBoxMode.Inbox);
 			}
 
-			_ = App.Navigation.PushAsync (App.abs, true);
+			_ = App.Navigation.PushAsync (App.myMyMessagesPage, true);
 		}
 
 		async void PopModalAndConfirm ()
@@ -1226,7 +1226,7 @@ namespace mirivel
 			{
 				// On phones, choosing an item switches to the details tab, and the tab bar is set
 				// to match.
-				buttonBar.eby = 1;
+				buttonBar.SelectedIndex = 1;
 
 				OnTabChanged (this, 1);
 			}

@@ -58,6 +58,20 @@ namespace mirivel
             };
             labelStyle = ls;
         }
+        /// <summary>
+        /// Applies the bar colours of the start to the app's navigation bar again, after a display
+        /// setting has changed.
+        /// </summary>
+        internal static void StyleNavigationBar()
+        {
+            NavigationPage navigationPage = Application.Current.MainPage as NavigationPage;
+            if (navigationPage != null)
+            {
+                navigationPage.BarBackgroundColor = Colors.DarkestGrey;
+                navigationPage.BarTextColor = Colors.LightGrey;
+            }
+        }
+
         public static Xamarin.Forms.Style buttonStyle;
         public static Xamarin.Forms.Style labelStyle;
 

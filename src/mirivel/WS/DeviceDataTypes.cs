@@ -14,6 +14,8 @@ namespace mirivel.WS {
     [XmlType(Namespace="http://www.mirivel.com/Device")]
     public class METARSL {
         public long Hash { get; set; }
+        public string Source { get; set; }
+        public System.DateTime StationSourceListTime { get; set; }
         public MetarStation[] MetarList { get; set; }
     }
 
@@ -110,6 +112,18 @@ namespace mirivel.WS {
 
     [XmlType(Namespace="http://www.mirivel.com/Device")]
     public class FlightCheckListSync {
+        public SingleFlightCheckList[] SingleFlightCheckList { get; set; }
+    }
+
+    [XmlType(Namespace="http://www.mirivel.com/Device")]
+    public class SingleFlightCheckList {
+        public bool Completed { get; set; }
+        public FlightCheckListItem[] CheckList { get; set; }
+    }
+
+    [XmlType(Namespace="http://www.mirivel.com/Device")]
+    public class FlightCheckListItem {
+        public bool Comp { get; set; }
     }
 
     [XmlType(Namespace="http://www.mirivel.com/Device")]
