@@ -147,6 +147,7 @@ namespace mirivel
 				return;
 			CreatedMessage message = new CreatedMessage
 			{
+				Type = WebPacket.MessageType.SyncTemplateResult,
 				Message = formEditor.Text,
 				FullDetailResponse = formEditor.Text,
 				LocalUTCTime = DateTime.UtcNow,
