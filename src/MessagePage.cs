@@ -1150,7 +1150,7 @@ class MessagePage : BasePage
 
     bool IsMessageValid(string source)
     {
-        Regex r = new Regex(@"^{[a-zA-Z0-9!@#\$%\^&*\(\)_\+{}\|:\""<\?>\,\.\/;'\[\]-=\s]}*$", RegexOptions.IgnoreCase);
+        Regex r = new Regex(@"^[a-zA-Z0-9!@#\$%\^&*\(\)_\+{}\|:\""<\?>\,\.\/;'\[\]\-=\s]*$", RegexOptions.IgnoreCase);
 
         return r.IsMatch(source);
     }

@@ -681,9 +681,8 @@ class SatVoiceCallPage : BasePage
             return false;
         if (check.Length > 15)
             return false;
-        // The pattern has no place for '+', while the earlier check makes '+' the first character,
-        // so this match fails for every input that reaches it.
-        const string pattern = "^[0-9]*$";
+        // The earlier check makes '+' the first character; digits follow it.
+        const string pattern = "^\\+[0-9]*$";
         Regex reg = new Regex(pattern, RegexOptions.IgnoreCase);
         var match = reg.IsMatch(check);
         return match;

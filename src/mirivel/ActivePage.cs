@@ -178,6 +178,8 @@ namespace mirivel
 			currentForm.DraftSave = formEditor.Text;
 			currentForm.DraftSaveShort = formEditor.Text.Length > 40 ? formEditor.Text.Substring(0, 40) : formEditor.Text;
 			currentForm = null;
+			// App restores these drafts at the next start.
+			App.TrySaveObject(App.StorageFolder.Primary, StringResources.GetString(formType == FormType.Tracker ? 13939 : 14025), Forms);
 			formEditor.IsVisible = btnSubmit.IsVisible = false;
 			formList.IsVisible = true;
 			ShowForms();

@@ -252,6 +252,7 @@ namespace mirivel
             EventHub.Connected3 += new EventHub.Callback(HandleLocationDetailsReceived);
             EventHub.DataSent += new EventHub.BoolCallback(HandleDataSentResult);
             EventHub.ErrorRaised += new EventHub.BoolCallback(HandleErrorResult);
+            EventHub.Paused3 += new EventHub.ErrorHandler(HandleMarkPosTriggered);
             EventHub.Cancelled3 += new EventHub.BoolCallback(HandleCancelledResult);
             EventHub.ProgressChanged += new EventHub.BoolCallback(HandleProgressResult);
             EventHub.Completed2 += new EventHub.BoolCallback(HandleCompletedResult);
@@ -300,7 +301,7 @@ namespace mirivel
                 {
                     // The cached template is loaded first, then the draft copy. An identical hash
                     // means the draft can replace it outright. A different hash only copies
-                    // DraftSave fields into azb entries with matching IDs.
+                    // DraftSave fields into entries with matching IDs.
                     ActivePage.manifestItem = (WeightAndBalanceTemplate)LoadObject(StorageFolder.Primary, StringResources.GetString(13906), typeof(WeightAndBalanceTemplate));
                     if (ActivePage.manifestItem != null)
                     {
@@ -311,16 +312,16 @@ namespace mirivel
                             {
                                 ActivePage.manifestItem = draftTemplate;
                             }
-                            else if (draftTemplate != null && draftTemplate.Template != null && ActivePage.FormReqResponse != null && ActivePage.FormReqResponse.Template != null)
+                            else if (draftTemplate != null && draftTemplate.Template != null && ActivePage.manifestItem != null && ActivePage.manifestItem.Template != null)
                             {
                                 foreach (CompleteTemplates saved in draftTemplate.Template)
                                 {
-                                    for (int i = 0; i < ActivePage.FormReqResponse.Template.Length; i++)
+                                    for (int i = 0; i < ActivePage.manifestItem.Template.Length; i++)
                                     {
-                                        if (ActivePage.FormReqResponse.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
+                                        if (ActivePage.manifestItem.Template[i].Config.ManifestTemplateID == saved.Config.ManifestTemplateID)
                                         {
-                                            ActivePage.FormReqResponse.Template[i].DraftSave = saved.DraftSave;
-                                            ActivePage.FormReqResponse.Template[i].DraftSaveShort = saved.DraftSaveShort;
+                                            ActivePage.manifestItem.Template[i].DraftSave = saved.DraftSave;
+                                            ActivePage.manifestItem.Template[i].DraftSaveShort = saved.DraftSaveShort;
                                         }
                                     }
                                 }
@@ -941,6 +942,14 @@ namespace mirivel
             AddEvent(StringResources.GetString(14742), StringResources.GetString(14735), true);
         }
 
+        /// <summary>
+        /// A position marked on the tracker opens the page that adds notes and a photo to it.
+        /// </summary>
+        private void HandleMarkPosTriggered(MarkPosLocation e)
+        {
+            Device.BeginInvokeOnMainThread(() => Navigation.PushModalAsync(new MarkPositionPage(e)));
+        }
+
         private void HandleErrorResult(bool e)
         {
             if (e)
@@ -1546,7 +1555,6 @@ namespace mirivel
                 // The folders added after Quinary are named after their value.
                 case StorageFolder.Local:
                 case StorageFolder.PERSISTENT:
-                case StorageFolder.OUTBOX:
                 case StorageFolder.DRAFTS:
                 case StorageFolder.Documents:
                 case StorageFolder.Logs:
@@ -1947,14 +1955,13 @@ namespace mirivel
             Quinary = 4,
             Local = 5,
             PERSISTENT = 6,
-            OUTBOX = 7,
-            DRAFTS = 8,
-            Documents = 9,
-            Logs = 10,
-            Studies = 11,
-            Settings = 12,
-            CreatedTemplate = 13,
-            DeferredUploadsOccured = 14,
+            DRAFTS = 7,
+            Documents = 8,
+            Logs = 9,
+            Studies = 10,
+            Settings = 11,
+            CreatedTemplate = 12,
+            DeferredUploadsOccured = 13,
         }
     }
 }

@@ -324,17 +324,17 @@ namespace mirivel
 			// Counts are the number of files whose names contain ax_msg_bin in each folder. A
 			// count of -1 means it has never been computed, and the titles are then left
 			// unchanged.
-			outboxCount = App.FindFilesContaining(App.StorageFolder.OUTBOX, "ax_msg_bin").Count;
+			outboxCount = App.FindFilesContaining(App.StorageFolder.CreatedTemplate, "ax_msg_bin").Count;
 			draftCount = App.FindFilesContaining(App.StorageFolder.DRAFTS, "ax_msg_bin").Count;
 			Device.BeginInvokeOnMainThread(() =>
 			{
 				if (draftCount > -1)
 				{
-					list_Menu[3].Title = "New Messages (" + draftCount.ToString() + ")";
+					list_Menu[2].Title = "New Messages (" + draftCount.ToString() + ")";
 				}
 				if (outboxCount > -1)
 				{
-					list_Menu[5].Title = "Message Outbox (" + outboxCount.ToString() + ")";
+					list_Menu[3].Title = "Message Outbox (" + outboxCount.ToString() + ")";
 				}
 			});
 		}
@@ -406,6 +406,7 @@ namespace mirivel
 					else if (!App.CheckRegistration())
 					{
 						DisplayAlert("Please Register", "Please finish registering your device first", "Ok");
+						App.ShowDeviceInfoPage();
 					}
 					else
 					{
