@@ -83,14 +83,24 @@ namespace mirivel
 
 			Content = new StackLayout { Children = { icons, lblRoute, lblForm, formList, formEditor, btnSubmit } };
 			Content.SetDynamicResource(BackgroundColorProperty, "bg_main");
+		}
 
-			// New templates arrive on other threads; the list is rebuilt on the main thread.
+		/// <summary>
+		/// New templates arrive on other threads and set receivedRecords; the open form pages are
+		/// then shown again on the main thread.
+		/// </summary>
+		static ActivePage()
+		{
 			Task.Run(() =>
 			{
 				while (true)
 				{
 					receivedRecords.WaitOne();
-					Device.BeginInvokeOnMainThread(ShowForms);
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						App.TrackerPage?.ShowForms();
+						App.SecondaryTrackerPage?.ShowForms();
+					});
 				}
 			});
 		}
