@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+
+namespace mirivel
+{
+	/// <summary>
+	/// Modal page shown while a request to the tracker is pending; the view it shows holds the
+	/// cancel button.
+	/// </summary>
+	class MessagePage2 : ContentPage
+	{
+		public MessagePage2(View content)
+		{
+			Content = content;
+			BackgroundColor = Color.Black;
+		}
+	}
+}
