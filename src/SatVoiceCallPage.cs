@@ -754,7 +754,7 @@ class SatVoiceCallPage : BasePage
             DisplayAlert(StringResources.GetString(10538), StringResources.GetString(10571), StringResources.GetString(10635));
             return;
         }
-        if (!App.IsBeaconScanActive)
+        if (!App.IsIridiumVoice)
         {
             DisplayAlert(StringResources.GetString(10678), StringResources.GetString(10683), StringResources.GetString(10635));
             return;

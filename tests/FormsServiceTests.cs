@@ -19,6 +19,7 @@ public class FormsServiceTests
 		using var listener = new HttpListener();
 		listener.Prefixes.Add(address);
 		listener.Start();
+		string formerAddress = Environment.GetEnvironmentVariable("MIRIVEL_FORMS_WS");
 		Environment.SetEnvironmentVariable("MIRIVEL_FORMS_WS", address);
 
 		string soapAction = null, body = null;
@@ -36,14 +37,16 @@ public class FormsServiceTests
 			context.Response.Close();
 		});
 
-		var client = new brabeVikWSSoapClient();
+		brabeVikWSSoapClient client;
+		try { client = new brabeVikWSSoapClient(); }
+		finally { Environment.SetEnvironmentVariable("MIRIVEL_FORMS_WS", formerAddress); }
 		var completed = new TaskCompletionSource<CheckFormTemplatesCompletedEventArgs>();
 		client.CheckFormTemplatesCompleted += (sender, e) => completed.TrySetResult(e);
 		client.CheckFormTemplatesAsync("company-guid", "device-uid", "device-guid", "af_reg_details", 1234,
 			null, ConnectionMethod.DirectWifiOrCellular, null, "1.0 Portable v2");
 
 		Assert.Same(completed.Task, await Task.WhenAny(completed.Task, Task.Delay(20000)));
-		CheckFormTemplatesCompletedEventArgs args = completed.Task.Result;
+		CheckFormTemplatesCompletedEventArgs args = await completed.Task;
 		Assert.Null(args.Error);
 		Assert.Equal(CheckResponses.Different, args.Result.CheckResponse);
 		await server;

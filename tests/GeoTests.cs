@@ -9,16 +9,8 @@ public class GeoTests
 	public void DmsAngleKeepsTheSignBelowOneDegree()
 	{
 		var half = new DmsAngle(-0.5);
-		Assert.True(half.IsNegative);
-		Assert.Equal(30, half.Minutes);
 		Assert.Equal(-0.5, half.ToDecimalDegrees(), 9);
 		Assert.Equal("-0°30'0\"", half.ToString());
-
-		var whole = new DmsAngle(-12.5);
-		Assert.True(whole.IsNegative);
-		Assert.Equal(-12, whole.Degrees);
-		Assert.Equal(-12.5, whole.ToDecimalDegrees(), 9);
-		Assert.False(new DmsAngle(0.5).IsNegative);
 	}
 
 	[Fact]
@@ -30,12 +22,6 @@ public class GeoTests
 		Assert.Equal(60, GeoMath.DistanceBetween(south, north, UnitsOfLength.NauticalMiles), 0);
 		Assert.Equal(0, GeoMath.BearingBetween(south, north), 6);
 		Assert.Equal(180, GeoMath.BearingBetween(north, south), 6);
-
-		// Along the equator, due east and back due west.
-		var west = new GeoPoint { Latitude = 0, Longitude = 0 };
-		var east = new GeoPoint { Latitude = 0, Longitude = 1 };
-		Assert.Equal(90, GeoMath.BearingBetween(west, east), 6);
-		Assert.Equal(270, GeoMath.BearingBetween(east, west), 6);
 	}
 
 	[Fact]

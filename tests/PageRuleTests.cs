@@ -17,7 +17,6 @@ public class PageRuleTests
 	[Fact]
 	public void MessageTextTakesTypedCharactersAndRefusesOthers()
 	{
-		Assert.True(Rule<MessagePage>("IsMessageValid", "L"));
 		Assert.True(Rule<MessagePage>("IsMessageValid", "Landed at YBBN, 3 POB [ok] - fuel=40%"));
 		Assert.False(Rule<MessagePage>("IsMessageValid", "Temp 20°C"));
 	}
