@@ -70,6 +70,7 @@ namespace mirivel
         internal static DeviceController.BluetoothDeviceInfo SelectedDevice = null;
 
         internal static MessagePage Registration = null;
+        internal static MainMenuPage SyncState = null;
         internal static SelectionPage OperatorsPrimary = null;
         internal static SelectionPage OperatorsSecondary = null;
         internal static SelectionPage OperatorsTertiary = null;
@@ -85,6 +86,10 @@ namespace mirivel
         internal static BeaconPage Reports = null;
         internal static MessagesPage myMyMessagesPage = null;
         internal static MessagesPage ManualFollowingPage = null;
+        internal static MessagesPage ArchivedMessagesPage = null;
+        internal static SatVoiceCallPage SatVoiceCallPage = null;
+        internal static ManifestPage ManifestPage = null;
+        internal static MenuPage MenuPage = null;
         internal static ObservableCollection<EventLogItems> EventLog = new ObservableCollection<EventLogItems>();
 
         internal static bool IsPendingAction = false;
@@ -217,7 +222,7 @@ namespace mirivel
                 }
             });
 
-            NavigationPage navigationPage = new NavigationPage(new MainMenuPage());
+            NavigationPage navigationPage = new NavigationPage(new HomePage());
             Navigation = navigationPage.Navigation;
 
             navigationPage.BarBackgroundColor = brabeVikStyles.Colors.DarkestGrey;
