@@ -35,7 +35,7 @@ internal class CheckListButtonPanel : ContentView {
 			if (sl == null) {
 				return;
 			}
-			sl.BackgroundColor = Xamarin.Forms.Color.White;
+			sl.BackgroundColor = this.stripColor;
 			for (int i = 0; i < sl.Children.Count; i++) {
 				this.setTouchedButtonHighlight (i, i == this.iLastTouchedButton);
 			}
@@ -114,7 +114,7 @@ internal class CheckListButtonPanel : ContentView {
 
 	void setTouchedButtonHighlight (int i, bool isTouched, bool bFlightCheckListAtStart = true) {
 		// An index with no button is ignored, so -1 and stale indexes do nothing.
-		if (sl.Children.Count <= i) {
+		if (i < 0 || sl.Children.Count <= i) {
 			return;
 		}
 

@@ -220,8 +220,8 @@ class BeaconPage : BasePage
 
             try
             {
-                // Stop runs before Start so a session left running is reset; failures in either
-                // call are swallowed and the caption still changes to "Stop broadcast".
+                // Stop runs before Start so a session left running is reset; a failed Stop is
+                // swallowed, and a failed Start puts the caption back to "Start broadcast".
                 App.BeaconInterface.Stop(); // To reset any existing object.
             }
             catch { }
@@ -230,7 +230,11 @@ class BeaconPage : BasePage
             {
                 App.BeaconInterface.Start();    // To start.
             }
-            catch { }
+            catch
+            {
+                App.BeaconDetected -= App_bluetoothBeaconProductDetailsReceived;
+                _btnToggleStatus.Text = "Start broadcast";
+            }
         }
         else
         {
@@ -307,7 +311,7 @@ class BeaconPage : BasePage
 
                         var newItem = new ListViewItems(
                                 name,
-                                " ID: " + scannedItem.KontaktBeaconID + "  Strength: " + category + "  DBM: " + 
+                                " ID: " + scannedItem.KontaktBeaconID + "  Category: " + category + "  DBM: " + 
                                 scannedItem.RawData.RawSignalStrengthInDBm.ToString() + " " +
                                 (scannedItem.TXPowerLevel != null?"  Tp: " + scannedItem.TXPowerLevel.Value.ToString() + " ":"") +
                                 (scannedItem.BatteryLevel != null?"  Batt: " + scannedItem.BatteryLevel.Value.ToString() + "%":"") +

@@ -275,12 +275,17 @@ class SatVoiceCallPage : BasePage
                     break;
             }
             bool _sim = obj.SatInfo.SimOK;
-            // Opacity is raised when the SIM is ready but never lowered again here, so dial and
-            // hangup stay fully visible once any status reported a ready SIM.
+            // Dial and hangup are fully visible while the SIM is ready and dimmed as at the start
+            // when it is not.
             if (_sim)
             {
                 img_Delivered.Opacity = 1;
                 img_RetryDelivery.Opacity = 1;
+            }
+            else
+            {
+                img_Delivered.Opacity = 0.3f;
+                img_RetryDelivery.Opacity = 0.3f;
             }
             #endregion
             
@@ -350,12 +355,12 @@ class SatVoiceCallPage : BasePage
                 {
                     if (obj.SatInfo.LastCall.CustomNumber == null || obj.SatInfo.LastCall.CustomNumber == "")
                     {
-                        ListViewItems _itemvalue = new ListViewItems(obj.SatInfo.LastCall.CustomNumber + " - " + satduration, "Custom number  -  " + headerstring, durationcolor, obj.SatInfo.LastCall, lst_sats.RowHeight);
+                        ListViewItems _itemvalue = new ListViewItems(obj.SatInfo.LastCall.CustomNumber + " - " + satduration, "Satellite phone  -  " + headerstring, durationcolor, obj.SatInfo.LastCall, lst_sats.RowHeight);
                         overallmsgdestinations.Insert(0, _itemvalue);
                     }
                     else
                     {
-                        ListViewItems _itemvalue = new ListViewItems(obj.SatInfo.LastCall.CustomNumber + " - " + satduration, "Satellite phone  -  " + headerstring, durationcolor, obj.SatInfo.LastCall, lst_sats.RowHeight);
+                        ListViewItems _itemvalue = new ListViewItems(obj.SatInfo.LastCall.CustomNumber + " - " + satduration, "Custom number  -  " + headerstring, durationcolor, obj.SatInfo.LastCall, lst_sats.RowHeight);
                         overallmsgdestinations.Insert(0, _itemvalue);
                     }
                 }

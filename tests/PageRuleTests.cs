@@ -1,5 +1,7 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using mirivel;
+using Xamarin.Forms;
 using Xunit;
 
 /// <summary>
@@ -19,6 +21,24 @@ public class PageRuleTests
 	{
 		Assert.True(Rule<MessagePage>("IsMessageValid", "Landed at YBBN, 3 POB [ok] - fuel=40%"));
 		Assert.False(Rule<MessagePage>("IsMessageValid", "Temp 20°C"));
+	}
+
+	[Fact]
+	public void ChecklistStripTakesNoSelectionAndThenAButton()
+	{
+		var panel = (CheckListButtonPanel)RuntimeHelpers.GetUninitializedObject(typeof(CheckListButtonPanel));
+		typeof(CheckListButtonPanel).GetField("sl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panel, new StackLayout { Children = { new Button(), new Button() } });
+		panel.SelectedIndex = -1;
+		panel.SelectedIndex = 1;
+		Assert.Equal(1, panel.SelectedIndex);
+	}
+
+	[Fact]
+	public void LabelStyleStylesALabel()
+	{
+		var label = new Label { Style = brabeVikStyles.labelStyle };
+		Assert.Equal(Color.Yellow, label.BackgroundColor);
+		Assert.Equal(42, label.HeightRequest);
 	}
 
 	[Fact]

@@ -252,10 +252,12 @@ namespace mirivel
 			if ((App.BluetoothDevice != null) && (App.BluetoothDevice.UsingWiFi()))
 			{
 				imgBluetoothConn.Source = ImageHelper.GetImageSource(App.WiFi_PNG);
+				CurrBTImage = App.WiFi_PNG;
 			}
 			else
 			{
 				imgBluetoothConn.Source = ImageHelper.GetImageSource(App.BluetoothConn_PNG);
+				CurrBTImage = App.BluetoothConn_PNG;
 			}
 
 			imgMessageAlert.Opacity = (App.HasNewMessages ? 1.0f : 0.1f);

@@ -169,9 +169,8 @@ namespace mirivel
 		void SendLoop ()
 		{
 			int current;
-			// Starts at 0, so a request for level 0 is not sent until another level has been sent
-			// first.
-			int lastSent = 0;
+			// Starts below every level, so the first requested level is sent even when it is 0.
+			int lastSent = -1;
 			// The loop runs only while the page is in front, so it ends after OnDisappearing and
 			// restarts on the next slider change.
 			while (PageToFront) {
@@ -183,8 +182,8 @@ namespace mirivel
 				current = requestedLevel;
 				if (lastSent != current) {
 					// Requests one level per pass, not every slider step the user passed through.
-					App.Messenger.QueueMessageWithValue (EventHub.MessageType.SetDimmerStatus, requestedLevel);
-					lastSent = requestedLevel;
+					App.Messenger.QueueMessageWithValue (EventHub.MessageType.SetDimmerStatus, current);
+					lastSent = current;
 				}
 			}
 			sendTask = null;
@@ -200,9 +199,11 @@ namespace mirivel
 			// Dimmer updates arrive off the UI thread, so the controls are changed on the main
 			// thread.
 			Device.BeginInvokeOnMainThread (() => {
-				// Setting the slider here raises OnSliderValueChanged, so a reported level can
-				// itself become a requested level.
+				// The slider handler is detached while the reported level is shown, so the level is
+				// not sent back to the device as a request.
+				sliderLevel.ValueChanged -= OnSliderValueChanged;
 				sliderLevel.Value = dimmer.Value;
+				sliderLevel.ValueChanged += OnSliderValueChanged;
 				labelValue.Text = StringResources.GetString (5801) + dimmer.Value.ToString () + StringResources.GetString (5854);
 				// A null lock state is treated like unlocked and leaves the slider enabled.
 				if (dimmer.Locked.HasValue) {

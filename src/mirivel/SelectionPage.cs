@@ -726,7 +726,7 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Strip)
 			{
-				if (App.ExtendedSerialData.WayPointName != "")
+				if (!string.IsNullOrEmpty (App.ExtendedSerialData.WayPointName))
 				{
 					WebPacket.ExtSerialDataStr data = default (WebPacket.ExtSerialDataStr);
 
@@ -1101,7 +1101,7 @@ namespace mirivel
 
 			if (selectedItem == null)
 			{
-				lblDetailsHeader.Text = "";
+				lblDetails.Text = "";
 
 				return;
 			}
@@ -1531,11 +1531,11 @@ namespace mirivel
 
 		void OnSingleItemReceived(Object e)
 		{
-			var x = new List<object> ();
-
-			x.Add (e);
-
-			ProcessReceivedItems (x);
+			// ProcessReceivedItems reads a list of the mode's own item type.
+			if (mode == SelectionMode.Strip)
+				ProcessReceivedItems (new List<mirivel.BluetoothMessageClasses.SingleStripDetail> { (mirivel.BluetoothMessageClasses.SingleStripDetail)e });
+			else
+				ProcessReceivedItems (new List<mirivel.WS.MetarStation> { (mirivel.WS.MetarStation)e });
 		}
 		#endregion Page_OnGotDSTStripsForDisplaySelf
 
@@ -1838,7 +1838,7 @@ namespace mirivel
 		#region App_OnBluetoothWayPointRec
 
 		/// <summary>
-		/// Latitude goes into CachedLongitude and longitude into CachedLatitude. OnClearClicked
+		/// Latitude goes into CachedLatitude and longitude into CachedLongitude. OnClearClicked
 		/// nulls both. An empty name clears the cached waypoint and the details text.
 		/// </summary>
 		void OnWaypointReceived(WebPacket.ExtSerialDataStr e)
@@ -1846,14 +1846,14 @@ namespace mirivel
 			if (e.WayPointName != null && e.WayPointName != "")
 			{
 				if (e.WayPointLat.HasValue)
-					App.CachedLongitude = (double)e.WayPointLat.Value;
-				else
-					App.CachedLongitude = null;
-				
-				if (e.WayPointLong.HasValue)
-					App.CachedLatitude = (double)e.WayPointLong.Value;
+					App.CachedLatitude = (double)e.WayPointLat.Value;
 				else
 					App.CachedLatitude = null;
+				
+				if (e.WayPointLong.HasValue)
+					App.CachedLongitude = (double)e.WayPointLong.Value;
+				else
+					App.CachedLongitude = null;
 
 				App.StatusText = e.WayPointName;
 

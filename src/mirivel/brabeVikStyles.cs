@@ -8,7 +8,8 @@ namespace mirivel
     {
         /// <summary>
         /// The static constructor runs before either style is first read. Each field gets its own
-        /// Style instance, though their setters are identical.
+        /// Style instance. The label style has the button style's setters except the border
+        /// radius, a property of buttons only.
         /// </summary>
         static brabeVikStyles()
         {
@@ -35,7 +36,7 @@ namespace mirivel
             };
             buttonStyle = bs;
 
-            var ls = new Style(typeof(Button))
+            var ls = new Style(typeof(Label))
             {
                 Setters =
                 {
@@ -43,11 +44,6 @@ namespace mirivel
                     {
                         Property = VisualElement.BackgroundColorProperty,
                         Value = Color.Yellow
-                    },
-                    new Setter
-                    {
-                        Property = Button.BorderRadiusProperty,
-                        Value = 0
                     },
                     new Setter
                     {
