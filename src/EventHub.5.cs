@@ -43,20 +43,17 @@ internal partial class EventHub
                 var info = new TrackerInfo();
                 // The new instance only tells DeserializeFromXml which type to build. The object
                 // it returns replaces it.
-                info = (TrackerInfo)DeserializeFromXml(info, rsp);
-                try { if (commentWrittenHandler != null) commentWrittenHandler(info); } 
+                try { info = (TrackerInfo)DeserializeFromXml(info, rsp); if (commentWrittenHandler != null) commentWrittenHandler(info); } 
                 catch {}
                 break;
             case MessageType.FrontPanelStatus:
                 var status = new FrontPanelStatus();
-                status = (FrontPanelStatus)DeserializeFromXml(status, rsp);
-                try { if (afterWriteHandler != null) afterWriteHandler(status); }
+                try { status = (FrontPanelStatus)DeserializeFromXml(status, rsp); if (afterWriteHandler != null) afterWriteHandler(status); }
                 catch {}
                 break;
             case MessageType.AllMessageCount:
                 var counts = new AllMessageCounts();
-                counts = (AllMessageCounts)DeserializeFromXml(counts, rsp);
-                try { if (textWrittenHandler != null) textWrittenHandler(counts); }
+                try { counts = (AllMessageCounts)DeserializeFromXml(counts, rsp); if (textWrittenHandler != null) textWrittenHandler(counts); }
                 catch { }
                 break;
             case MessageType.NewMessageIDs:

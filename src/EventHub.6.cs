@@ -314,6 +314,8 @@ internal partial class EventHub
             case MessageType.ThreadMessageIDsArchive:
             case MessageType.ThreadMessageArchive:
             case MessageType.FleetLocStruct:
+            default:
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)type));
                 break;
         }
         // The 4-byte value follows in platform byte order, which TryDecodeMessage reads back with
@@ -338,6 +340,9 @@ internal partial class EventHub
                 break;
             case MessageType.ReqCompleteSingleFlightChecklist:
                 BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)148));
+                break;
+            default:
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)type));
                 break;
         }
         BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes(data));

@@ -54,7 +54,7 @@ internal static class Base64Checks
 	{
 		if (base64 == null || 
 			base64.Length == 0 || 
-			(urlsafe && (base64.Length%4) != 0) || 
+			(!urlsafe && (base64.Length%4) != 0) || 
 			base64.Contains(" ") || 
 			base64.Contains("\r") || 
 			base64.Contains("\n") ||
@@ -76,7 +76,7 @@ internal static class Base64Checks
 			{
 				// VerifyPage64Char returns true for an invalid character, so true here rejects the
 				// string.
-				if (VerifyPage64Char(base64[i]))
+				if (VerifyPage64Char(base64[i], urlsafe))
 				{
 					return false;
 				}
@@ -85,7 +85,7 @@ internal static class Base64Checks
 		}
 	}
 	
-	private static bool VerifyPage64Char(char value)
+	private static bool VerifyPage64Char(char value, bool urlsafe)
 	{
 		if ((value >= 'A') && (value <= 'Z'))
 			return false;
@@ -93,9 +93,10 @@ internal static class Base64Checks
 			return false;
 		if ((value >= '0') && (value <= '9'))
 			return false;
-		// Only '+' and '/' are accepted; the '-' and '_' used by URL-safe Base64 fail even when
-		// urlsafe is true.
 		if ((value == '+') || (value == '/'))
+			return false;
+		// URL-safe Base64 also takes '-' and '_'.
+		if (urlsafe && ((value == '-') || (value == '_')))
 			return false;
 		
 		return true;
@@ -118,8 +119,8 @@ internal static class XmlCharSanitizer
 			return true;   
 		if ((value >= 0xE000) && (value <= 0xFFFD))   
 			return true;   
-		// Values come from single UTF-16 chars, which never reach 0x10000, so surrogate halves
-		// (0xD800-0xDFFF) are always dropped.
+		// A surrogate pair arrives as one code point from 0x10000 up; a lone surrogate half
+		// (0xD800-0xDFFF) is dropped.
 		if (value >= 0x10000)   
 			return value <= 0x10ffff;   
 		return false;   
@@ -131,10 +132,10 @@ internal static class XmlCharSanitizer
 		System.Text.StringBuilder sbOutput = new System.Text.StringBuilder();
 		// A null text throws here.
 		char[] content = text.ToCharArray();
-		foreach (char ch in content){
-			int value = (int)ch;
+		for (int i = 0; i < content.Length; i++){
+			int value = char.IsSurrogatePair(text, i) ? char.ConvertToUtf32(text, i++) : (int)content[i];
 			if (IsValidXmlString(value)) {
-				sbOutput.Append(ch);
+				sbOutput.Append(char.ConvertFromUtf32(value));
 			}
 		}
 		return sbOutput.ToString();

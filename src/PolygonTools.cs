@@ -13,7 +13,7 @@ internal class PolygonTools
 	#region  ===============  Public Methods  ===============        
 	    /// <summary>
         /// This function computes whether or not the specified point lies within the polygon,
-        /// using the winding number. The polygon is closed by appending its first vertex to the list.
+        /// using the winding number. The polygon is closed by a copy of its first vertex.
         /// </summary>
         /// <param name="point">Structure representing the point of collision.</param>
         /// <param name="polygon">Collection of the polygon's vertices.</param>
@@ -21,10 +21,9 @@ internal class PolygonTools
         public static bool ContainsPoint(Vertex point, List<Vertex> polygon)
         {
             int count = polygon.Count();
-            // Mutates the caller's list: every call appends another copy of the first vertex, so
-            // reusing the same list grows it. An empty list throws here.
-            polygon.Add(new Vertex { X = polygon[0].X, Y = polygon[0].Y });
-            Vertex[] vertices = polygon.ToArray();
+            // The closing copy of the first vertex goes into the array only, so the caller's list
+            // stays as it was. An empty list throws here.
+            Vertex[] vertices = polygon.Concat(new[] { new Vertex { X = polygon[0].X, Y = polygon[0].Y } }).ToArray();
 
             int windingNumber = 0;
             // Loops over the original vertex count only, so edge i to i+1 includes the closing

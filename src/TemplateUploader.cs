@@ -46,6 +46,10 @@ static class TemplateUploader
 
 	static void WS_Service_UploadCompletedTemplateCompleted(object sender, UploadCompletedTemplateCompletedEventArgs e)
 	{
+		// A reply that comes after its 60 s wait belongs to an earlier pass, not to the message
+		// now being sent; its file is still in CreatedTemplate and goes again on a later pass.
+		if ( e.UserState != currentBeingUploadedMessage )
+			return;
 		try
 		{
 			if ( !e.Cancelled )
@@ -117,8 +121,8 @@ static class TemplateUploader
 		{
 		
 		}
-		// This runs on every outcome (cancel, error, expired access, non-OK status, exception), so
-		// the worker waiting on m_evtDataReady always resumes. A failed upload leaves its file in
+		// This runs on every outcome of the current message's reply (cancel, error, expired access,
+		// non-OK status, exception), so the worker waiting on m_evtDataReady always resumes. A failed upload leaves its file in
 		// CreatedTemplate to be retried on a later pass.
 		currentBeingUploadedMessage = null;
 		m_evtDataReady.Set();
@@ -149,6 +153,14 @@ static class TemplateUploader
 
 						if ( toUploadList.Count > 0 )
 						{
+							// A faulted or closed client cannot be opened again, so a new one
+							// takes its place.
+							if ( ( WS_Service.State == System.ServiceModel.CommunicationState.Faulted ) || ( WS_Service.State == System.ServiceModel.CommunicationState.Closed ) )
+							{
+								WS_Service.Abort();
+								WS_Service = new brabeVikWSSoapClient();
+								WS_Service.UploadCompletedTemplateCompleted += WS_Service_UploadCompletedTemplateCompleted;
+							}
 							// Opening is requested only when the client is neither Opened nor
 							// Created; a Created client opens itself on the first call.
 							if ( ( WS_Service.State != System.ServiceModel.CommunicationState.Opened ) && ( WS_Service.State != System.ServiceModel.CommunicationState.Created ))
@@ -201,7 +213,8 @@ static class TemplateUploader
 										message,
 										currentBeingUploadedMessage.TemplateID.Value,
 										currentBeingUploadedMessage.ConfigID.Value,
-										App.BTDevInfo.MainAppVersion+"|"+App.BTDevInfo.PortableAppVersion) ;
+										App.BTDevInfo.MainAppVersion+"|"+App.BTDevInfo.PortableAppVersion,
+										currentBeingUploadedMessage) ;
 								} catch ( Exception ) {
 									// On a failed call this waits up to 60 s before clearing the
 									// message, which delays the retry.

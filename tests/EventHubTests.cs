@@ -120,6 +120,15 @@ public class EventHubTests
 	{
 		Assert.Equal(EventHub.MessageType.ReqNewMessage, Decode(hub.EncodeMessageWithValue(EventHub.MessageType.ReqNewMessage, 1234), out string value));
 		Assert.Equal("1234", value);
+		// A type the integer encoder does not list still gets its type code.
+		Assert.Equal(EventHub.MessageType.ReqStripRegister, Decode(hub.EncodeMessageWithValue(EventHub.MessageType.ReqStripRegister, 77), out string unlisted));
+		Assert.Equal("77", unlisted);
+
+		var device = new BTDeviceInfo { ID = "Phone", ExtraInfo = new List<BTDevInfoExtra> { new BTDevInfoExtra { name = "Carrier", value = "Telstra" } } };
+		Assert.Equal(EventHub.MessageType.RegisterConnectedBTDevice, Decode(hub.EncodeDeviceInfo(EventHub.MessageType.RegisterConnectedBTDevice, device), out string deviceXml));
+		var deviceBack = (BTDeviceInfo)new XmlSerializer(typeof(BTDeviceInfo)).Deserialize(new StringReader(deviceXml));
+		Assert.Equal("Carrier", deviceBack.ExtraInfo[0].name);
+		Assert.Equal("Telstra", deviceBack.ExtraInfo[0].value);
 
 		var created = new CreatedMessage { Type = WebPacket.MessageType.SyncTemplateResult, Message = "Fuel 40%, ETA 14:10", TemplateID = 7, LocalUTCTime = new DateTime(2026, 12, 14, 9, 0, 0, DateTimeKind.Utc) };
 		Assert.Equal(EventHub.MessageType.CreatedMessage, Decode(hub.EncodeCreatedMessage(EventHub.MessageType.CreatedMessage, created), out string xml));

@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using mirivel.brabeVikWS;
+using static mirivel.BluetoothMessageClasses;
 using Xunit;
 
 public class FormsServiceTests
@@ -55,5 +57,21 @@ public class FormsServiceTests
 		Assert.Contains("<CompanyGUID>company-guid</CompanyGUID>", body);
 		Assert.Contains("<Hash>1234</Hash>", body);
 		Assert.Contains("<ConnMethod>DirectWifiOrCellular</ConnMethod>", body);
+	}
+
+	[Fact]
+	public void AnUploadReplyThatComesLateLeavesTheMessageNowBeingSent()
+	{
+		FieldInfo current = typeof(TemplateUploader).GetField("currentBeingUploadedMessage", BindingFlags.NonPublic | BindingFlags.Static);
+		var earlier = new CreatedMessage { FileName = "ax_msg_bin_1" };
+		var now = new CreatedMessage { FileName = "ax_msg_bin_2" };
+		current.SetValue(null, now);
+		var reply = new UploadGeneralTemplateResult { Status = UploadGeneralTemplateStatus.Success, Result = new UploadedTemplate { SubmitResponseFull = "Received", UploadedTime = DateTime.UtcNow } };
+
+		typeof(TemplateUploader).GetMethod("WS_Service_UploadCompletedTemplateCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+			.Invoke(null, new object[] { null, new UploadCompletedTemplateCompletedEventArgs(new object[] { reply }, null, false, earlier) });
+
+		Assert.Same(now, current.GetValue(null));
+		Assert.Null(now.SubmitResponse);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using mirivel;
 using Xunit;
@@ -22,6 +23,15 @@ public class GeoTests
 		Assert.Equal(60, GeoMath.DistanceBetween(south, north, UnitsOfLength.NauticalMiles), 0);
 		Assert.Equal(0, GeoMath.BearingBetween(south, north), 6);
 		Assert.Equal(180, GeoMath.BearingBetween(north, south), 6);
+	}
+
+	[Fact]
+	public void PolygonContainsPointAndLeavesTheVerticesAsGiven()
+	{
+		var square = new List<PolygonTools.Vertex> { new PolygonTools.Vertex { X = 0, Y = 0 }, new PolygonTools.Vertex { X = 0, Y = 10 }, new PolygonTools.Vertex { X = 10, Y = 10 }, new PolygonTools.Vertex { X = 10, Y = 0 } };
+		Assert.True(PolygonTools.ContainsPoint(new PolygonTools.Vertex { X = 5, Y = 5 }, square));
+		Assert.False(PolygonTools.ContainsPoint(new PolygonTools.Vertex { X = 15, Y = 5 }, square));
+		Assert.Equal(4, square.Count);
 	}
 
 	[Fact]

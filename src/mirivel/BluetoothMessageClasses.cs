@@ -363,13 +363,10 @@ namespace mirivel {
 			public List<BTDevInfoExtra> ExtraInfo;
 		}
 	
-		/// <summary>
-		/// Private fields are ignored by XmlSerializer, so instances serialize as empty elements.
-		/// </summary>
 		[XmlRoot("BTDeviceInfoExtra")]
 		public class BTDevInfoExtra {
-			private string name;
-			private string value;
+			public string name;
+			public string value;
 		}
 
 	
