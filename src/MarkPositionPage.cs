@@ -184,7 +184,7 @@ class MarkPositionPage : ContentPage
     {
         // The button's caption doubles as its state.
         var isRemove = (photoButton.Text == "Remove Photo") ? true : false;
-        if (isRemove == true)
+        if (isRemove == false)
         {
             Device.BeginInvokeOnMainThread(ShowPhotoOptions);
         }
@@ -193,7 +193,7 @@ class MarkPositionPage : ContentPage
             photoBytes = null;
             photoImage.Source = null;
             photoImage.IsVisible = false;
-            photoButton.Text = "Remove Photo";
+            photoButton.Text = "Add Photo";
         }
     }
     void RequestTakePhoto()
@@ -225,6 +225,9 @@ class MarkPositionPage : ContentPage
         if (imageBytes != null && imageBytes.Length > 0)
         {
             photoBytes = imageBytes;
+            // A single zero byte goes ahead of the stored bytes; the sent attachment starts with
+            // this byte.
+            var prefix = new byte[1]; photoBytes = App.AppendArrays(prefix, photoBytes);
             // The factory makes a new MemoryStream on every call, so the image can be reloaded
             // without reusing a closed stream.
             photoImage.Source = ImageSource.FromStream(() => { var imageStream = new MemoryStream(imageBytes); return imageStream; });
@@ -236,11 +239,8 @@ class MarkPositionPage : ContentPage
             photoBytes = null;
             photoImage.Source = null;
             photoImage.IsVisible = false;
+            photoButton.Text = "Add Photo";
         }
-        // A single zero byte always goes ahead of the stored bytes. This happens after either
-        // branch, so it also runs when the photo was removed. The sent attachment starts with this
-        // byte.
-        var prefix = new byte[1]; photoBytes = App.AppendArrays(prefix, photoBytes);
     }
     void OnMessageSelected(object sender, SelectedItemChangedEventArgs e)
     {
@@ -460,8 +460,8 @@ class MarkPositionPage : ContentPage
         if (CrossMedia.Current.IsCameraAvailable == true && CrossMedia.Current.IsTakePhotoSupported == true) { canTakePhoto = true; options.Add("Take Photo"); }
         // With neither camera nor picker available, no sheet is shown.
         if (canTakePhoto == false && canPickPhoto == false) { await DisplayAlert("No Available Sources", "You device does not support camera or pick from source.", "ok"); return; }
-        // The sheet only appears when there is more than one option. A single option therefore
-        // does nothing here.
+        // The sheet only appears when there is more than one option; a single option is the one
+        // photo source, which is used at once.
         if (options.Count > 1)
         {
             var choice = await DisplayActionSheet(StringResources.GetString(48292), "Cancel", null, options.ToArray());
@@ -471,10 +471,11 @@ class MarkPositionPage : ContentPage
             }
             if (choice == "Remove Photo") { SetPhoto(new byte[0]); return; }
             if (choice == "Choose Photo") { RequestPickPhoto(); return; }
-            // Any other choice, including a dismissed sheet that returns neither listed text,
-            // falls through to taking a photo.
-            RequestTakePhoto();
+            // A dismissed sheet returns none of the listed texts and does nothing.
+            if (choice == "Take Photo") { RequestTakePhoto(); }
         }
+        else if (canPickPhoto) { RequestPickPhoto(); }
+        else { RequestTakePhoto(); }
     }
     async void TakePhoto()
     {

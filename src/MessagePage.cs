@@ -502,9 +502,9 @@ class MessagePage : BasePage
             else
             {
                 message.Type = mirivel.WebPacket.MessageType.AdditionalDestination;
-                // This assumes address book entries reaching this point carry an id. id.Value
-                // throws on an entry without one.
-                message.FinalDest = selectedDest.id.Value;
+                // An entry without an id, which the address book loader lists too, leaves FinalDest
+                // at 0, as for a message with no address book destination.
+                message.FinalDest = selectedDest.id.GetValueOrDefault();
                 message.DestinationName = selectedDest.name;
                 message.DestinationDetail = selectedDest.detail;
                 // Maps the address book's MessageDestination onto the web packet enum by name,
@@ -870,6 +870,8 @@ class MessagePage : BasePage
         if (messageTypeSelector != null)
         {
             messageTypeSelector.SelectionChanged -= MsgType_SelectedIndexChanged;
+            // The labels and destination are reset to match the new selector.
+            MsgType_SelectedIndexChanged(this, 0);
         }
 
         // A new selector always starts at index 0 (standard reply), so any earlier destination

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using Xamarin.Forms;
 using mirivel;
 using static mirivel.brabeVikStyles;
@@ -315,8 +316,9 @@ internal class MessagesPage : BasePage
         s.Children.Add(infoResponseImage);
         infoResponseSort = s;
 
-        // Inbox and Archive listen to different EventHub events but share handlers. Nothing here
-        // unsubscribes, so each page instance stays subscribed for the life of EventHub.
+        // Inbox and Archive listen to different EventHub events but share handlers. Each page
+        // instance stays subscribed for the life of EventHub, and a page that is not in front
+        // ignores the events: OnAppearing asks for the whole mailbox again.
         if (mpType == MessageBoxMode.Inbox)
         {
             lbDetails.Text = "Sent by:";
@@ -477,6 +479,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnMessagesReceive(MessageList list)
     {
+        if (PageToFront == false) return;
         if (mpType == MessageBoxMode.Inbox)
         {
             App.TrySaveObject(App.StorageFolder.Local, StringResources.GetString(16696), list);
@@ -563,6 +566,7 @@ internal class MessagesPage : BasePage
 
     void OnOpened()
     {
+        if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             IDynamicAlert alert = DependencyService.Get<IDynamicAlert>();
@@ -574,6 +578,7 @@ internal class MessagesPage : BasePage
 
     void OnSaved()
     {
+        if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             DisplayAlert(StringResources.GetString(18172), StringResources.GetString(17685), StringResources.GetString(17706));
@@ -582,6 +587,7 @@ internal class MessagesPage : BasePage
 
     void OnSent()
     {
+        if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             IDynamicAlert alert = DependencyService.Get<IDynamicAlert>();
@@ -592,6 +598,7 @@ internal class MessagesPage : BasePage
 
     void OnClosed()
     {
+        if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             DisplayAlert(StringResources.GetString(17749), StringResources.GetString(17740), StringResources.GetString(17799));
@@ -679,6 +686,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnFleetLocationStructReceived(mirivel.BluetoothMessageClasses.AssetLocation e)
     {
+        if (PageToFront == false) return;
         lock (listViewItemsObjectLock)
         {
             for (int i = 0; i < listViewItems.Count; i++)
@@ -1430,6 +1438,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnThreadMessagesReceive(ThreadMessageIDs e)
     {
+        if (PageToFront == false) return;
         bool foundMessage = false;
 
         lock (listViewItemsObjectLock)
@@ -1511,6 +1520,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnThreadMessageReceive(MessageStr e)
     {
+        if (PageToFront == false) return;
         lock (listViewItemsObjectLock)
         {
             for (int i = 0; i < listViewItems.Count; i++)
@@ -1568,6 +1578,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnMoreMessagesReceive(MessageIDs e)
     {
+        if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             lock (listViewItemsObjectLock)
@@ -1627,6 +1638,7 @@ internal class MessagesPage : BasePage
     /// </summary>
     void OnMessageUpdate(MessageStr msgUpdate)
     {
+        if (PageToFront == false) return;
         lock (threadinglock)
         {
             for (int i = 0; i < masterlist.Count; i++)
@@ -1780,9 +1792,10 @@ internal class MessagesPage : BasePage
                         // Drops the last character left after the seconds value.
                         latSec = latSec.Substring(0, latSec.Length - 1);
                         // Decimal degrees = deg + min/60 + sec/3600. For example, 45° 30' 36"
-                        // gives 45 + 0.5 + 0.01 = 45.51.
-                        details.LatDec = float.Parse(latDeg) + float.Parse(latMin) / 60f + float.Parse(latSec) / 3600f;
-                        details.LatDM = latDeg + StringResources.GetString(18426) + latMin + (float.Parse(latSec) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
+                        // gives 45 + 0.5 + 0.01 = 45.51. The tracker writes its numbers with a
+                        // point whatever the phone's locale.
+                        details.LatDec = float.Parse(latDeg, CultureInfo.InvariantCulture) + float.Parse(latMin, CultureInfo.InvariantCulture) / 60f + float.Parse(latSec, CultureInfo.InvariantCulture) / 3600f;
+                        details.LatDM = latDeg + StringResources.GetString(18426) + latMin + (float.Parse(latSec, CultureInfo.InvariantCulture) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
                         if (coords[0].Contains(StringResources.GetString(18414)))
                         {
                             details.LatDec = details.LatDec * -1f;
@@ -1797,8 +1810,8 @@ internal class MessagesPage : BasePage
                         string lonMin = lonMinSec[0];
                         string lonSec = lonMinSec[1].Replace(StringResources.GetString(18429), "");
                         lonSec = lonSec.Substring(0, lonSec.Length - 1);
-                        details.LonDec = float.Parse(lonDeg) + float.Parse(lonMin) / 60f + float.Parse(lonSec) / 3600f;
-                        details.LonDM = lonDeg + StringResources.GetString(18426) + lonMin + (float.Parse(lonSec) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
+                        details.LonDec = float.Parse(lonDeg, CultureInfo.InvariantCulture) + float.Parse(lonMin, CultureInfo.InvariantCulture) / 60f + float.Parse(lonSec, CultureInfo.InvariantCulture) / 3600f;
+                        details.LonDM = lonDeg + StringResources.GetString(18426) + lonMin + (float.Parse(lonSec, CultureInfo.InvariantCulture) / 60f).ToString(StringResources.GetString(18401)).Substring(1) + StringResources.GetString(18416);
                         if (coords[1].Contains(StringResources.GetString(17942)))
                         {
                             details.LonDec = details.LonDec * -1f;

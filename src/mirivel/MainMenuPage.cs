@@ -295,7 +295,7 @@ namespace mirivel
 							DisplayAlert("Sync Data Check Error", "The server could not verify this device. Please register this device again.", "Ok");
 						});
 						App.ClearRegistration();
-						App.Navigation.PopAsync();
+						Device.BeginInvokeOnMainThread(() => App.Navigation.PopAsync());
 						return;
 					}
 			}
@@ -615,6 +615,7 @@ namespace mirivel
 				{
 					DisplayAlert("Issue with XML conversion.", "Please contact support for more information.", "Ok");
 				});
+				refreshingRecs = false;
 				return;
 			}
 		}
@@ -674,7 +675,7 @@ namespace mirivel
 							DisplayAlert("Form Template Check Error", "The server could not verify this device. Please register this device again.", "Ok");
 						});
 						App.ClearRegistration();
-						App.Navigation.PopAsync();
+						Device.BeginInvokeOnMainThread(() => App.Navigation.PopAsync());
 						return;
 					}
 			}
