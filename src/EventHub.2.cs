@@ -6,110 +6,110 @@ internal partial class EventHub {
     /// Each event uses its own backing field, so subscribers to one event never see another's
     /// raises.
     /// </summary>
-    public static event Callback Started2 {
-        add { AddToHandler(ref startedHandler, value); }
-        remove { RemoveFromHandler(ref startedHandler, value); }
+    public static event Callback QuickFleetLocationLookupNoData {
+        add { AddToHandler(ref quickFleetLocationLookupNoDataHandler, value); }
+        remove { RemoveFromHandler(ref quickFleetLocationLookupNoDataHandler, value); }
     }
-    public static event Callback Stopped2 {
-        add { AddToHandler(ref stoppedHandler, value); }
-        remove { RemoveFromHandler(ref stoppedHandler, value); }
+    public static event Callback SetCurrentOperatorOK {
+        add { AddToHandler(ref setCurrentOperatorOKHandler, value); }
+        remove { RemoveFromHandler(ref setCurrentOperatorOKHandler, value); }
     }
-    public static event Callback Paused2 {
-        add { AddToHandler(ref pausedHandler, value); }
-        remove { RemoveFromHandler(ref pausedHandler, value); }
+    public static event Callback SetCurrentOperatorFailed {
+        add { AddToHandler(ref setCurrentOperatorFailedHandler, value); }
+        remove { RemoveFromHandler(ref setCurrentOperatorFailedHandler, value); }
     }
-    public static event Callback Resumed2 {
-        add { AddToHandler(ref resumedHandler, value); }
-        remove { RemoveFromHandler(ref resumedHandler, value); }
-    }
-
-    public static event Callback Cancelled2 {
-        add { AddToHandler(ref cancelledHandler, value); }
-        remove { RemoveFromHandler(ref cancelledHandler, value); }
-    }
-    public static event Callback Failed2 {
-        add { AddToHandler(ref failedHandler, value); }
-        remove { RemoveFromHandler(ref failedHandler, value); }
-    }
-    public static event Callback Succeeded {
-        add { AddToHandler(ref storedHandlerJ, value); }
-        remove { RemoveFromHandler(ref storedHandlerJ, value); }
+    public static event Callback ClearCurrentOperatorOK {
+        add { AddToHandler(ref clearCurrentOperatorOKHandler, value); }
+        remove { RemoveFromHandler(ref clearCurrentOperatorOKHandler, value); }
     }
 
-    public static event Callback Queued {
-        add { AddToHandler(ref queuedHandler, value); }
-        remove { RemoveFromHandler(ref queuedHandler, value); }
+    public static event Callback ClearCurrentOperatorFailed {
+        add { AddToHandler(ref clearCurrentOperatorFailedHandler, value); }
+        remove { RemoveFromHandler(ref clearCurrentOperatorFailedHandler, value); }
+    }
+    public static event Callback CurrentOperatorNotSet {
+        add { AddToHandler(ref currentOperatorNotSetHandler, value); }
+        remove { RemoveFromHandler(ref currentOperatorNotSetHandler, value); }
+    }
+    public static event Callback NewMessageCreated {
+        add { AddToHandler(ref newMessageCreatedHandler, value); }
+        remove { RemoveFromHandler(ref newMessageCreatedHandler, value); }
     }
 
-    public static event Callback Dequeued {
-        add { AddToHandler(ref dequeuedHandler, value); }
-        remove { RemoveFromHandler(ref dequeuedHandler, value); }
-    }
-    public static event Callback Connected2 {
-        add { AddToHandler(ref connectedHandler, value); }
-        remove { RemoveFromHandler(ref connectedHandler, value); }
-    }
-    public static event Callback Disconnected2 {
-        add { AddToHandler(ref disconnectedHandler, value); }
-        remove { RemoveFromHandler(ref disconnectedHandler, value); }
+    public static event Callback NewMessageCreateFailed {
+        add { AddToHandler(ref newMessageCreateFailedHandler, value); }
+        remove { RemoveFromHandler(ref newMessageCreateFailedHandler, value); }
     }
 
-    public static event Callback Received {
-        add { AddToHandler(ref receivedHandler, value); }
-        remove { RemoveFromHandler(ref receivedHandler, value); }
+    public static event Callback FlightManifestMessageCreated {
+        add { AddToHandler(ref flightManifestMessageCreatedHandler, value); }
+        remove { RemoveFromHandler(ref flightManifestMessageCreatedHandler, value); }
     }
-    public static event Callback Sent {
-        add { AddToHandler(ref sentHandler, value); }
-        remove { RemoveFromHandler(ref sentHandler, value); }
+    public static event Callback FlightManifestMessageCreateFailed {
+        add { AddToHandler(ref flightManifestMessageCreateFailedHandler, value); }
+        remove { RemoveFromHandler(ref flightManifestMessageCreateFailedHandler, value); }
     }
-    public static event Callback Closed3 {
-        add { AddToHandler(ref closedHandler2, value); }
-        remove { RemoveFromHandler(ref closedHandler2, value); }
+    public static event Callback AssetLocationMessageCreated {
+        add { AddToHandler(ref assetLocationMessageCreatedHandler, value); }
+        remove { RemoveFromHandler(ref assetLocationMessageCreatedHandler, value); }
     }
 
-    public static event Callback Opened2 {
-        add { AddToHandler(ref openedHandler, value); }
-        remove { RemoveFromHandler(ref openedHandler, value); }
+    public static event Callback AssetLocationMessageCreateFailed {
+        add { AddToHandler(ref assetLocationMessageCreateFailedHandler, value); }
+        remove { RemoveFromHandler(ref assetLocationMessageCreateFailedHandler, value); }
     }
-    public static event Callback Saved2 {
-        add { AddToHandler(ref savedHandler, value); }
-        remove { RemoveFromHandler(ref savedHandler, value); }
+    public static event Callback MessageDismissed {
+        add { AddToHandler(ref messageDismissedHandler, value); }
+        remove { RemoveFromHandler(ref messageDismissedHandler, value); }
     }
-    public static event Callback Loaded2 {
-        add { AddToHandler(ref loadedHandler, value); }
-        remove { RemoveFromHandler(ref loadedHandler, value); }
+    public static event Callback MessageDismissFailed {
+        add { AddToHandler(ref messageDismissFailedHandler, value); }
+        remove { RemoveFromHandler(ref messageDismissFailedHandler, value); }
+    }
+
+    public static event Callback MessageResponded {
+        add { AddToHandler(ref messageRespondedHandler, value); }
+        remove { RemoveFromHandler(ref messageRespondedHandler, value); }
+    }
+    public static event Callback MessageRespondFailed {
+        add { AddToHandler(ref messageRespondFailedHandler, value); }
+        remove { RemoveFromHandler(ref messageRespondFailedHandler, value); }
+    }
+    public static event Callback QuickMetarLookupPending {
+        add { AddToHandler(ref quickMetarLookupPendingHandler, value); }
+        remove { RemoveFromHandler(ref quickMetarLookupPendingHandler, value); }
     }
 
     /// <summary>
-    /// Flushed2 is the only event typed CloseHandler rather than Callback; its field must have the
+    /// QuickMetarLookupOK is the only event typed MessageIDHandler rather than Callback; its field must have the
     /// same delegate type, or the cast after Combine gives null.
     /// </summary>
-    public static event CloseHandler Flushed2 {
-        add { AddToHandler(ref flushedHandler2, value); }
-        remove { RemoveFromHandler(ref flushedHandler2, value); }
+    public static event MessageIDHandler QuickMetarLookupOK {
+        add { AddToHandler(ref quickMetarLookupOKHandler, value); }
+        remove { RemoveFromHandler(ref quickMetarLookupOKHandler, value); }
     }
 
-    public static event Callback Resized {
-        add { AddToHandler(ref resizedHandler, value); }
-        remove { RemoveFromHandler(ref resizedHandler, value); }
+    public static event Callback QuickMetarLookupFailed {
+        add { AddToHandler(ref quickMetarLookupFailedHandler, value); }
+        remove { RemoveFromHandler(ref quickMetarLookupFailedHandler, value); }
     }
-    public static event Callback Moved {
-        add { AddToHandler(ref movedHandler, value); }
-        remove { RemoveFromHandler(ref movedHandler, value); }
-    }
-
-    public static event Callback Renamed {
-        add { AddToHandler(ref renamedHandler, value); }
-        remove { RemoveFromHandler(ref renamedHandler, value); }
-    }
-    public static event Callback Reset2 {
-        add { AddToHandler(ref resetHandler, value); }
-        remove { RemoveFromHandler(ref resetHandler, value); }
+    public static event Callback QuickMetarLookupNoData {
+        add { AddToHandler(ref quickMetarLookupNoDataHandler, value); }
+        remove { RemoveFromHandler(ref quickMetarLookupNoDataHandler, value); }
     }
 
-    public static event Callback Validated {
-        add { AddToHandler(ref storedHandlerZ, value); }
-        remove { RemoveFromHandler(ref storedHandlerZ, value); }
+    public static event Callback MetarLookupMessageCreated {
+        add { AddToHandler(ref metarLookupMessageCreatedHandler, value); }
+        remove { RemoveFromHandler(ref metarLookupMessageCreatedHandler, value); }
+    }
+    public static event Callback MetarMessageCreateFailed {
+        add { AddToHandler(ref metarMessageCreateFailedHandler, value); }
+        remove { RemoveFromHandler(ref metarMessageCreateFailedHandler, value); }
+    }
+
+    public static event Callback SyncTemplateQueued {
+        add { AddToHandler(ref syncTemplateQueuedHandler, value); }
+        remove { RemoveFromHandler(ref syncTemplateQueuedHandler, value); }
     }
 
     /// <summary>

@@ -15,106 +15,106 @@ internal partial class EventHub
 	/// Static event accessors forward to shared backing delegates, so subscribers stay attached
 	/// across all EventHub instances until they unsubscribe explicitly.
 	/// </summary>
-	public static event Callback ConnectionChanged
+	public static event Callback FlightChecklistsCompletedCleared
 	{
-		add { afHandler += value; }
-		remove { afHandler -= value; }
+		add { flightChecklistsCompletedClearedHandler += value; }
+		remove { flightChecklistsCompletedClearedHandler -= value; }
 	}
 
-	public static event Callback DataReceived2
+	public static event Callback CompleteSingleFlightChecklistOK
 	{
-		add { agHandler += value; }
-		remove { agHandler -= value; }
+		add { completeSingleFlightChecklistOKHandler += value; }
+		remove { completeSingleFlightChecklistOKHandler -= value; }
 	}
 
-	public static event Callback ErrorRaised2
+	public static event Callback CompleteSingleFlightChecklistFailed
 	{
-		add { ahHandler += value; }
-		remove { ahHandler -= value; }
+		add { completeSingleFlightChecklistFailedHandler += value; }
+		remove { completeSingleFlightChecklistFailedHandler -= value; }
 	}
 
-	public static event DataEventHandler DataStatusChanged
+	public static event WeightAndBalanceHashesHandler WeightAndBalanceHashesReceived
 	{
-		add { aiHandler += value; }
-		remove { aiHandler -= value; }
+		add { weightAndBalanceHashesHandler += value; }
+		remove { weightAndBalanceHashesHandler -= value; }
 	}
 
-	public static event StateHandlerAv StatusUpdated
+	public static event WeightAndBalanceTemplateHandler WeightAndBalanceCompleteReceived
 	{
-		add { ajHandler += value; }
-		remove { ajHandler -= value; }
+		add { weightAndBalanceCompleteHandler += value; }
+		remove { weightAndBalanceCompleteHandler -= value; }
 	}
 
-	public static event StateHandlerAv StatusRefreshed
+	public static event WeightAndBalanceTemplateHandler WeightAndBalanceConfigReceived
 	{
-		add { akHandler += value; }
-		remove { akHandler -= value; }
+		add { weightAndBalanceConfigHandler += value; }
+		remove { weightAndBalanceConfigHandler -= value; }
 	}
 
-	public static event StateHandlerAv StatusAcknowledged
+	public static event WeightAndBalanceTemplateHandler WeightAndBalanceHTMLReceived
 	{
-		add { alHandler += value; }
-		remove { alHandler -= value; }
+		add { weightAndBalanceHTMLHandler += value; }
+		remove { weightAndBalanceHTMLHandler -= value; }
 	}
 
-	public static event DstHandler ErrorCleared
+	public static event DstHandler StripRegisterFullReceived
 	{
-		add { amHandler += value; }
-		remove { amHandler -= value; }
+		add { stripRegisterFullHandler += value; }
+		remove { stripRegisterFullHandler -= value; }
 	}
 
-	public static event MetarSlCallback TimeoutOccurred
+	public static event MetarSlCallback MetarStationsFullReceived
 	{
-		add { anHandler += value; }
-		remove { anHandler -= value; }
+		add { metarStationsFullHandler += value; }
+		remove { metarStationsFullHandler -= value; }
 	}
 
-	public static event ResponseEventHandler ResponseReceived
+	public static event CommandHandler BrabeVikCommandResponseReceived
 	{
-		add { aoHandler += value; }
-		remove { aoHandler -= value; }
+		add { brabeVikCommandResponseHandler += value; }
+		remove { brabeVikCommandResponseHandler -= value; }
 	}
 
-	public static event ResponseEventHandler ResponseCompleted
+	public static event CommandHandler RawCommandResponseReceived
 	{
-		add { apHandler += value; }
-		remove { apHandler -= value; }
+		add { rawCommandResponseHandler += value; }
+		remove { rawCommandResponseHandler -= value; }
 	}
 
-	public static event AlertEventHandler AlertRaised
+	public static event AlertSubscribersHandler AlertSubscribersReceived
 	{
-		add { aqHandler += value; }
-		remove { aqHandler -= value; }
+		add { alertSubscribersHandler += value; }
+		remove { alertSubscribersHandler -= value; }
 	}
 
-	public static event LongHandler NotificationSent
+	public static event LongHandler AlertSubscribersHashReceived
 	{
-		add { arHandler += value; }
-		remove { arHandler -= value; }
+		add { alertSubscribersHashHandler += value; }
+		remove { alertSubscribersHashHandler -= value; }
 	}
 
-	public static event SessionEventHandler SessionStarted
+	public static event WirelessBeaconsHandler WirelessBeaconsReceived
 	{
-		add { asHandler += value; }
-		remove { asHandler -= value; }
+		add { wirelessBeaconsHandler += value; }
+		remove { wirelessBeaconsHandler -= value; }
 	}
 
-	public static event LongHandler NotificationAcknowledged
+	public static event LongHandler WirelessBeaconsHashReceived
 	{
-		add { atHandler += value; }
-		remove { atHandler -= value; }
+		add { wirelessBeaconsHashHandler += value; }
+		remove { wirelessBeaconsHashHandler -= value; }
 	}
 
-	public static event CallEventHandler CallStarted
+	public static event SatCallHandler SatVoiceCallResponseReceived
 	{
-		add { auHandler += value; }
-		remove { auHandler -= value; }
+		add { satVoiceCallResponseHandler += value; }
+		remove { satVoiceCallResponseHandler -= value; }
 	}
 
-	public static event ExpandedPreProgrammedListHandler RegistrationCompleted
+	public static event ExpandedPreProgrammedListHandler ExpandedPreProgrammedListReceived
 	{
-		add { avHandler += value; }
-		remove { avHandler -= value; }
+		add { expandedPreProgrammedListHandler += value; }
+		remove { expandedPreProgrammedListHandler -= value; }
 	}
 	#endregion
 

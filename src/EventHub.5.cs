@@ -31,7 +31,7 @@ internal partial class EventHub
         if (!success) return retVal;
         // This fires for every decoded reply before the type is examined, including pings and
         // unknown types. Its exceptions are swallowed so the dispatch still runs.
-        try { if (flushedHandler != null) flushedHandler(); } catch { }
+        try { if (messageDecodedHandler != null) messageDecodedHandler(); } catch { }
 
         switch (parsedType)
         {
@@ -43,17 +43,17 @@ internal partial class EventHub
                 var info = new TrackerInfo();
                 // The new instance only tells DeserializeFromXml which type to build. The object
                 // it returns replaces it.
-                try { info = (TrackerInfo)DeserializeFromXml(info, rsp); if (commentWrittenHandler != null) commentWrittenHandler(info); } 
+                try { info = (TrackerInfo)DeserializeFromXml(info, rsp); if (trackerInfoHandler != null) trackerInfoHandler(info); } 
                 catch {}
                 break;
             case MessageType.FrontPanelStatus:
                 var status = new FrontPanelStatus();
-                try { status = (FrontPanelStatus)DeserializeFromXml(status, rsp); if (afterWriteHandler != null) afterWriteHandler(status); }
+                try { status = (FrontPanelStatus)DeserializeFromXml(status, rsp); if (frontPanelStatusHandler != null) frontPanelStatusHandler(status); }
                 catch {}
                 break;
             case MessageType.AllMessageCount:
                 var counts = new AllMessageCounts();
-                try { counts = (AllMessageCounts)DeserializeFromXml(counts, rsp); if (textWrittenHandler != null) textWrittenHandler(counts); }
+                try { counts = (AllMessageCounts)DeserializeFromXml(counts, rsp); if (messageCountsHandler != null) messageCountsHandler(counts); }
                 catch { }
                 break;
             case MessageType.NewMessageIDs:
@@ -63,7 +63,7 @@ internal partial class EventHub
                 {
                     var newMsgIds = new MessageIDs();
                     newMsgIds = (MessageIDs)DeserializeFromXml(newMsgIds, rsp);
-                    try { if (endDocumentHandler != null) endDocumentHandler(newMsgIds); }
+                    try { if (newMessageIDsHandler != null) newMessageIDsHandler(newMsgIds); }
                     catch { }
                 }
                 catch { }
@@ -73,7 +73,7 @@ internal partial class EventHub
                 {
                     var archiveMsgIds = new MessageIDs();
                     archiveMsgIds = (MessageIDs)DeserializeFromXml(archiveMsgIds, rsp);
-                    try { if (startDocumentHandler != null) startDocumentHandler(archiveMsgIds); }
+                    try { if (archiveMessageIDsHandler != null) archiveMessageIDsHandler(archiveMsgIds); }
                     catch { }
                 }
                 catch { }
@@ -83,7 +83,7 @@ internal partial class EventHub
                 {
                     var archiveMsg = new MessageStr();
                     archiveMsg = (MessageStr)DeserializeFromXml(archiveMsg, rsp);
-                    try { if (refreshedHandlers != null) refreshedHandlers(archiveMsg); }
+                    try { if (archiveMessageHandler != null) archiveMessageHandler(archiveMsg); }
                     catch { }
                 }
                 catch { }
@@ -93,7 +93,7 @@ internal partial class EventHub
                 {
                     var newMsg = new MessageStr();
                     newMsg = (MessageStr)DeserializeFromXml(newMsg, rsp);
-                    try { if (valueSetHandler != null) valueSetHandler(newMsg); }
+                    try { if (newMessageHandler != null) newMessageHandler(newMsg); }
                     catch { }
                 }
                 catch { }
@@ -103,7 +103,7 @@ internal partial class EventHub
             case MessageType.MsgRespondSUCCESS:
                 try
                 {
-                    try { if (openedHandler != null) openedHandler(); }
+                    try { if (messageRespondedHandler != null) messageRespondedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -111,7 +111,7 @@ internal partial class EventHub
             case MessageType.MsgRespondFAIL:
                 try
                 {
-                    try { if (savedHandler != null) savedHandler(); }
+                    try { if (messageRespondFailedHandler != null) messageRespondFailedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -119,7 +119,7 @@ internal partial class EventHub
             case MessageType.NewMessageCreateSUCCESS:
                 try
                 {
-                    try { if (storedHandlerJ != null) storedHandlerJ(); }
+                    try { if (newMessageCreatedHandler != null) newMessageCreatedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -127,7 +127,7 @@ internal partial class EventHub
             case MessageType.NewMessageCreateFAILED:
                 try
                 {
-                    try { if (queuedHandler != null) queuedHandler(); }
+                    try { if (newMessageCreateFailedHandler != null) newMessageCreateFailedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -135,7 +135,7 @@ internal partial class EventHub
             case MessageType.FlightManifestMessageCreateSUCCESS:
                 try
                 {
-                    try { if (dequeuedHandler != null) dequeuedHandler(); }
+                    try { if (flightManifestMessageCreatedHandler != null) flightManifestMessageCreatedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -143,7 +143,7 @@ internal partial class EventHub
             case MessageType.FlightManifestMessageCreateFAIL:
                 try
                 {
-                    try { if (connectedHandler != null) connectedHandler(); }
+                    try { if (flightManifestMessageCreateFailedHandler != null) flightManifestMessageCreateFailedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -151,7 +151,7 @@ internal partial class EventHub
             case MessageType.AssetLocationMessageCreadteSUCCESS:
                 try
                 {
-                    try { if (disconnectedHandler != null) disconnectedHandler(); }
+                    try { if (assetLocationMessageCreatedHandler != null) assetLocationMessageCreatedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -159,7 +159,7 @@ internal partial class EventHub
             case MessageType.AssetLocationMessageCreateFAIL:
                 try
                 {
-                    try { if (receivedHandler != null) receivedHandler(); }
+                    try { if (assetLocationMessageCreateFailedHandler != null) assetLocationMessageCreateFailedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -172,7 +172,7 @@ internal partial class EventHub
                     // This handler and several others below are called without a null check. The
                     // surrounding catch absorbs the exception when none is attached, so an unset
                     // handler here looks the same as a bad payload.
-                    elementEndedHandler(addrList);
+                    addressBookHandler(addrList);
                 }
                 catch { }
                 break;
@@ -185,7 +185,7 @@ internal partial class EventHub
                     // holding only the Hash, not as the StripRegisterHash that was read.
                     var rtState = new FleetAssetHash();
                     rtState.Hash = rout.Hash;
-                    completedHandlers(rtState);
+                    stripRegisterHashHandler(rtState);
                 }
                 catch { }
                 break;
@@ -194,7 +194,7 @@ internal partial class EventHub
                 {
                     var rout = new SingleStripDetail();
                     rout = (SingleStripDetail)DeserializeFromXml(rout, rsp);
-                    loadedHandlers(rout);
+                    stripRegisterHandler(rout);
                 }
                 catch { }
                 break;
@@ -205,7 +205,7 @@ internal partial class EventHub
                     rout = (StripRegisterCount)DeserializeFromXml(rout, rsp);
                     // Only the Count goes to the callback. The rest of the count object is
                     // dropped.
-                    savedHandlers(rout.Count);
+                    stripRegisterCountHandler(rout.Count);
                 }
                 catch { }
                 break;
@@ -214,7 +214,7 @@ internal partial class EventHub
                 {
                     var ab = new AddressBookHash();
                     ab = (AddressBookHash)DeserializeFromXml(ab, rsp);
-                    progressedHandlers(ab.Hash);
+                    addressBookHashHandler(ab.Hash);
                 }
                 catch { }
                 break;
@@ -223,7 +223,7 @@ internal partial class EventHub
                 {
                     var pgm = new PPMHash();
                     pgm = (PPMHash)DeserializeFromXml(pgm, rsp);
-                    pausedHandlers(pgm.Hash);
+                    preprogrammedMessageHashHandler(pgm.Hash);
                 }
                 catch { }
                 break;
@@ -234,7 +234,7 @@ internal partial class EventHub
                     // A preprogrammed message list is read as a bare List<string>, so the XML root
                     // must match what DeserializeFromXml expects for that generic type.
                     msgStrs = (List<string>)DeserializeFromXml(msgStrs, rsp);
-                    try { if (attributeWrittenHandler != null) attributeWrittenHandler(msgStrs); }
+                    try { if (preprogrammedMessagesHandler != null) preprogrammedMessagesHandler(msgStrs); }
                     catch { }
                 }
                 catch { }
@@ -248,21 +248,21 @@ internal partial class EventHub
                 {
                     ExtSerialDataStr wp = new ExtSerialDataStr();
                     wp = (ExtSerialDataStr)DeserializeFromXml(wp, rsp);
-                    closedHandlers(wp);
+                    currentWaypointHandler(wp);
                 }
                 catch { }
                 break;
             case MessageType.MsgDismissSUCCESS:
                 try
                 {
-                    try { if (sentHandler != null) sentHandler(); } catch { }
+                    try { if (messageDismissedHandler != null) messageDismissedHandler(); } catch { }
                 }
                 catch { }
                 break;
             case MessageType.MsgDismissFAILED:
                 try
                 {
-                    try { if (closedHandler2 != null) closedHandler2(); } catch { }
+                    try { if (messageDismissFailedHandler != null) messageDismissFailedHandler(); } catch { }
                 }
                 catch { }
                 break;
@@ -271,7 +271,7 @@ internal partial class EventHub
                 {
                     BasicGPSLatLong cord = new BasicGPSLatLong();
                     cord = (BasicGPSLatLong)DeserializeFromXml(cord, rsp);
-                    try { if (storedStateN != null) storedStateN(cord); }
+                    try { if (basicGPSCoordsHandler != null) basicGPSCoordsHandler(cord); }
                     catch { }
                 }
                 catch { }
@@ -281,7 +281,7 @@ internal partial class EventHub
                 {
                     var list = new Fleet();
                     list = (Fleet)DeserializeFromXml(list, rsp);
-                    try { if (connectedHandlers != null) connectedHandlers(list); }
+                    try { if (fleetAssetsHandler != null) fleetAssetsHandler(list); }
                     catch { }
                 }
                 catch { }
@@ -291,14 +291,14 @@ internal partial class EventHub
                 {
                     var dbHash = new FleetAssetHash();
                     dbHash = (FleetAssetHash)DeserializeFromXml(dbHash, rsp);
-                    openedHandlers(dbHash.Hash);
+                    fleetAssetsHashHandler(dbHash.Hash);
                 }
                 catch { }
                 break;
             case MessageType.QuickFleetLocationLookupFAIL:
                 try
                 {
-                    try { if (renewedHandlers != null) renewedHandlers(); }
+                    try { if (quickFleetLocationLookupFailedHandler != null) quickFleetLocationLookupFailedHandler(); }
                     catch { }
                 }
                 catch { }
@@ -312,7 +312,7 @@ internal partial class EventHub
                         r = (MessageID)DeserializeFromXml(r, rsp);
                         // Only the MsgID of the lookup reply is passed on. The caller uses it to
                         // match the lookup to the message that will carry the result.
-                        try { if (expiredHandlers != null) expiredHandlers(r.MsgID); }
+                        try { if (quickFleetLocationLookupOKHandler != null) quickFleetLocationLookupOKHandler(r.MsgID); }
                         catch { }
                     }
                     catch { }
@@ -322,7 +322,7 @@ internal partial class EventHub
             case MessageType.QuickFleetLocationLookupPENDING:
                 try
                 {
-                    try { if (notifiedHandlers != null) notifiedHandlers(); }
+                    try { if (quickFleetLocationLookupPendingHandler != null) quickFleetLocationLookupPendingHandler(); }
                     catch { }
                 }
                 catch { }
@@ -330,7 +330,7 @@ internal partial class EventHub
             case MessageType.QuickFleetLocationLookupNODATA:
                 try
                 {
-                    try { if (startedHandler != null) startedHandler(); }
+                    try { if (quickFleetLocationLookupNoDataHandler != null) quickFleetLocationLookupNoDataHandler(); }
                     catch { }
                 }
                 catch { }
@@ -340,14 +340,14 @@ internal partial class EventHub
                 {
                     var mt = new MyLocation();
                     mt = (MyLocation)DeserializeFromXml(mt, rsp);
-                    stoppedHandler2(mt);
+                    aircraftLocationDetailsHandler(mt);
                 }
                 catch { }
                 break;
             case MessageType.AircraftLocationDetailsFailed:
                 try
                 {
-                    connectedHandler2();
+                    aircraftLocationDetailsFailedHandler();
                 }
                 catch { }
                 break;
@@ -356,7 +356,7 @@ internal partial class EventHub
                 {
                     var ob = new ThreadMessageIDs();
                     ob = (ThreadMessageIDs)DeserializeFromXml(ob, rsp);
-                    try { if (nodeAddedHandler != null) nodeAddedHandler(ob); }
+                    try { if (threadMessageIDsHandler != null) threadMessageIDsHandler(ob); }
                     catch { }
                 }
                 catch { }
@@ -366,7 +366,7 @@ internal partial class EventHub
                 {
                     var ob = new MessageStr();
                     ob = (MessageStr)DeserializeFromXml(ob, rsp);
-                    try { if (startedHandlers != null) startedHandlers(ob); }
+                    try { if (threadMessageHandler != null) threadMessageHandler(ob); }
                     catch { }
                 }
                 catch { }
@@ -376,7 +376,7 @@ internal partial class EventHub
                 {
                     var ob = new ThreadMessageIDs();
                     ob = (ThreadMessageIDs)DeserializeFromXml(ob, rsp);
-                    try { if (nodeAddedHandlerB != null) nodeAddedHandlerB(ob); }
+                    try { if (threadMessageIDsArchiveHandler != null) threadMessageIDsArchiveHandler(ob); }
                     catch { }
                 }
                 catch { }
@@ -386,7 +386,7 @@ internal partial class EventHub
                 {
                     var ob = new MessageStr();
                     ob = (MessageStr)DeserializeFromXml(ob, rsp);
-                    try { if (stoppedHandlers != null) stoppedHandlers(ob); }
+                    try { if (threadMessageArchiveHandler != null) threadMessageArchiveHandler(ob); }
                     catch { }
                 }
                 catch { }
@@ -396,7 +396,7 @@ internal partial class EventHub
                 {
                     var ob = new AssetLocation();
                     ob = (AssetLocation)DeserializeFromXml(ob, rsp);
-                    try { if (disconnectedHandler2 != null) disconnectedHandler2(ob); }
+                    try { if (fleetLocStructHandler != null) fleetLocStructHandler(ob); }
                     catch { }
                 }
                 catch { }
@@ -406,53 +406,53 @@ internal partial class EventHub
                 {
                     var ob = new AssetLocation();
                     ob = (AssetLocation)DeserializeFromXml(ob, rsp);
-                    try { if (dataReceivedHandler != null) dataReceivedHandler(ob); }
+                    try { if (fleetLocStructArchiveHandler != null) fleetLocStructArchiveHandler(ob); }
                     catch { }
                 }
                 catch { }
                 break;
             case MessageType.EmergencyTriggered:
-                try { if (dataSentHandler != null) dataSentHandler(true); }
+                try { if (emergencyResultHandler != null) emergencyResultHandler(true); }
                 catch { }
                 break;
             case MessageType.EmergencyRejected:
-                try { if (dataSentHandler != null) dataSentHandler(false); }
+                try { if (emergencyResultHandler != null) emergencyResultHandler(false); }
                 catch { }
                 break;
             case MessageType.MarkPosTriggered:
                 try
                 {
                     // The mark position details are read in their own try. If reading fails, or if
-                    // pausedHandler2 throws, the triggered flag is still raised afterwards.
+                    // markPosTriggeredHandler throws, the triggered flag is still raised afterwards.
                     try
                     {
                         var r = new MarkPosLocation();
                         r = (MarkPosLocation)DeserializeFromXml(r, rsp);
-                        if (pausedHandler2 != null) pausedHandler2(r);
+                        if (markPosTriggeredHandler != null) markPosTriggeredHandler(r);
                     }
                     catch{}
-                    if (errorRaisedHandler != null) errorRaisedHandler(true);
+                    if (markPosResultHandler != null) markPosResultHandler(true);
                 }
                 catch { }
                 break;
             case MessageType.MarkPosRejected:
-                try { if (errorRaisedHandler != null) errorRaisedHandler(false); }
+                try { if (markPosResultHandler != null) markPosResultHandler(false); }
                 catch { }
                 break;
             case MessageType.ImOKTriggered:
-                try { if (progressHandler != null) progressHandler(true); }
+                try { if (imOKResultHandler != null) imOKResultHandler(true); }
                 catch { }
                 break;
             case MessageType.ImOKRejected:
-                try { if (progressHandler != null) progressHandler(false); } 
+                try { if (imOKResultHandler != null) imOKResultHandler(false); } 
                 catch { }
                 break;
             case MessageType.FFOKTriggered:
-                try { if (completedHandler != null) completedHandler(true); } 
+                try { if (ffOKResultHandler != null) ffOKResultHandler(true); } 
                 catch { }
                 break;
             case MessageType.FFOKRejected:
-                try { if (completedHandler != null) completedHandler(false); } 
+                try { if (ffOKResultHandler != null) ffOKResultHandler(false); } 
                 catch { }
                 break;
             case MessageType.OperatorsHash:
@@ -460,7 +460,7 @@ internal partial class EventHub
                 {
                     var h = new OperatorsHash();
                     h = (OperatorsHash)DeserializeFromXml(h, rsp);
-                    resumedHandlers(h.Hash);
+                    operatorsHashHandler(h.Hash);
                 }
                 catch { }
                 break;
@@ -469,13 +469,13 @@ internal partial class EventHub
                 {
                     var ol = new Operators();
                     ol = (Operators)DeserializeFromXml(ol, rsp);
-                    try { if (disconnectedHandlers != null) disconnectedHandlers(ol); } 
+                    try { if (operatorsListHandler != null) operatorsListHandler(ol); } 
                     catch { }
                 }
                 catch { }
                 break;
             case MessageType.CurrentOperatorNotSet:
-                try { if (failedHandler != null) failedHandler(); }
+                try { if (currentOperatorNotSetHandler != null) currentOperatorNotSetHandler(); }
                 catch { }
                 break;
             case MessageType.CurrentOperator:
@@ -483,29 +483,29 @@ internal partial class EventHub
                 {
                     var o = new OperatorStr();
                     o = (OperatorStr)DeserializeFromXml(o, rsp);
-                    try { if (cancelledHandlers != null) cancelledHandlers(o); }
+                    try { if (currentOperatorHandler != null) currentOperatorHandler(o); }
                     catch { }
                 }
                 catch { }
                 break;
             case MessageType.SetCurrentOperatorOK:
-                try { if (stoppedHandler != null) stoppedHandler(); } 
+                try { if (setCurrentOperatorOKHandler != null) setCurrentOperatorOKHandler(); } 
                 catch { }
                 break;
             case MessageType.SetCurrentOperatorFAIL:
-                try { if (pausedHandler != null) pausedHandler(); } 
+                try { if (setCurrentOperatorFailedHandler != null) setCurrentOperatorFailedHandler(); } 
                 catch { }
                 break;
             case MessageType.ClearCurrentOperatorOK:
-                try { if (resumedHandler != null) resumedHandler(); } 
+                try { if (clearCurrentOperatorOKHandler != null) clearCurrentOperatorOKHandler(); } 
                 catch { }
                 break;
             case MessageType.ClearCurrentOperatorFAIL:
-                try { if (cancelledHandler != null) cancelledHandler(); } 
+                try { if (clearCurrentOperatorFailedHandler != null) clearCurrentOperatorFailedHandler(); } 
                 catch { }
                 break;
             case MessageType.QuickMetarLookupFAIL:
-                try { if (resizedHandler != null) resizedHandler(); }
+                try { if (quickMetarLookupFailedHandler != null) quickMetarLookupFailedHandler(); }
                 catch { }
                 break;
             case MessageType.QuickMetarLookupOK:
@@ -513,7 +513,7 @@ internal partial class EventHub
                 {
                     var r = new MessageID();
                     r = (MessageID)DeserializeFromXml(r, rsp);
-                    try { if (flushedHandler2 != null) flushedHandler2(r.MsgID); }
+                    try { if (quickMetarLookupOKHandler != null) quickMetarLookupOKHandler(r.MsgID); }
                     catch { }
                 }
                 catch { }
@@ -521,7 +521,7 @@ internal partial class EventHub
             case MessageType.QuickMetarLookupPENDING:
                 try
                 {
-                    try { if (loadedHandler != null) loadedHandler(); }
+                    try { if (quickMetarLookupPendingHandler != null) quickMetarLookupPendingHandler(); }
                     catch { }
                 }
                 catch { }
@@ -529,7 +529,7 @@ internal partial class EventHub
             case MessageType.QuickMetarLookupNODATA:
                 try
                 {
-                    try { if (movedHandler != null) movedHandler(); } 
+                    try { if (quickMetarLookupNoDataHandler != null) quickMetarLookupNoDataHandler(); } 
                     catch { }
                 }
                 catch { }
@@ -539,7 +539,7 @@ internal partial class EventHub
                 {
                     var l = new METARSL();
                     l = (METARSL)DeserializeFromXml(l, rsp);
-                    flushedHandler3(l);
+                    metarStationsHashHandler(l);
                 }
                 catch { }
                 break;
@@ -548,7 +548,7 @@ internal partial class EventHub
                 {
                     var m = new MetarStation();
                     m = (MetarStation)DeserializeFromXml(m, rsp);
-                    resumedHandler2(m);
+                    singleMetarStationHandler(m);
                 }
                 catch { }
                 break;
@@ -559,13 +559,13 @@ internal partial class EventHub
                     // strip register count uses.
                     var c = new StripRegisterCount();
                     c = (StripRegisterCount)DeserializeFromXml(c, rsp);
-                    loadedHandler2(c.Count);
+                    metarStationsCountHandler(c.Count);
                 }
                 catch 
                 { 
                     // This case, unlike most, answers a payload it cannot read or a handler that
                     // throws with Fail instead of staying silent. That includes the case where
-                    // loadedHandler2 is not attached, because the call has no null check.
+                    // metarStationsCountHandler is not attached, because the call has no null check.
                     return EncodeStringMessage(MessageType.Fail, ""); 
                 }
                 break;
@@ -574,7 +574,7 @@ internal partial class EventHub
                 {
                     var c = new FlightCheckListSync();
                     c = (FlightCheckListSync)DeserializeFromXml(c, rsp);
-                    savedHandler2(c);
+                    flightCheckListHandler(c);
                 }
                 catch { }
                 break;
@@ -583,11 +583,11 @@ internal partial class EventHub
                 {
                     var c = new FlightCheckListSync();
                     // The Comp variant carries gzip-compressed XML in Base64, so it must be
-                    // expanded before parsing. Once expanded it goes to the same savedHandler2 as
+                    // expanded before parsing. Once expanded it goes to the same flightCheckListHandler as
                     // the plain FlightCheckList.
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     c = (FlightCheckListSync)DeserializeFromXml(c, rsp);
-                    savedHandler2(c);
+                    flightCheckListHandler(c);
                 }
                 catch { }
                 break;
@@ -598,7 +598,7 @@ internal partial class EventHub
                     // passed on.
                     var c = new StripRegisterHash();
                     c = (StripRegisterHash)DeserializeFromXml(c, rsp);
-                    openedHandler2(c.Hash);
+                    flightChecklistHashHandler(c.Hash);
                 }
                 catch { }
                 break;
@@ -608,7 +608,7 @@ internal partial class EventHub
                     var c = new FlightCheckListSyncEx();
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     c = (FlightCheckListSyncEx)DeserializeFromXml(c, rsp);
-                    closedHandler3(c);
+                    flightCheckListExHandler(c);
                 }
                 catch { }
                 break;
@@ -617,7 +617,7 @@ internal partial class EventHub
                 {
                     var r = new List<SingleStripDetail>();
                     r = (List<SingleStripDetail>)DeserializeFromXml(r, rsp);
-                    resetHandlers(r);
+                    multipleStripRegisterHandler(r);
                 }
                 catch { }
                 break;
@@ -626,16 +626,16 @@ internal partial class EventHub
                 {
                     var r = new List<MetarStation>();
                     r = (List<MetarStation>)DeserializeFromXml(r, rsp);
-                    resetHandler2(r);
+                    multipleMetarStationsHandler(r);
                 }
                 catch { }
                 break;
             case MessageType.MetarLookupMessageCreateSUCCESS:
-                try { if (renamedHandler != null) renamedHandler(); }
+                try { if (metarLookupMessageCreatedHandler != null) metarLookupMessageCreatedHandler(); }
                 catch { }
                 break;
             case MessageType.MetarMessageCreateFAIL:
-                try { if (resetHandler != null) resetHandler(); }
+                try { if (metarMessageCreateFailedHandler != null) metarMessageCreateFailedHandler(); }
                 catch { }
                 break;
             case MessageType.DimmerStatus:
@@ -643,33 +643,33 @@ internal partial class EventHub
                 {
                     Dimmer d = new Dimmer();
                     d = (Dimmer)DeserializeFromXml(d, rsp);
-                    storedStateAi(d);
+                    dimmerStatusHandler(d);
                 }
                 catch 
                 { 
                     // As with the station count, a dimmer payload that cannot be read, or a
-                    // missing or throwing storedStateAi, answers Fail.
+                    // missing or throwing dimmerStatusHandler, answers Fail.
                     return EncodeStringMessage(MessageType.Fail, ""); 
                 }
                 break;
             case MessageType.SetDimmerStatusFAIL:
-                try { if (storedStateAj != null) storedStateAj(false); }
+                try { if (setDimmerStatusResultHandler != null) setDimmerStatusResultHandler(false); }
                 catch { }
                 break;
             case MessageType.SetDimmerStatusOK:
-                try { if (storedStateAj != null) storedStateAj(true); }
+                try { if (setDimmerStatusResultHandler != null) setDimmerStatusResultHandler(true); }
                 catch { }
                 break;
             case MessageType.MarkPosMessageCreateOK:
-                try { if (cancelledHandler2 != null) cancelledHandler2(true); }
+                try { if (markPosMessageCreateResultHandler != null) markPosMessageCreateResultHandler(true); }
                 catch { }
                 break;
             case MessageType.MarkPosMessageCreateFAIL:
-                try { if (cancelledHandler2 != null) cancelledHandler2(false); }
+                try { if (markPosMessageCreateResultHandler != null) markPosMessageCreateResultHandler(false); }
                 catch { }
                 break;
             case MessageType.RegisterBTDeviceTrackerNotReady:
-                try { if (removedHandler != null) removedHandler();}
+                try { if (trackerNotReadyForRegistrationHandler != null) trackerNotReadyForRegistrationHandler();}
                 catch {}
                 break;
             case MessageType.FlightChecklistsCompleted:
@@ -677,20 +677,20 @@ internal partial class EventHub
                 {
                     var c = new List<UInt32>();
                     c = (List<UInt32>)DeserializeFromXml(c, rsp);
-                    addedHandler(c);
+                    flightChecklistsCompletedHandler(c);
                 }
                 catch { }
                 break;
             case MessageType.FlightChecklistsCompletedCleared:
-                try { if (afHandler != null) afHandler(); }
+                try { if (flightChecklistsCompletedClearedHandler != null) flightChecklistsCompletedClearedHandler(); }
                 catch { }
                 break;
             case MessageType.CompleteSingleFlightChecklistOK:
-                try { if (agHandler != null) agHandler(); }
+                try { if (completeSingleFlightChecklistOKHandler != null) completeSingleFlightChecklistOKHandler(); }
                 catch { }
                 break;
             case MessageType.CompleteSingleFlightChecklistFAIL:
-                try { if (ahHandler != null) ahHandler(); }
+                try { if (completeSingleFlightChecklistFailedHandler != null) completeSingleFlightChecklistFailedHandler(); }
                 catch { }
                 break;
             case MessageType.WeightAndBalanceHashes:
@@ -698,7 +698,7 @@ internal partial class EventHub
                 {
                     WeightAndBalanceHashes hse = new WeightAndBalanceHashes();
                     hse = (WeightAndBalanceHashes)DeserializeFromXml(hse, rsp);
-                    aiHandler(hse);
+                    weightAndBalanceHashesHandler(hse);
                 }
                 catch { }
                 break;
@@ -707,7 +707,7 @@ internal partial class EventHub
                 {
                     WeightAndBalanceTemplate wandb = new WeightAndBalanceTemplate();
                     wandb = (WeightAndBalanceTemplate)DeserializeFromXml(wandb, rsp);
-                    akHandler(wandb);
+                    weightAndBalanceConfigHandler(wandb);
                 }
                 catch { }
                 break;
@@ -716,7 +716,7 @@ internal partial class EventHub
                 {
                     WeightAndBalanceTemplate wandb = new WeightAndBalanceTemplate();
                     wandb = (WeightAndBalanceTemplate)DeserializeFromXml(wandb, rsp);
-                    alHandler(wandb);
+                    weightAndBalanceHTMLHandler(wandb);
                 }
                 catch { }
                 break;
@@ -725,9 +725,9 @@ internal partial class EventHub
                 {
                     WeightAndBalanceTemplate wandb = new WeightAndBalanceTemplate();
                     wandb = (WeightAndBalanceTemplate)DeserializeFromXml(wandb, rsp);
-                    // Complete and CompleteEx are read the same way and both reach ajHandler, so
+                    // Complete and CompleteEx are read the same way and both reach weightAndBalanceCompleteHandler, so
                     // the callback cannot tell them apart.
-                    ajHandler(wandb);
+                    weightAndBalanceCompleteHandler(wandb);
                 }
                 catch { }
                 break;
@@ -736,16 +736,16 @@ internal partial class EventHub
                 {
                     WeightAndBalanceTemplate wandb = new WeightAndBalanceTemplate();
                     wandb = (WeightAndBalanceTemplate)DeserializeFromXml(wandb, rsp);
-                    ajHandler(wandb);
+                    weightAndBalanceCompleteHandler(wandb);
                 }
                 catch { }
                 break;
             case MessageType.SyncTemplateQueueResultOK:
-                try { if (storedHandlerZ != null) storedHandlerZ(); }
+                try { if (syncTemplateQueuedHandler != null) syncTemplateQueuedHandler(); }
                 catch { }
                 break;
             case MessageType.SyncTemplateQueueResultFAILED:
-                try { if (startedHandler2 != null) startedHandler2(); }
+                try { if (syncTemplateQueueFailedHandler != null) syncTemplateQueueFailedHandler(); }
                 catch { }
                 break;
             case MessageType.AllInboxMessages:
@@ -757,7 +757,7 @@ internal partial class EventHub
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     MessageList mssg = new MessageList();
                     mssg = (MessageList)DeserializeFromXml(mssg, rsp);
-                    failedHandlers(mssg);
+                    inboxMessagesHandler(mssg);
                 }
                 catch { }
                 break;
@@ -767,14 +767,14 @@ internal partial class EventHub
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     MessageList mssg = new MessageList();
                     mssg = (MessageList)DeserializeFromXml(mssg, rsp);
-                    faultedHandlers(mssg);
+                    archiveMessagesHandler(mssg);
                 }
                 catch { }
                 break;
             case MessageType.ResponseBundledCommands:
-                // closedHandler fires before the bundle is unpacked. It is still called when
+                // commandBundleHandler fires before the bundle is unpacked. It is still called when
                 // decompression or parsing fails afterwards.
-                try { if (closedHandler != null) closedHandler(); }
+                try { if (commandBundleHandler != null) commandBundleHandler(); }
                 catch { }
                 try
                 {
@@ -815,7 +815,7 @@ internal partial class EventHub
                     // parsing, which reuses rsp as the decompressed text.
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     rtState = (Dst)DeserializeFromXml(rtState, rsp);
-                    try { if (amHandler != null) amHandler(rtState); }
+                    try { if (stripRegisterFullHandler != null) stripRegisterFullHandler(rtState); }
                     catch { }
                 }
                 catch (Exception) { }
@@ -826,7 +826,7 @@ internal partial class EventHub
                     METARSL stationStates = new METARSL();
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     stationStates = (METARSL)DeserializeFromXml(stationStates, rsp);
-                    try { if (anHandler != null) anHandler(stationStates); }
+                    try { if (metarStationsFullHandler != null) metarStationsFullHandler(stationStates); }
                     catch { }
                 }
                 catch { }
@@ -836,7 +836,7 @@ internal partial class EventHub
                 {
                     brabeVikCommand cmdres = new brabeVikCommand();
                     cmdres = (brabeVikCommand)DeserializeFromXml(cmdres, rsp);
-                    try { if (aoHandler != null) aoHandler(cmdres); }
+                    try { if (brabeVikCommandResponseHandler != null) brabeVikCommandResponseHandler(cmdres); }
                     catch { }
                 }
                 catch { }
@@ -846,7 +846,7 @@ internal partial class EventHub
                 {
                     brabeVikCommand cmdres = new brabeVikCommand();
                     cmdres = (brabeVikCommand)DeserializeFromXml(cmdres, rsp);
-                    try { if (apHandler != null) apHandler(cmdres); }
+                    try { if (rawCommandResponseHandler != null) rawCommandResponseHandler(cmdres); }
                     catch { }
                 }
                 catch { }
@@ -857,7 +857,7 @@ internal partial class EventHub
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     AlertSubscribersList rout = new AlertSubscribersList();
                     rout = (AlertSubscribersList)DeserializeFromXml(rout, rsp);
-                    try { if (aqHandler != null) aqHandler(rout); }
+                    try { if (alertSubscribersHandler != null) alertSubscribersHandler(rout); }
                     catch { }
                 }
                 catch { }
@@ -869,7 +869,7 @@ internal partial class EventHub
                     // shape, and only Hash is forwarded.
                     var rt = new FleetAssetHash();
                     rt = (FleetAssetHash)DeserializeFromXml(rt, rsp);
-                    arHandler(rt.Hash);
+                    alertSubscribersHashHandler(rt.Hash);
                 }
                 catch { }
                 break;
@@ -879,7 +879,7 @@ internal partial class EventHub
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     ExpandedPreProgrammedList lst = new ExpandedPreProgrammedList();
                     lst = (ExpandedPreProgrammedList)DeserializeFromXml(lst, rsp);
-                    try { if (avHandler != null) avHandler(lst); }
+                    try { if (expandedPreProgrammedListHandler != null) expandedPreProgrammedListHandler(lst); }
                     catch { }
                 }
                 catch { }
@@ -889,9 +889,9 @@ internal partial class EventHub
                 {
                     FFStateChangeResponse s = new FFStateChangeResponse();
                     s = (FFStateChangeResponse)DeserializeFromXml(s, rsp);
-                    // Immediate and delayed FF change responses both reach beforeWriteHandler with
+                    // Immediate and delayed FF change responses both reach manualFFChangeResponseHandler with
                     // only the Result, so a delay cannot be seen by the callback.
-                    if (beforeWriteHandler != null) beforeWriteHandler(s.Result);
+                    if (manualFFChangeResponseHandler != null) manualFFChangeResponseHandler(s.Result);
                 }
                 catch { }
                 break;
@@ -900,7 +900,7 @@ internal partial class EventHub
                 {
                     FFStateChangeResponse s = new FFStateChangeResponse();
                     s = (FFStateChangeResponse)DeserializeFromXml(s, rsp);
-                    if (beforeWriteHandler != null) beforeWriteHandler(s.Result);
+                    if (manualFFChangeResponseHandler != null) manualFFChangeResponseHandler(s.Result);
                 }
                 catch { }
                 break;
@@ -910,7 +910,7 @@ internal partial class EventHub
                     rsp = GzipBase64Codec.DecompressFromBase64(rsp);
                     WirelessBeaconsList list = new WirelessBeaconsList();
                     list = (WirelessBeaconsList)DeserializeFromXml(list, rsp);
-                    try { if (asHandler != null) asHandler(list); }
+                    try { if (wirelessBeaconsHandler != null) wirelessBeaconsHandler(list); }
                     catch { }
                 }
                 catch { }
@@ -920,7 +920,7 @@ internal partial class EventHub
                 {
                     var rt = new FleetAssetHash();
                     rt = (FleetAssetHash)DeserializeFromXml(rt, rsp);
-                    atHandler(rt.Hash);
+                    wirelessBeaconsHashHandler(rt.Hash);
                 }
                 catch { }
                 break;
@@ -929,7 +929,7 @@ internal partial class EventHub
                 {
                     SatCall c = new SatCall();
                     c = (SatCall)DeserializeFromXml(c, rsp);
-                    auHandler(c);
+                    satVoiceCallResponseHandler(c);
                 }
                 catch { }
                 break;

@@ -4,103 +4,103 @@ using System.Xml.Serialization;
 internal partial class EventHub
 {
     // Backing fields of the events, raised by DispatchMessage.
-    private static StateHandlerAt addedHandler;
-    private static Callback afHandler;
-    private static AfterWriteHandler afterWriteHandler;
-    private static Callback agHandler;
-    private static Callback ahHandler;
-    private static DataEventHandler aiHandler;
-    private static StateHandlerAv ajHandler;
-    private static StateHandlerAv akHandler;
-    private static StateHandlerAv alHandler;
-    private static DstHandler amHandler;
-    private static MetarSlCallback anHandler;
-    private static ResponseEventHandler aoHandler;
-    private static ResponseEventHandler apHandler;
-    private static AlertEventHandler aqHandler;
-    private static LongHandler arHandler;
-    private static SessionEventHandler asHandler;
-    private static LongHandler atHandler;
-    private static AttributeHandler attributeWrittenHandler;
-    private static CallEventHandler auHandler;
-    private static ExpandedPreProgrammedListHandler avHandler;
-    private static BeforeWriteHandler beforeWriteHandler;
-    private static Callback cancelledHandler;
-    private static BoolCallback cancelledHandler2;
-    private static CancelledHandler cancelledHandlers;
-    private static Callback closedHandler;
-    private static Callback closedHandler2;
-    private static FlightCheckListSyncExHandler closedHandler3;
-    private static ClosedHandler closedHandlers;
-    private static CommentHandler commentWrittenHandler;
-    private static BoolCallback completedHandler;
-    private static CompletedHandler completedHandlers;
-    private static Callback connectedHandler;
-    private static Callback connectedHandler2;
-    private static ConnectedHandler connectedHandlers;
-    private static AssetLocationHandler dataReceivedHandler;
-    private static BoolCallback dataSentHandler;
-    private static Callback dequeuedHandler;
-    private static Callback disconnectedHandler;
-    private static AssetLocationHandler disconnectedHandler2;
-    private static DisconnectedHandler disconnectedHandlers;
-    private static ElementEndHandler elementEndedHandler;
-    private static DocumentHandler endDocumentHandler;
-    private static BoolCallback errorRaisedHandler;
-    private static CloseHandler expiredHandlers;
-    private static Callback failedHandler;
-    private static FailedHandler failedHandlers;
-    private static FailedHandler faultedHandlers;
-    private static Callback flushedHandler;
-    private static CloseHandler flushedHandler2;
-    private static ItemHandler flushedHandler3;
-    private static Callback loadedHandler;
-    private static IntCallback loadedHandler2;
-    private static LoadedHandler loadedHandlers;
-    private static Callback movedHandler;
-    private static NodeAddedHandler nodeAddedHandler;
-    private static NodeAddedHandler nodeAddedHandlerB;
-    private static Callback notifiedHandlers;
-    private static Callback openedHandler;
-    private static LongHandler openedHandler2;
-    private static LongHandler openedHandlers;
-    private static Callback pausedHandler;
-    private static ErrorHandler pausedHandler2;
-    private static LongHandler pausedHandlers;
-    private static BoolCallback progressHandler;
-    private static LongHandler progressedHandlers;
-    private static Callback queuedHandler;
-    private static Callback receivedHandler;
-    private static MessageStrHandler refreshedHandlers;
-    private static Callback removedHandler;
-    private static Callback renamedHandler;
-    private static Callback renewedHandlers;
-    private static Callback resetHandler;
-    private static MetarStListHandler resetHandler2;
-    private static ResetHandler resetHandlers;
-    private static Callback resizedHandler;
-    private static Callback resumedHandler;
-    private static DataHandler resumedHandler2;
-    private static LongHandler resumedHandlers;
-    private static Callback savedHandler;
-    private static FlightCheckListSyncHandler savedHandler2;
-    private static IntCallback savedHandlers;
-    private static Callback sentHandler;
-    private static DocumentHandler startDocumentHandler;
-    private static Callback startedHandler;
-    private static Callback startedHandler2;
-    private static MessageStrHandler startedHandlers;
-    private static Callback stoppedHandler;
-    private static MyLocationHandler stoppedHandler2;
-    private static MessageStrHandler stoppedHandlers;
-    private static Callback storedHandlerJ;
-    private static Callback storedHandlerZ;
-    private static MessageStrHandler storedStateA;
-    private static DimmerHandler storedStateAi;
-    private static BoolCallback storedStateAj;
-    private static BasicGPSLatLongHandler storedStateN;
-    private static AllMessageCountsHandler textWrittenHandler;
-    private static MessageStrHandler valueSetHandler;
+    private static ChecklistIDsHandler flightChecklistsCompletedHandler;
+    private static Callback flightChecklistsCompletedClearedHandler;
+    private static FrontPanelStatusHandler frontPanelStatusHandler;
+    private static Callback completeSingleFlightChecklistOKHandler;
+    private static Callback completeSingleFlightChecklistFailedHandler;
+    private static WeightAndBalanceHashesHandler weightAndBalanceHashesHandler;
+    private static WeightAndBalanceTemplateHandler weightAndBalanceCompleteHandler;
+    private static WeightAndBalanceTemplateHandler weightAndBalanceConfigHandler;
+    private static WeightAndBalanceTemplateHandler weightAndBalanceHTMLHandler;
+    private static DstHandler stripRegisterFullHandler;
+    private static MetarSlCallback metarStationsFullHandler;
+    private static CommandHandler brabeVikCommandResponseHandler;
+    private static CommandHandler rawCommandResponseHandler;
+    private static AlertSubscribersHandler alertSubscribersHandler;
+    private static LongHandler alertSubscribersHashHandler;
+    private static WirelessBeaconsHandler wirelessBeaconsHandler;
+    private static LongHandler wirelessBeaconsHashHandler;
+    private static PreprogrammedMessagesHandler preprogrammedMessagesHandler;
+    private static SatCallHandler satVoiceCallResponseHandler;
+    private static ExpandedPreProgrammedListHandler expandedPreProgrammedListHandler;
+    private static FFStatesChangeHandler manualFFChangeResponseHandler;
+    private static Callback clearCurrentOperatorFailedHandler;
+    private static BoolCallback markPosMessageCreateResultHandler;
+    private static OperatorHandler currentOperatorHandler;
+    private static Callback commandBundleHandler;
+    private static Callback messageDismissFailedHandler;
+    private static FlightCheckListSyncExHandler flightCheckListExHandler;
+    private static ExtSerialDataHandler currentWaypointHandler;
+    private static TrackerInfoHandler trackerInfoHandler;
+    private static BoolCallback ffOKResultHandler;
+    private static FleetAssetHashHandler stripRegisterHashHandler;
+    private static Callback flightManifestMessageCreateFailedHandler;
+    private static Callback aircraftLocationDetailsFailedHandler;
+    private static FleetHandler fleetAssetsHandler;
+    private static AssetLocationHandler fleetLocStructArchiveHandler;
+    private static BoolCallback emergencyResultHandler;
+    private static Callback flightManifestMessageCreatedHandler;
+    private static Callback assetLocationMessageCreatedHandler;
+    private static AssetLocationHandler fleetLocStructHandler;
+    private static OperatorsHandler operatorsListHandler;
+    private static AddressBookHandler addressBookHandler;
+    private static MessageIDsHandler newMessageIDsHandler;
+    private static BoolCallback markPosResultHandler;
+    private static MessageIDHandler quickFleetLocationLookupOKHandler;
+    private static Callback currentOperatorNotSetHandler;
+    private static MessageListHandler inboxMessagesHandler;
+    private static MessageListHandler archiveMessagesHandler;
+    private static Callback messageDecodedHandler;
+    private static MessageIDHandler quickMetarLookupOKHandler;
+    private static MetarSlCallback metarStationsHashHandler;
+    private static Callback quickMetarLookupPendingHandler;
+    private static IntCallback metarStationsCountHandler;
+    private static StripDetailHandler stripRegisterHandler;
+    private static Callback quickMetarLookupNoDataHandler;
+    private static ThreadMessageIDsHandler threadMessageIDsHandler;
+    private static ThreadMessageIDsHandler threadMessageIDsArchiveHandler;
+    private static Callback quickFleetLocationLookupPendingHandler;
+    private static Callback messageRespondedHandler;
+    private static LongHandler flightChecklistHashHandler;
+    private static LongHandler fleetAssetsHashHandler;
+    private static Callback setCurrentOperatorFailedHandler;
+    private static MarkPosLocationHandler markPosTriggeredHandler;
+    private static LongHandler preprogrammedMessageHashHandler;
+    private static BoolCallback imOKResultHandler;
+    private static LongHandler addressBookHashHandler;
+    private static Callback newMessageCreateFailedHandler;
+    private static Callback assetLocationMessageCreateFailedHandler;
+    private static MessageStrHandler archiveMessageHandler;
+    private static Callback trackerNotReadyForRegistrationHandler;
+    private static Callback metarLookupMessageCreatedHandler;
+    private static Callback quickFleetLocationLookupFailedHandler;
+    private static Callback metarMessageCreateFailedHandler;
+    private static MetarStationListHandler multipleMetarStationsHandler;
+    private static StripDetailListHandler multipleStripRegisterHandler;
+    private static Callback quickMetarLookupFailedHandler;
+    private static Callback clearCurrentOperatorOKHandler;
+    private static MetarStationHandler singleMetarStationHandler;
+    private static LongHandler operatorsHashHandler;
+    private static Callback messageRespondFailedHandler;
+    private static FlightCheckListSyncHandler flightCheckListHandler;
+    private static IntCallback stripRegisterCountHandler;
+    private static Callback messageDismissedHandler;
+    private static MessageIDsHandler archiveMessageIDsHandler;
+    private static Callback quickFleetLocationLookupNoDataHandler;
+    private static Callback syncTemplateQueueFailedHandler;
+    private static MessageStrHandler threadMessageHandler;
+    private static Callback setCurrentOperatorOKHandler;
+    private static MyLocationHandler aircraftLocationDetailsHandler;
+    private static MessageStrHandler threadMessageArchiveHandler;
+    private static Callback newMessageCreatedHandler;
+    private static Callback syncTemplateQueuedHandler;
+    private static MessageStrHandler valueChangedHandler;
+    private static DimmerHandler dimmerStatusHandler;
+    private static BoolCallback setDimmerStatusResultHandler;
+    private static BasicGPSLatLongHandler basicGPSCoordsHandler;
+    private static AllMessageCountsHandler messageCountsHandler;
+    private static MessageStrHandler newMessageHandler;
 
     // Serializer settings that TrySerializeToXml builds on first use.
     private XmlSerializerNamespaces namespaces;
@@ -110,69 +110,69 @@ internal partial class EventHub
     /// Tracker info, front panel status, message counts, the bundle that marks the app ready, and
     /// the message lists of the inbox and archive, for the app and the pages that show them.
     /// </summary>
-    public static event Callback Closed
+    public static event Callback CommandBundleReceived
     {
-        add { AddHandler(ref closedHandler, value); }
-        remove { RemoveHandler(ref closedHandler, value); }
+        add { AddHandler(ref commandBundleHandler, value); }
+        remove { RemoveHandler(ref commandBundleHandler, value); }
     }
 
-    public static event AfterWriteHandler AfterWrite
+    public static event FrontPanelStatusHandler FrontPanelStatusReceived
     {
-        add { AddHandler(ref afterWriteHandler, value); }
-        remove { RemoveHandler(ref afterWriteHandler, value); }
+        add { AddHandler(ref frontPanelStatusHandler, value); }
+        remove { RemoveHandler(ref frontPanelStatusHandler, value); }
     }
 
-    public static event CommentHandler CommentWritten
+    public static event TrackerInfoHandler TrackerInfoReceived
     {
-        add { AddHandler(ref commentWrittenHandler, value); }
-        remove { RemoveHandler(ref commentWrittenHandler, value); }
+        add { AddHandler(ref trackerInfoHandler, value); }
+        remove { RemoveHandler(ref trackerInfoHandler, value); }
     }
 
-    public static event AllMessageCountsHandler TextWritten
+    public static event AllMessageCountsHandler MessageCountsReceived
     {
-        add { AddHandler(ref textWrittenHandler, value); }
-        remove { RemoveHandler(ref textWrittenHandler, value); }
+        add { AddHandler(ref messageCountsHandler, value); }
+        remove { RemoveHandler(ref messageCountsHandler, value); }
     }
 
-    public static event AttributeHandler AttributeWritten
+    public static event PreprogrammedMessagesHandler PreprogrammedMessagesReceived
     {
-        add { AddHandler(ref attributeWrittenHandler, value); }
-        remove { RemoveHandler(ref attributeWrittenHandler, value); }
+        add { AddHandler(ref preprogrammedMessagesHandler, value); }
+        remove { RemoveHandler(ref preprogrammedMessagesHandler, value); }
     }
 
-    public static event ElementEndHandler ElementEnded
+    public static event AddressBookHandler AddressBookReceived
     {
-        add { AddHandler(ref elementEndedHandler, value); }
-        remove { RemoveHandler(ref elementEndedHandler, value); }
+        add { AddHandler(ref addressBookHandler, value); }
+        remove { RemoveHandler(ref addressBookHandler, value); }
     }
 
-    public static event DocumentHandler StartDocument
+    public static event MessageIDsHandler ArchiveMessageIDsReceived
     {
-        add { AddHandler(ref startDocumentHandler, value); }
-        remove { RemoveHandler(ref startDocumentHandler, value); }
+        add { AddHandler(ref archiveMessageIDsHandler, value); }
+        remove { RemoveHandler(ref archiveMessageIDsHandler, value); }
     }
 
-    public static event DocumentHandler EndDocument
+    public static event MessageIDsHandler NewMessageIDsReceived
     {
-        add { AddHandler(ref endDocumentHandler, value); }
-        remove { RemoveHandler(ref endDocumentHandler, value); }
+        add { AddHandler(ref newMessageIDsHandler, value); }
+        remove { RemoveHandler(ref newMessageIDsHandler, value); }
     }
 
-    public static event MessageStrHandler ValueSet
+    public static event MessageStrHandler NewMessageReceived
     {
-        add { AddHandler(ref valueSetHandler, value); }
-        remove { RemoveHandler(ref valueSetHandler, value); }
+        add { AddHandler(ref newMessageHandler, value); }
+        remove { RemoveHandler(ref newMessageHandler, value); }
     }
 
-    public static event NodeAddedHandler NodeAdded
+    public static event ThreadMessageIDsHandler ThreadMessageIDsReceived
     {
-        add { AddHandler(ref nodeAddedHandler, value); }
-        remove { RemoveHandler(ref nodeAddedHandler, value); }
+        add { AddHandler(ref threadMessageIDsHandler, value); }
+        remove { RemoveHandler(ref threadMessageIDsHandler, value); }
     }
 
-    public static event NodeAddedHandler NodeRemoved
+    public static event ThreadMessageIDsHandler ThreadMessageIDsArchiveReceived
     {
-        add { AddHandler(ref nodeAddedHandlerB, value); }
-        remove { RemoveHandler(ref nodeAddedHandlerB, value); }
+        add { AddHandler(ref threadMessageIDsArchiveHandler, value); }
+        remove { RemoveHandler(ref threadMessageIDsArchiveHandler, value); }
     }
 }

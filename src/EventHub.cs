@@ -9,134 +9,134 @@ internal partial class EventHub
     /// </summary>
     public static event MessageStrHandler ValueChanged
     {
-        add { AddHandler(ref storedStateA, value); }
-        remove { RemoveHandler(ref storedStateA, value); }
+        add { AddHandler(ref valueChangedHandler, value); }
+        remove { RemoveHandler(ref valueChangedHandler, value); }
     }
 
-    public static event MessageStrHandler Refreshed
+    public static event MessageStrHandler ArchiveMessageReceived
     {
-        add { AddHandler(ref refreshedHandlers, value); }
-        remove { RemoveHandler(ref refreshedHandlers, value); }
+        add { AddHandler(ref archiveMessageHandler, value); }
+        remove { RemoveHandler(ref archiveMessageHandler, value); }
     }
 
-    public static event MessageStrHandler Started
+    public static event MessageStrHandler ThreadMessageReceived
     {
-        add { AddHandler(ref startedHandlers, value); }
-        remove { RemoveHandler(ref startedHandlers, value); }
+        add { AddHandler(ref threadMessageHandler, value); }
+        remove { RemoveHandler(ref threadMessageHandler, value); }
     }
 
-    public static event MessageStrHandler Stopped
+    public static event MessageStrHandler ThreadMessageArchiveReceived
     {
-        add { AddHandler(ref stoppedHandlers, value); }
-        remove { RemoveHandler(ref stoppedHandlers, value); }
+        add { AddHandler(ref threadMessageArchiveHandler, value); }
+        remove { RemoveHandler(ref threadMessageArchiveHandler, value); }
     }
 
-    public static event FailedHandler Failed
+    public static event MessageListHandler InboxMessagesReceived
     {
-        add { AddHandler(ref failedHandlers, value); }
-        remove { RemoveHandler(ref failedHandlers, value); }
+        add { AddHandler(ref inboxMessagesHandler, value); }
+        remove { RemoveHandler(ref inboxMessagesHandler, value); }
     }
 
-    public static event FailedHandler Faulted2
+    public static event MessageListHandler ArchiveMessagesReceived
     {
-        add { AddHandler(ref faultedHandlers, value); }
-        remove { RemoveHandler(ref faultedHandlers, value); }
+        add { AddHandler(ref archiveMessagesHandler, value); }
+        remove { RemoveHandler(ref archiveMessagesHandler, value); }
     }
 
-    public static event LongHandler Progressed
+    public static event LongHandler AddressBookHashReceived
     {
-        add { AddHandler(ref progressedHandlers, value); }
-        remove { RemoveHandler(ref progressedHandlers, value); }
+        add { AddHandler(ref addressBookHashHandler, value); }
+        remove { RemoveHandler(ref addressBookHashHandler, value); }
     }
 
-    public static event LongHandler Paused
+    public static event LongHandler PreprogrammedMessageHashReceived
     {
-        add { AddHandler(ref pausedHandlers, value); }
-        remove { RemoveHandler(ref pausedHandlers, value); }
+        add { AddHandler(ref preprogrammedMessageHashHandler, value); }
+        remove { RemoveHandler(ref preprogrammedMessageHashHandler, value); }
     }
 
-    public static event CompletedHandler Completed
+    public static event FleetAssetHashHandler StripRegisterHashReceived
     {
-        add { AddHandler(ref completedHandlers, value); }
-        remove { RemoveHandler(ref completedHandlers, value); }
+        add { AddHandler(ref stripRegisterHashHandler, value); }
+        remove { RemoveHandler(ref stripRegisterHashHandler, value); }
     }
 
-    public static event LongHandler Resumed
+    public static event LongHandler OperatorsHashReceived
     {
-        add { AddHandler(ref resumedHandlers, value); }
-        remove { RemoveHandler(ref resumedHandlers, value); }
+        add { AddHandler(ref operatorsHashHandler, value); }
+        remove { RemoveHandler(ref operatorsHashHandler, value); }
     }
 
-    public static event IntCallback Saved
+    public static event IntCallback StripRegisterCountReceived
     {
-        add { AddHandler(ref savedHandlers, value); }
-        remove { RemoveHandler(ref savedHandlers, value); }
+        add { AddHandler(ref stripRegisterCountHandler, value); }
+        remove { RemoveHandler(ref stripRegisterCountHandler, value); }
     }
 
-    public static event LoadedHandler Loaded
+    public static event StripDetailHandler StripRegisterReceived
     {
-        add { AddHandler(ref loadedHandlers, value); }
-        remove { RemoveHandler(ref loadedHandlers, value); }
+        add { AddHandler(ref stripRegisterHandler, value); }
+        remove { RemoveHandler(ref stripRegisterHandler, value); }
     }
 
-    public static event ResetHandler Reset
+    public static event StripDetailListHandler MultipleStripRegisterReceived
     {
-        add { AddHandler(ref resetHandlers, value); }
-        remove { RemoveHandler(ref resetHandlers, value); }
+        add { AddHandler(ref multipleStripRegisterHandler, value); }
+        remove { RemoveHandler(ref multipleStripRegisterHandler, value); }
     }
 
-    public static event BasicGPSLatLongHandler Updated
+    public static event BasicGPSLatLongHandler BasicGPSCoordsReceived
     {
-        add { AddHandler(ref storedStateN, value); }
-        remove { RemoveHandler(ref storedStateN, value); }
+        add { AddHandler(ref basicGPSCoordsHandler, value); }
+        remove { RemoveHandler(ref basicGPSCoordsHandler, value); }
     }
 
-    public static event ClosedHandler Closed2
+    public static event ExtSerialDataHandler CurrentWaypointReceived
     {
-        add { AddHandler(ref closedHandlers, value); }
-        remove { RemoveHandler(ref closedHandlers, value); }
+        add { AddHandler(ref currentWaypointHandler, value); }
+        remove { RemoveHandler(ref currentWaypointHandler, value); }
     }
 
-    public static event LongHandler Opened
+    public static event LongHandler FleetAssetsHashReceived
     {
-        add { AddHandler(ref openedHandlers, value); }
-        remove { RemoveHandler(ref openedHandlers, value); }
+        add { AddHandler(ref fleetAssetsHashHandler, value); }
+        remove { RemoveHandler(ref fleetAssetsHashHandler, value); }
     }
 
-    public static event ConnectedHandler Connected
+    public static event FleetHandler FleetAssetsReceived
     {
-        add { AddHandler(ref connectedHandlers, value); }
-        remove { RemoveHandler(ref connectedHandlers, value); }
+        add { AddHandler(ref fleetAssetsHandler, value); }
+        remove { RemoveHandler(ref fleetAssetsHandler, value); }
     }
 
-    public static event DisconnectedHandler Disconnected
+    public static event OperatorsHandler OperatorsListReceived
     {
-        add { AddHandler(ref disconnectedHandlers, value); }
-        remove { RemoveHandler(ref disconnectedHandlers, value); }
+        add { AddHandler(ref operatorsListHandler, value); }
+        remove { RemoveHandler(ref operatorsListHandler, value); }
     }
 
-    public static event CancelledHandler Cancelled
+    public static event OperatorHandler CurrentOperatorReceived
     {
-        add { AddHandler(ref cancelledHandlers, value); }
-        remove { RemoveHandler(ref cancelledHandlers, value); }
+        add { AddHandler(ref currentOperatorHandler, value); }
+        remove { RemoveHandler(ref currentOperatorHandler, value); }
     }
 
-    public static event Callback Notified
+    public static event Callback QuickFleetLocationLookupPending
     {
-        add { AddHandler(ref notifiedHandlers, value); }
-        remove { RemoveHandler(ref notifiedHandlers, value); }
+        add { AddHandler(ref quickFleetLocationLookupPendingHandler, value); }
+        remove { RemoveHandler(ref quickFleetLocationLookupPendingHandler, value); }
     }
 
-    public static event CloseHandler Expired
+    public static event MessageIDHandler QuickFleetLocationLookupOK
     {
-        add { AddHandler(ref expiredHandlers, value); }
-        remove { RemoveHandler(ref expiredHandlers, value); }
+        add { AddHandler(ref quickFleetLocationLookupOKHandler, value); }
+        remove { RemoveHandler(ref quickFleetLocationLookupOKHandler, value); }
     }
 
-    public static event Callback Renewed
+    public static event Callback QuickFleetLocationLookupFailed
     {
-        add { AddHandler(ref renewedHandlers, value); }
-        remove { RemoveHandler(ref renewedHandlers, value); }
+        add { AddHandler(ref quickFleetLocationLookupFailedHandler, value); }
+        remove { RemoveHandler(ref quickFleetLocationLookupFailedHandler, value); }
     }
 
     /// <summary>

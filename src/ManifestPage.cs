@@ -103,8 +103,8 @@ class ManifestPage : BasePage
 		// controls are still being set up.
 		SendButton.Clicked += SendButton_Clicked;
 		ClearButton.Clicked += ClearButton_Clicked;
-		EventHub.Connected2 += OnConnected;
-		EventHub.Dequeued += OnDequeued;
+		EventHub.FlightManifestMessageCreateFailed += OnConnected;
+		EventHub.FlightManifestMessageCreated += OnDequeued;
 	}
 
 	/// <summary>

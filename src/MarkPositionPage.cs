@@ -174,7 +174,7 @@ class MarkPositionPage : ContentPage
         sendButton.Clicked += OnSendClicked;
         photoButton.Clicked += OnPhotoButtonClicked;
         // This page handles the send result raised through EventHub.
-        EventHub.Cancelled3 += OnCancelled3;
+        EventHub.MarkPosMessageCreateResult += OnCancelled3;
         messageEditor.TextChanged += OnMessageTextChanged;
         // Posted to the main thread, so the list is filled after the constructor returns.
         Device.BeginInvokeOnMainThread(LoadPredefinedMessages);

@@ -135,12 +135,12 @@ class MessagePage : BasePage
         }
         manualFFSwitch.SetDynamicResource(MySwitch.SwitchThemeProperty, "Switch_ActiveBG");
 
-        EventHub.Progressed += new EventHub.LongHandler(AddressBookHash);
-        EventHub.Paused += new EventHub.LongHandler(PreMessagesHash);
-        EventHub.AttributeWritten += new EventHub.AttributeHandler(AddressType_Updated);
-        EventHub.ElementEnded += new EventHub.ElementEndHandler(AddressBook_SourceUpdated);
-        EventHub.Queued += new EventHub.Callback(MessageQueued);
-        EventHub.Succeeded += new EventHub.Callback(MessageSucceeded);
+        EventHub.AddressBookHashReceived += new EventHub.LongHandler(AddressBookHash);
+        EventHub.PreprogrammedMessageHashReceived += new EventHub.LongHandler(PreMessagesHash);
+        EventHub.PreprogrammedMessagesReceived += new EventHub.PreprogrammedMessagesHandler(AddressType_Updated);
+        EventHub.AddressBookReceived += new EventHub.AddressBookHandler(AddressBook_SourceUpdated);
+        EventHub.NewMessageCreateFailed += new EventHub.Callback(MessageQueued);
+        EventHub.NewMessageCreated += new EventHub.Callback(MessageSucceeded);
         lstViewPrimary.ItemSelected += Message_Selected;
 
         MessageTypeBox = new Grid

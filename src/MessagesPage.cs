@@ -323,27 +323,27 @@ internal class MessagesPage : BasePage
         {
             lbDetails.Text = "Sent by:";
             lbListTitle.Text = "Response:";
-            EventHub.NodeAdded += OnThreadMessagesReceive;
-            EventHub.Started += OnThreadMessageReceive;
-            EventHub.EndDocument += OnMoreMessagesReceive;
-            EventHub.ValueSet += OnMessageUpdate;
-            EventHub.Failed += OnMessagesReceive;
-            EventHub.Disconnected3 += OnFleetLocationStructReceived;
-            EventHub.Closed3 += OnClosed;
-            EventHub.Sent += OnSent;
-            EventHub.Saved2 += OnSaved;
-            EventHub.Opened2 += OnOpened;
+            EventHub.ThreadMessageIDsReceived += OnThreadMessagesReceive;
+            EventHub.ThreadMessageReceived += OnThreadMessageReceive;
+            EventHub.NewMessageIDsReceived += OnMoreMessagesReceive;
+            EventHub.NewMessageReceived += OnMessageUpdate;
+            EventHub.InboxMessagesReceived += OnMessagesReceive;
+            EventHub.FleetLocStructReceived += OnFleetLocationStructReceived;
+            EventHub.MessageDismissFailed += OnClosed;
+            EventHub.MessageDismissed += OnSent;
+            EventHub.MessageRespondFailed += OnSaved;
+            EventHub.MessageResponded += OnOpened;
         }
         else
         {
             lbDetails.Text = "Sent to:";
             lbListTitle.Text = StringResources.GetString(17110);
-            EventHub.StartDocument += OnMoreMessagesReceive;
-            EventHub.Refreshed += OnMessageUpdate;
-            EventHub.Faulted2 += OnMessagesReceive;
-            EventHub.NodeRemoved += OnThreadMessagesReceive;
-            EventHub.Stopped += OnThreadMessageReceive;
-            EventHub.DataReceived += OnFleetLocationStructReceived;
+            EventHub.ArchiveMessageIDsReceived += OnMoreMessagesReceive;
+            EventHub.ArchiveMessageReceived += OnMessageUpdate;
+            EventHub.ArchiveMessagesReceived += OnMessagesReceive;
+            EventHub.ThreadMessageIDsArchiveReceived += OnThreadMessagesReceive;
+            EventHub.ThreadMessageArchiveReceived += OnThreadMessageReceive;
+            EventHub.FleetLocStructArchiveReceived += OnFleetLocationStructReceived;
             btnResponse.IsVisible = false;
             btnCreateMsg.IsVisible = false;
         }

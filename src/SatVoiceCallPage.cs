@@ -153,8 +153,8 @@ class SatVoiceCallPage : BasePage
         img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(9718));
         // These handlers subscribe to static events and are never unsubscribed here, so each page
         // instance keeps receiving them for as long as EventHub holds it.
-        EventHub.Progressed += OnAddressBookHashReceived;
-        EventHub.ElementEnded += OnAddressBookReceived;
+        EventHub.AddressBookHashReceived += OnAddressBookHashReceived;
+        EventHub.AddressBookReceived += OnAddressBookReceived;
         lst_sats.ItemSelected += ListviewSatsSelected;
         gateways.SelectionChanged += SatInstanceSelected;
 
@@ -216,8 +216,8 @@ class SatVoiceCallPage : BasePage
         // shown before any selection event arrives.
         SatInstanceSelected(this, 0);
 
-        EventHub.AfterWrite += OnFrontPanelMessage;
-        EventHub.CallStarted += VoiceStateReceived;
+        EventHub.FrontPanelStatusReceived += OnFrontPanelMessage;
+        EventHub.SatVoiceCallResponseReceived += VoiceStateReceived;
 
         var tapGestureRecognizer = new TapGestureRecognizer();
         tapGestureRecognizer.Tapped += Tapped_Plus;

@@ -29,12 +29,12 @@ public class EventHubTests
 		TrackerInfo info = null;
 		FrontPanelStatus status = null;
 		MessageIDs ids = null;
-		EventHub.CommentHandler onInfo = i => info = i;
-		EventHub.AfterWriteHandler onStatus = s => status = s;
-		EventHub.DocumentHandler onIds = m => ids = m;
-		EventHub.CommentWritten += onInfo;
-		EventHub.AfterWrite += onStatus;
-		EventHub.EndDocument += onIds;
+		EventHub.TrackerInfoHandler onInfo = i => info = i;
+		EventHub.FrontPanelStatusHandler onStatus = s => status = s;
+		EventHub.MessageIDsHandler onIds = m => ids = m;
+		EventHub.TrackerInfoReceived += onInfo;
+		EventHub.FrontPanelStatusReceived += onStatus;
+		EventHub.NewMessageIDsReceived += onIds;
 		try
 		{
 			byte[] stream = hub.ConcatBytes(hub.ConcatBytes(
@@ -54,9 +54,9 @@ public class EventHubTests
 		}
 		finally
 		{
-			EventHub.CommentWritten -= onInfo;
-			EventHub.AfterWrite -= onStatus;
-			EventHub.EndDocument -= onIds;
+			EventHub.TrackerInfoReceived -= onInfo;
+			EventHub.FrontPanelStatusReceived -= onStatus;
+			EventHub.NewMessageIDsReceived -= onIds;
 		}
 	}
 
@@ -64,8 +64,8 @@ public class EventHubTests
 	public void FrameWithAWrongCrcRaisesNothing()
 	{
 		int raised = 0;
-		EventHub.CommentHandler onInfo = i => raised++;
-		EventHub.CommentWritten += onInfo;
+		EventHub.TrackerInfoHandler onInfo = i => raised++;
+		EventHub.TrackerInfoReceived += onInfo;
 		try
 		{
 			byte[] frame = Frame(EventHub.MessageType.DeviceInfo, "<TrackerInfo><DeviceName>X</DeviceName></TrackerInfo>");
@@ -76,7 +76,7 @@ public class EventHubTests
 		}
 		finally
 		{
-			EventHub.CommentWritten -= onInfo;
+			EventHub.TrackerInfoReceived -= onInfo;
 		}
 	}
 
@@ -84,8 +84,8 @@ public class EventHubTests
 	public void FrameSplitOverTwoReadsIsReadOnceWhole()
 	{
 		var infos = new List<TrackerInfo>();
-		EventHub.CommentHandler onInfo = i => infos.Add(i);
-		EventHub.CommentWritten += onInfo;
+		EventHub.TrackerInfoHandler onInfo = i => infos.Add(i);
+		EventHub.TrackerInfoReceived += onInfo;
 		try
 		{
 			byte[] frame = Frame(EventHub.MessageType.DeviceInfo, "<TrackerInfo><DeviceName>Split</DeviceName></TrackerInfo>");
@@ -102,7 +102,7 @@ public class EventHubTests
 		}
 		finally
 		{
-			EventHub.CommentWritten -= onInfo;
+			EventHub.TrackerInfoReceived -= onInfo;
 		}
 	}
 

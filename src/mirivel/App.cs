@@ -186,10 +186,10 @@ namespace mirivel
 
             brabeVikStyles.ApplyThemeResources();
 
-            EventHub.Closed += new EventHub.Callback(HandleShowConnected);
+            EventHub.CommandBundleReceived += new EventHub.Callback(HandleCommandBundleReceived);
             ConnectionLost += new ConnectionStateCallback(HandleConnectionLost);
             ConnectionRestored += new ConnectionStateCallback(HandleConnectionRestored);
-            EventHub.AfterWrite += new EventHub.AfterWriteHandler(HandleFrontPanelStatusReceived);
+            EventHub.FrontPanelStatusReceived += new EventHub.FrontPanelStatusHandler(HandleFrontPanelStatusReceived);
 
             MessagingCenter.Subscribe<DeviceController.IConnection, BTState>(this, StringResources.GetString(14310), HandleWifiBTStateChanged);
             MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringResources.GetString(13845), HandleLosDeviceComm);
@@ -251,39 +251,39 @@ namespace mirivel
             {
             }
 
-            EventHub.CommentWritten += new EventHub.CommentHandler(HandleTrackerInfoReceived);
-            EventHub.TextWritten += new EventHub.AllMessageCountsHandler(HandleAllMessageCounts);
-            EventHub.Stopped3 += new EventHub.MyLocationHandler(HandleMyLocationReceived);
-            EventHub.Connected3 += new EventHub.Callback(HandleLocationDetailsReceived);
-            EventHub.DataSent += new EventHub.BoolCallback(HandleDataSentResult);
-            EventHub.ErrorRaised += new EventHub.BoolCallback(HandleErrorResult);
-            EventHub.Paused3 += new EventHub.ErrorHandler(HandleMarkPosTriggered);
-            EventHub.Cancelled3 += new EventHub.BoolCallback(HandleCancelledResult);
-            EventHub.ProgressChanged += new EventHub.BoolCallback(HandleProgressResult);
-            EventHub.Completed2 += new EventHub.BoolCallback(HandleCompletedResult);
-            EventHub.Cancelled += new EventHub.CancelledHandler(HandleCurrentOperatorReceived);
-            EventHub.Failed2 += new EventHub.Callback(HandleCurrentOperatorCleared);
-            EventHub.Succeeded += new EventHub.Callback(HandleSucceeded);
-            EventHub.Dequeued += new EventHub.Callback(HandleDequeued);
-            EventHub.Disconnected2 += new EventHub.Callback(HandleDisconnected);
-            EventHub.Opened2 += new EventHub.Callback(HandleOpened);
-            EventHub.Sent += new EventHub.Callback(HandleSent);
-            EventHub.Resumed2 += new EventHub.Callback(HandleResumed);
-            EventHub.Stopped2 += new EventHub.Callback(HandleStopped);
-            EventHub.Removed += new EventHub.Callback(HandleDeviceInfoRemoved);
-            EventHub.DataStatusChanged += new EventHub.DataEventHandler(HandleWeightAndBalanceUpdate);
-            EventHub.StatusUpdated += new EventHub.StateHandlerAv(HandleWeightAndBalanceCompleteReceived);
-            EventHub.Resumed += new EventHub.LongHandler(HandleOperatorsHashReceived);
-            EventHub.Disconnected += new EventHub.DisconnectedHandler(HandleOperatorsReceived);
-            EventHub.NotificationSent += new EventHub.LongHandler(HandleAlertSubscribersListHashReceived);
-            EventHub.AlertRaised += new EventHub.AlertEventHandler(HandleAlertSubscribersListReceived);
-            EventHub.Closed2 += new EventHub.ClosedHandler(HandleExtendedGPSLastCaptured);
-            EventHub.ResponseReceived += new EventHub.ResponseEventHandler(HandleCommandReceived);
-            EventHub.ResponseCompleted += new EventHub.ResponseEventHandler(HandleCommandCompleted);
-            EventHub.Paused += new EventHub.LongHandler(HandlePreProgrammedMessageHashReceived);
-            EventHub.RegistrationCompleted += new EventHub.ExpandedPreProgrammedListHandler(HandleExpandedPreProgrammedMessageList);
-            EventHub.NotificationAcknowledged += new EventHub.LongHandler(HandleWirelessBeaconsHashReceived);
-            EventHub.SessionStarted += new EventHub.SessionEventHandler(HandleWirelessBeaconsListReceived);
+            EventHub.TrackerInfoReceived += new EventHub.TrackerInfoHandler(HandleTrackerInfoReceived);
+            EventHub.MessageCountsReceived += new EventHub.AllMessageCountsHandler(HandleMessageCountsReceived);
+            EventHub.AircraftLocationDetailsReceived += new EventHub.MyLocationHandler(HandleMyLocationReceived);
+            EventHub.AircraftLocationDetailsFailed += new EventHub.Callback(HandleLocationDetailsFailed);
+            EventHub.EmergencyResult += new EventHub.BoolCallback(HandleEmergencyResult);
+            EventHub.MarkPosResult += new EventHub.BoolCallback(HandleMarkPosResult);
+            EventHub.MarkPosTriggered += new EventHub.MarkPosLocationHandler(HandleMarkPosTriggered);
+            EventHub.MarkPosMessageCreateResult += new EventHub.BoolCallback(HandleMarkPosMessageCreateResult);
+            EventHub.ImOKResult += new EventHub.BoolCallback(HandleImOKResult);
+            EventHub.FFOKResult += new EventHub.BoolCallback(HandleFFOKResult);
+            EventHub.CurrentOperatorReceived += new EventHub.OperatorHandler(HandleCurrentOperatorReceived);
+            EventHub.CurrentOperatorNotSet += new EventHub.Callback(HandleCurrentOperatorNotSet);
+            EventHub.NewMessageCreated += new EventHub.Callback(HandleNewMessageCreated);
+            EventHub.FlightManifestMessageCreated += new EventHub.Callback(HandleFlightManifestMessageCreated);
+            EventHub.AssetLocationMessageCreated += new EventHub.Callback(HandleAssetLocationMessageCreated);
+            EventHub.MessageResponded += new EventHub.Callback(HandleMessageResponded);
+            EventHub.MessageDismissed += new EventHub.Callback(HandleMessageDismissed);
+            EventHub.ClearCurrentOperatorOK += new EventHub.Callback(HandleClearCurrentOperatorOK);
+            EventHub.SetCurrentOperatorOK += new EventHub.Callback(HandleSetCurrentOperatorOK);
+            EventHub.TrackerNotReadyForRegistration += new EventHub.Callback(HandleTrackerNotReady);
+            EventHub.WeightAndBalanceHashesReceived += new EventHub.WeightAndBalanceHashesHandler(HandleWeightAndBalanceHashesReceived);
+            EventHub.WeightAndBalanceCompleteReceived += new EventHub.WeightAndBalanceTemplateHandler(HandleWeightAndBalanceCompleteReceived);
+            EventHub.OperatorsHashReceived += new EventHub.LongHandler(HandleOperatorsHashReceived);
+            EventHub.OperatorsListReceived += new EventHub.OperatorsHandler(HandleOperatorsReceived);
+            EventHub.AlertSubscribersHashReceived += new EventHub.LongHandler(HandleAlertSubscribersListHashReceived);
+            EventHub.AlertSubscribersReceived += new EventHub.AlertSubscribersHandler(HandleAlertSubscribersListReceived);
+            EventHub.CurrentWaypointReceived += new EventHub.ExtSerialDataHandler(HandleCurrentWaypointReceived);
+            EventHub.BrabeVikCommandResponseReceived += new EventHub.CommandHandler(HandleBrabeVikCommandResponse);
+            EventHub.RawCommandResponseReceived += new EventHub.CommandHandler(HandleRawCommandResponse);
+            EventHub.PreprogrammedMessageHashReceived += new EventHub.LongHandler(HandlePreProgrammedMessageHashReceived);
+            EventHub.ExpandedPreProgrammedListReceived += new EventHub.ExpandedPreProgrammedListHandler(HandleExpandedPreProgrammedMessageList);
+            EventHub.WirelessBeaconsHashReceived += new EventHub.LongHandler(HandleWirelessBeaconsHashReceived);
+            EventHub.WirelessBeaconsReceived += new EventHub.WirelessBeaconsHandler(HandleWirelessBeaconsListReceived);
 
             // The status loop starts after the EventHub handlers are attached. It never exits
             // and keeps one pool thread for the life of the process.
@@ -794,20 +794,20 @@ namespace mirivel
             }
         }
 
-        private void HandleCommandCompleted(brabeVikCommand e)
+        private void HandleRawCommandResponse(brabeVikCommand e)
         {
         }
 
-        private void HandleCommandReceived(brabeVikCommand e)
+        private void HandleBrabeVikCommandResponse(brabeVikCommand e)
         {
         }
 
-        private void HandleLocationDetailsReceived()
+        private void HandleLocationDetailsFailed()
         {
             locationRequested = true;
         }
 
-        private void HandleExtendedGPSLastCaptured(WebPacket.ExtSerialDataStr e)
+        private void HandleCurrentWaypointReceived(WebPacket.ExtSerialDataStr e)
         {
             waypointRequested = true;
         }
@@ -851,12 +851,12 @@ namespace mirivel
             }
         }
 
-        private void HandleShowConnected()
+        private void HandleCommandBundleReceived()
         {
             IsAppReady = true;
         }
 
-        private void HandleCancelledResult(bool e)
+        private void HandleMarkPosMessageCreateResult(bool e)
         {
             if (e)
             {
@@ -866,42 +866,42 @@ namespace mirivel
             AddEvent(StringResources.GetString(15149), StringResources.GetString(15217), true);
         }
 
-        private void HandleStopped()
+        private void HandleSetCurrentOperatorOK()
         {
             AddEvent(StringResources.GetString(15210), StringResources.GetString(15283), false);
         }
 
-        private void HandleResumed()
+        private void HandleClearCurrentOperatorOK()
         {
             AddEvent(StringResources.GetString(15279), StringResources.GetString(15350), false);
         }
 
-        private void HandleSent()
+        private void HandleMessageDismissed()
         {
             AddEvent(StringResources.GetString(15330), StringResources.GetString(14901), false);
         }
 
-        private void HandleOpened()
+        private void HandleMessageResponded()
         {
             AddEvent(StringResources.GetString(14886), StringResources.GetString(14916), false);
         }
 
-        private void HandleDisconnected()
+        private void HandleAssetLocationMessageCreated()
         {
             AddEvent(StringResources.GetString(14965), StringResources.GetString(14955), false);
         }
 
-        private void HandleDequeued()
+        private void HandleFlightManifestMessageCreated()
         {
             AddEvent(StringResources.GetString(14982), StringResources.GetString(15032), false);
         }
 
-        private void HandleSucceeded()
+        private void HandleNewMessageCreated()
         {
             AddEvent(StringResources.GetString(15022), StringResources.GetString(15040), false);
         }
 
-        private void HandleCurrentOperatorCleared()
+        private void HandleCurrentOperatorNotSet()
         {
             CurrentOperator = null;
             operatorRequested = true;
@@ -927,7 +927,7 @@ namespace mirivel
             }
         }
 
-        private void HandleCompletedResult(bool e)
+        private void HandleFFOKResult(bool e)
         {
             if (e)
             {
@@ -937,7 +937,7 @@ namespace mirivel
             AddEvent(StringResources.GetString(14655), StringResources.GetString(14687), true);
         }
 
-        private void HandleProgressResult(bool e)
+        private void HandleImOKResult(bool e)
         {
             if (e)
             {
@@ -955,7 +955,7 @@ namespace mirivel
             Device.BeginInvokeOnMainThread(() => Navigation.PushModalAsync(new MarkPositionPage(e)));
         }
 
-        private void HandleErrorResult(bool e)
+        private void HandleMarkPosResult(bool e)
         {
             if (e)
             {
@@ -965,7 +965,7 @@ namespace mirivel
             AddEvent(StringResources.GetString(14797), StringResources.GetString(14829), true);
         }
 
-        private void HandleDataSentResult(bool e)
+        private void HandleEmergencyResult(bool e)
         {
             if (e)
             {
@@ -1126,7 +1126,7 @@ namespace mirivel
         /// Otherwise the stale template is dropped first, so no page uses it while the new one is
         /// pending.
         /// </summary>
-        private void HandleWeightAndBalanceUpdate(BluetoothMessageClasses.WeightAndBalanceHashes e)
+        private void HandleWeightAndBalanceHashesReceived(BluetoothMessageClasses.WeightAndBalanceHashes e)
         {
             weightHashesReceived = true;
             if (ActivePage.manifestItem != null && ActivePage.manifestItem.Hash == e.MainHash)
@@ -1213,7 +1213,7 @@ namespace mirivel
             CurrentLocationCode = e.Location.Dest;
         }
 
-        private void HandleAllMessageCounts(AllMessageCounts e)
+        private void HandleMessageCountsReceived(AllMessageCounts e)
         {
             if (e.NewMessageCount > 0)
                 HasNewMessages = true;
@@ -1278,7 +1278,7 @@ namespace mirivel
             }
         }
 
-        private void HandleDeviceInfoRemoved()
+        private void HandleTrackerNotReady()
         {
             deviceInfoRemovedTime = DateTime.Now;
             deviceInfoRegistered = false;

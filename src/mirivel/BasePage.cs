@@ -161,7 +161,7 @@ namespace mirivel
 			// The handlers are added here and no removal is shown, so each constructed page stays
 			// subscribed to both events.
 			App.ProgressChanged += App_ProgressChanged;
-			EventHub.AfterWrite += EventHub_AfterWrite;
+			EventHub.FrontPanelStatusReceived += EventHub_AfterWrite;
 		}
 
 

@@ -291,7 +291,7 @@ namespace mirivel
 			this.clearResponseButton.Clicked += new EventHandler(this.OnClearResponseClicked);
 			this.saveCredentialsButton.Clicked += new EventHandler(this.OnSaveCredentialsClicked);
 			this.clearCredentialsButton.Clicked += new EventHandler(this.OnClearCredentialsClicked);
-			EventHub.ResponseCompleted += new EventHub.ResponseEventHandler(this.OnResponseCompleted);
+			EventHub.RawCommandResponseReceived += new EventHub.CommandHandler(this.OnResponseCompleted);
 			this.sendButton.Clicked += new EventHandler(this.OnSendClicked);
 			try
 			{

@@ -138,8 +138,8 @@ namespace mirivel
 			Content = sl_body;
 			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (5730)); ;
 			sliderLevel.ValueChanged += OnSliderValueChanged;
-			EventHub.Validated2 += OnDimmerValidated;
-			EventHub.Updated2 += OnUpdated;
+			EventHub.DimmerStatusReceived += OnDimmerValidated;
+			EventHub.SetDimmerStatusResult += OnUpdated;
 
 			labelValue.SetDynamicResource (Label.TextColorProperty, StringResources.GetString (5778));
 			sliderLevel.SetDynamicResource (Slider.MaximumTrackColorProperty, StringResources.GetString (5764));

@@ -261,47 +261,47 @@ namespace mirivel
 
 			if (mode == SelectionMode.Fleet)
 			{
-				EventHub.Opened += new EventHub.LongHandler (OnFleetHashReceived);
-				EventHub.Connected += new EventHub.ConnectedHandler (OnFleetAssetsReceived);
-				EventHub.Renewed += new EventHub.Callback (OnRequestAcknowledged);
-				EventHub.Notified += new EventHub.Callback (OnMessagePageRequested);
-				EventHub.Expired += new EventHub.CloseHandler (OnMessageClosed);
-				EventHub.Started2 += new EventHub.Callback (OnRequestRejected);
-				EventHub.Disconnected2 += new EventHub.Callback (OnDynamicAlertRequested);
-				EventHub.Received += new EventHub.Callback (OnInfoRequested);
+				EventHub.FleetAssetsHashReceived += new EventHub.LongHandler (OnFleetHashReceived);
+				EventHub.FleetAssetsReceived += new EventHub.FleetHandler (OnFleetAssetsReceived);
+				EventHub.QuickFleetLocationLookupFailed += new EventHub.Callback (OnRequestAcknowledged);
+				EventHub.QuickFleetLocationLookupPending += new EventHub.Callback (OnMessagePageRequested);
+				EventHub.QuickFleetLocationLookupOK += new EventHub.MessageIDHandler (OnMessageClosed);
+				EventHub.QuickFleetLocationLookupNoData += new EventHub.Callback (OnRequestRejected);
+				EventHub.AssetLocationMessageCreated += new EventHub.Callback (OnDynamicAlertRequested);
+				EventHub.AssetLocationMessageCreateFailed += new EventHub.Callback (OnInfoRequested);
 			}
 			else if (mode == SelectionMode.Strip)
 			{
-				EventHub.Updated += new EventHub.BasicGPSLatLongHandler (OnBasicGpsReceived);
-				EventHub.Closed2 += new EventHub.ClosedHandler (OnWaypointReceived);
-				EventHub.Saved += new EventHub.IntCallback (OnCountReceived);
-				EventHub.Completed += new EventHub.CompletedHandler (OnHashReceived);
-				EventHub.Loaded += new EventHub.LoadedHandler (OnSingleItemReceived);
-				EventHub.Reset += new EventHub.ResetHandler (OnItemsReceived);
-				EventHub.ErrorCleared += new EventHub.DstHandler (OnFullListReceived);
+				EventHub.BasicGPSCoordsReceived += new EventHub.BasicGPSLatLongHandler (OnBasicGpsReceived);
+				EventHub.CurrentWaypointReceived += new EventHub.ExtSerialDataHandler (OnWaypointReceived);
+				EventHub.StripRegisterCountReceived += new EventHub.IntCallback (OnCountReceived);
+				EventHub.StripRegisterHashReceived += new EventHub.FleetAssetHashHandler (OnHashReceived);
+				EventHub.StripRegisterReceived += new EventHub.StripDetailHandler (OnSingleItemReceived);
+				EventHub.MultipleStripRegisterReceived += new EventHub.StripDetailListHandler (OnItemsReceived);
+				EventHub.StripRegisterFullReceived += new EventHub.DstHandler (OnFullListReceived);
 			}
 			else if (mode == SelectionMode.Operator)
 			{
-				EventHub.Cancelled += new EventHub.CancelledHandler (OnOperatorChanged);
-				EventHub.Failed2 += new EventHub.Callback (OnOperatorFailed);
-				EventHub.Resumed2 += new EventHub.Callback (OnOperatorResumed);
-				EventHub.Cancelled2 += new EventHub.Callback (OnOperatorCancelled);
-				EventHub.Stopped2 += new EventHub.Callback (OnOperatorStopped);
-				EventHub.Paused2 += new EventHub.Callback (OnOperatorPaused);
+				EventHub.CurrentOperatorReceived += new EventHub.OperatorHandler (OnOperatorChanged);
+				EventHub.CurrentOperatorNotSet += new EventHub.Callback (OnOperatorFailed);
+				EventHub.ClearCurrentOperatorOK += new EventHub.Callback (OnOperatorResumed);
+				EventHub.ClearCurrentOperatorFailed += new EventHub.Callback (OnOperatorCancelled);
+				EventHub.SetCurrentOperatorOK += new EventHub.Callback (OnOperatorStopped);
+				EventHub.SetCurrentOperatorFailed += new EventHub.Callback (OnOperatorPaused);
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				EventHub.Resumed3 += new EventHub.DataHandler (OnSingleItemReceived);
-				EventHub.Loaded3 += new EventHub.IntCallback (OnCountReceived);
-				EventHub.Flushed3 += new EventHub.ItemHandler (OnHashReceived);
-				EventHub.Loaded2 += new EventHub.Callback (OnMessagePageRequested);
-				EventHub.Resized += new EventHub.Callback (OnRequestAcknowledged);
-				EventHub.Moved += new EventHub.Callback (OnRequestRejected);
-				EventHub.Flushed2 += new EventHub.CloseHandler (OnMessageClosed);
-				EventHub.Reset3 += new EventHub.MetarStListHandler (OnItemsReceived);
-				EventHub.Renamed += new EventHub.Callback (OnDynamicAlertRequested);
-				EventHub.Reset2 += new EventHub.Callback (OnInfoRequested);
-				EventHub.TimeoutOccurred += new EventHub.MetarSlCallback (OnFullListReceived);
+				EventHub.SingleMetarStationReceived += new EventHub.MetarStationHandler (OnSingleItemReceived);
+				EventHub.MetarStationsCountReceived += new EventHub.IntCallback (OnCountReceived);
+				EventHub.MetarStationsHashReceived += new EventHub.MetarSlCallback (OnHashReceived);
+				EventHub.QuickMetarLookupPending += new EventHub.Callback (OnMessagePageRequested);
+				EventHub.QuickMetarLookupFailed += new EventHub.Callback (OnRequestAcknowledged);
+				EventHub.QuickMetarLookupNoData += new EventHub.Callback (OnRequestRejected);
+				EventHub.QuickMetarLookupOK += new EventHub.MessageIDHandler (OnMessageClosed);
+				EventHub.MultipleMetarStationsReceived += new EventHub.MetarStationListHandler (OnItemsReceived);
+				EventHub.MetarLookupMessageCreated += new EventHub.Callback (OnDynamicAlertRequested);
+				EventHub.MetarMessageCreateFailed += new EventHub.Callback (OnInfoRequested);
+				EventHub.MetarStationsFullReceived += new EventHub.MetarSlCallback (OnFullListReceived);
 			}
 
 			// Strip and Metar bind to the capped displayedItems. Fleet and Operator bind to the
