@@ -304,26 +304,26 @@ class MenuPage : BasePage
 			{
 				// Pages are cached in App fields, so choosing the row again reuses the same
 				// instance and keeps its state.
-				if (App.Weights == null)
-					App.Weights = new OverviewPage ();
+				if (App.OverviewPage == null)
+					App.OverviewPage = new OverviewPage ();
 
-				App.Navigation.PushAsync (App.Weights,true);
+				App.Navigation.PushAsync (App.OverviewPage,true);
 			}
 		}
 
 		if ((LVSettings.SelectedItem as ListViewItems).Title.StartsWith("Alert"))
 		{
-			if (App.Reports == null)
-				App.Reports = new BeaconPage();
+			if (App.BeaconPage == null)
+				App.BeaconPage = new BeaconPage();
 
-			App.Navigation.PushAsync (App.Reports,true);
+			App.Navigation.PushAsync (App.BeaconPage,true);
 		}
 		else if ((LVSettings.SelectedItem as ListViewItems).Title.StartsWith("Appearance"))
 		{
-			if (App.Maintenance == null)
-				App.Maintenance = new DimmerPage();
+			if (App.DimmerPage == null)
+				App.DimmerPage = new DimmerPage();
 
-			App.Navigation.PushAsync (App.Maintenance,true);
+			App.Navigation.PushAsync (App.DimmerPage,true);
 		}
 		else if ((LVSettings.SelectedItem as ListViewItems).Title.StartsWith("Manual Trip Setting"))
 		{
@@ -335,18 +335,18 @@ class MenuPage : BasePage
 			}
 			else
 			{
-				if (App.Config == null)
-					App.Config = new AlertsPage ();
+				if (App.AlertsPage == null)
+					App.AlertsPage = new AlertsPage ();
 
-				App.Navigation.PushAsync (App.Config,true);
+				App.Navigation.PushAsync (App.AlertsPage,true);
 			}
 		}
 		else if ((LVSettings.SelectedItem as ListViewItems).Title.StartsWith("FieldForce Info"))
 		{
-			if (App.Fleet == null)
-				App.Fleet = new ConnectCommandPage ();
+			if (App.ConnectCommandPage == null)
+				App.ConnectCommandPage = new ConnectCommandPage ();
 
-			App.Navigation.PushAsync (App.Fleet,true);
+			App.Navigation.PushAsync (App.ConnectCommandPage,true);
 		}
 		else if ((LVSettings.SelectedItem as ListViewItems).Title.StartsWith("Stealth Mode"))		// no longer used
 		{

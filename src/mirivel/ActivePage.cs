@@ -99,7 +99,7 @@ namespace mirivel
 					Device.BeginInvokeOnMainThread(() =>
 					{
 						App.TrackerPage?.ShowForms();
-						App.SecondaryTrackerPage?.ShowForms();
+						App.GeneralFormsPage?.ShowForms();
 					});
 				}
 			});

@@ -69,22 +69,22 @@ namespace mirivel
 
         internal static DeviceController.BluetoothDeviceInfo SelectedDevice = null;
 
-        internal static MessagePage Registration = null;
-        internal static MainMenuPage SyncState = null;
-        internal static SelectionPage OperatorsPrimary = null;
-        internal static SelectionPage OperatorsSecondary = null;
-        internal static SelectionPage OperatorsTertiary = null;
-        internal static SelectionPage OperatorsQuaternary = null;
+        internal static MessagePage MessagePage = null;
+        internal static MainMenuPage MainMenuPage = null;
+        internal static SelectionPage FleetSelectionPage = null;
+        internal static SelectionPage MetarSelectionPage = null;
+        internal static SelectionPage StripSelectionPage = null;
+        internal static SelectionPage OperatorSelectionPage = null;
         internal static ActivePage TrackerPage = null;
-        internal static ActivePage SecondaryTrackerPage = null;
-        internal static ArchivePage Session = null;
-        internal static ArchivePage SessionBackup = null;
-        internal static DimmerPage Maintenance = null;
-        internal static OverviewPage Weights = null;
-        internal static AlertsPage Config = null;
-        internal static ConnectCommandPage Fleet = null;
-        internal static BeaconPage Reports = null;
-        internal static MessagesPage myMyMessagesPage = null;
+        internal static ActivePage GeneralFormsPage = null;
+        internal static ArchivePage FormsOutboxPage = null;
+        internal static ArchivePage FormsArchivePage = null;
+        internal static DimmerPage DimmerPage = null;
+        internal static OverviewPage OverviewPage = null;
+        internal static AlertsPage AlertsPage = null;
+        internal static ConnectCommandPage ConnectCommandPage = null;
+        internal static BeaconPage BeaconPage = null;
+        internal static MessagesPage InboxPage = null;
         internal static MessagesPage ManualFollowingPage = null;
         internal static MessagesPage ArchivedMessagesPage = null;
         internal static SatVoiceCallPage SatVoiceCallPage = null;

@@ -61,16 +61,16 @@ namespace mirivel
 						{
 							App.TrackerPage.OnBackButtonPressed();
 						}
-						else if ((App.SecondaryTrackerPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.SecondaryTrackerPage))
+						else if ((App.GeneralFormsPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.GeneralFormsPage))
 						{
-							App.SecondaryTrackerPage.OnBackButtonPressed();
+							App.GeneralFormsPage.OnBackButtonPressed();
 						}
 						// The settings page is created once and reused on later taps.
-						if (App.Weights == null)
+						if (App.OverviewPage == null)
 						{
-							App.Weights = new OverviewPage();
+							App.OverviewPage = new OverviewPage();
 						}
-						App.Navigation.PushAsync(App.Weights, true);
+						App.Navigation.PushAsync(App.OverviewPage, true);
 					}
 				}
 				catch { }
@@ -86,16 +86,16 @@ namespace mirivel
 					{
 						App.TrackerPage.OnBackButtonPressed();
 					}
-					else if ((App.SecondaryTrackerPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.SecondaryTrackerPage))
+					else if ((App.GeneralFormsPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.GeneralFormsPage))
 					{
-						App.SecondaryTrackerPage.OnBackButtonPressed();
+						App.GeneralFormsPage.OnBackButtonPressed();
 					}
 					// The inbox page is created once and reused.
-					if (App.myMyMessagesPage == null)
+					if (App.InboxPage == null)
 					{
-						App.myMyMessagesPage = new MessagesPage(MessagesPage.MessageBoxMode.Inbox);
+						App.InboxPage = new MessagesPage(MessagesPage.MessageBoxMode.Inbox);
 					}
-					App.Navigation.PushAsync(App.myMyMessagesPage, true);
+					App.Navigation.PushAsync(App.InboxPage, true);
 				}
 				catch { }
 			};
@@ -114,10 +114,10 @@ namespace mirivel
 						App.TrackerPage.neverNavBack = true;
 						App.TrackerPage.OnBackButtonPressed();
 					}
-					else if ((App.SecondaryTrackerPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.SecondaryTrackerPage))
+					else if ((App.GeneralFormsPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.GeneralFormsPage))
 					{
-						App.SecondaryTrackerPage.neverNavBack = true;
-						App.SecondaryTrackerPage.OnBackButtonPressed();
+						App.GeneralFormsPage.neverNavBack = true;
+						App.GeneralFormsPage.OnBackButtonPressed();
 					}
 					else
 					{
@@ -136,22 +136,22 @@ namespace mirivel
 					// The message page is reused, so needsRefresh is set on every tap. When a
 					// tracker page is on top, only its back handling runs and the message page is
 					// not pushed on this tap.
-					if (App.Registration == null)
+					if (App.MessagePage == null)
 					{
-						App.Registration = new MessagePage();
+						App.MessagePage = new MessagePage();
 					}
-					App.Registration.needsRefresh = true;
+					App.MessagePage.needsRefresh = true;
 					if ((App.TrackerPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.TrackerPage))
 					{
 						App.TrackerPage.OnBackButtonPressed();
 					}
-					else if ((App.SecondaryTrackerPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.SecondaryTrackerPage))
+					else if ((App.GeneralFormsPage != null) && (App.Navigation.NavigationStack[App.Navigation.NavigationStack.Count - 1] == App.GeneralFormsPage))
 					{
-						App.SecondaryTrackerPage.OnBackButtonPressed();
+						App.GeneralFormsPage.OnBackButtonPressed();
 					}
 					else
 					{
-						App.Navigation.PushAsync(App.Registration, true);
+						App.Navigation.PushAsync(App.MessagePage, true);
 					}
 				}
 				catch { }

@@ -74,43 +74,43 @@ namespace mirivel
 				string title = ((ListViewItems)(listview_Home.SelectedItem)).Title;
 				if (title.StartsWith("Forms and Messages"))
 				{
-					if (App.SyncState == null)
+					if (App.MainMenuPage == null)
 					{
-						App.SyncState = new MainMenuPage();
+						App.MainMenuPage = new MainMenuPage();
 					}
-					App.Navigation.PushAsync(App.SyncState, true);
+					App.Navigation.PushAsync(App.MainMenuPage, true);
 				}
 				else if (title.StartsWith("Fleet"))
 				{
-					if (App.OperatorsPrimary == null)
+					if (App.FleetSelectionPage == null)
 					{
-						App.OperatorsPrimary = new SelectionPage(SelectionPage.SelectionMode.Fleet);
+						App.FleetSelectionPage = new SelectionPage(SelectionPage.SelectionMode.Fleet);
 					}
-					App.Navigation.PushAsync(App.OperatorsPrimary, true);
+					App.Navigation.PushAsync(App.FleetSelectionPage, true);
 				}
 				else if (title.StartsWith("METAR"))
 				{
-					if (App.OperatorsSecondary == null)
+					if (App.MetarSelectionPage == null)
 					{
-						App.OperatorsSecondary = new SelectionPage(SelectionPage.SelectionMode.Metar);
+						App.MetarSelectionPage = new SelectionPage(SelectionPage.SelectionMode.Metar);
 					}
-					App.Navigation.PushAsync(App.OperatorsSecondary, true);
+					App.Navigation.PushAsync(App.MetarSelectionPage, true);
 				}
 				else if (title.StartsWith("Strip Register"))
 				{
-					if (App.OperatorsTertiary == null)
+					if (App.StripSelectionPage == null)
 					{
-						App.OperatorsTertiary = new SelectionPage(SelectionPage.SelectionMode.Strip);
+						App.StripSelectionPage = new SelectionPage(SelectionPage.SelectionMode.Strip);
 					}
-					App.Navigation.PushAsync(App.OperatorsTertiary, true);
+					App.Navigation.PushAsync(App.StripSelectionPage, true);
 				}
 				else if (title.StartsWith("Operators"))
 				{
-					if (App.OperatorsQuaternary == null)
+					if (App.OperatorSelectionPage == null)
 					{
-						App.OperatorsQuaternary = new SelectionPage(SelectionPage.SelectionMode.Operator);
+						App.OperatorSelectionPage = new SelectionPage(SelectionPage.SelectionMode.Operator);
 					}
-					App.Navigation.PushAsync(App.OperatorsQuaternary, true);
+					App.Navigation.PushAsync(App.OperatorSelectionPage, true);
 				}
 				else if (title.StartsWith("Satellite Voice Call"))
 				{

@@ -359,11 +359,11 @@ namespace mirivel
 				}
 				else if (((ListViewItems)(listview_Menu.SelectedItem)).Title.StartsWith("General / Trip Info"))
 				{
-					if (App.SecondaryTrackerPage == null)
+					if (App.GeneralFormsPage == null)
 					{
-						App.SecondaryTrackerPage = new ActivePage(ActivePage.FormType.General);
+						App.GeneralFormsPage = new ActivePage(ActivePage.FormType.General);
 					}
-					App.Navigation.PushAsync(App.SecondaryTrackerPage, true);
+					App.Navigation.PushAsync(App.GeneralFormsPage, true);
 				}
 				else if (((ListViewItems)(listview_Menu.SelectedItem)).Title.StartsWith("Manual Flight Following"))
 				{
@@ -379,19 +379,19 @@ namespace mirivel
 				}
 				else if (((ListViewItems)(listview_Menu.SelectedItem)).Title.StartsWith("Archived Messages"))
 				{
-					if (App.SessionBackup == null)
+					if (App.FormsArchivePage == null)
 					{
-						App.SessionBackup = new ArchivePage(ArchivePage.FormType.GeneralArchive);
+						App.FormsArchivePage = new ArchivePage(ArchivePage.FormType.GeneralArchive);
 					}
-					App.Navigation.PushAsync(App.SessionBackup, true);
+					App.Navigation.PushAsync(App.FormsArchivePage, true);
 				}
 				else if (((ListViewItems)(listview_Menu.SelectedItem)).Title.StartsWith("Message Outbox"))
 				{
-					if (App.Session == null)
+					if (App.FormsOutboxPage == null)
 					{
-						App.Session = new ArchivePage(ArchivePage.FormType.GeneralOutbox);
+						App.FormsOutboxPage = new ArchivePage(ArchivePage.FormType.GeneralOutbox);
 					}
-					App.Navigation.PushAsync(App.Session, true);
+					App.Navigation.PushAsync(App.FormsOutboxPage, true);
 				}
 				else if (((ListViewItems)(listview_Menu.SelectedItem)).Title.StartsWith("New Messages"))
 				{

@@ -1063,13 +1063,13 @@ namespace mirivel
 			{
 			}
 
-			// The inbox page is created once and reused through App.myMyMessagesPage.
-			if (App.myMyMessagesPage == null)
+			// The inbox page is created once and reused through App.InboxPage.
+			if (App.InboxPage == null)
 			{
-				App.myMyMessagesPage = new MessagesPage (MessagesPage.MessageBoxMode.Inbox);
+				App.InboxPage = new MessagesPage (MessagesPage.MessageBoxMode.Inbox);
 			}
 
-			_ = App.Navigation.PushAsync (App.myMyMessagesPage, true);
+			_ = App.Navigation.PushAsync (App.InboxPage, true);
 		}
 
 		async void PopModalAndConfirm ()
