@@ -35,7 +35,7 @@ namespace mirivel
 		/// <summary>
 		/// GPX route handed over by the flight planning app, shown on the tracker forms.
 		/// </summary>
-		internal static string azn;
+		internal static string GpxRoute;
 
 		internal bool neverNavBack;
 
@@ -50,9 +50,9 @@ namespace mirivel
 		/// <summary>
 		/// Drops a route that could not be shown.
 		/// </summary>
-		internal static void azx()
+		internal static void ClearGpxRoute()
 		{
-			azn = null;
+			GpxRoute = null;
 		}
 
 		public ActivePage(FormType type)
@@ -118,7 +118,7 @@ namespace mirivel
 
 		void ShowForms()
 		{
-			lblRoute.Text = (formType == FormType.Tracker && !string.IsNullOrEmpty(azn)) ? "Route received" : "";
+			lblRoute.Text = (formType == FormType.Tracker && !string.IsNullOrEmpty(GpxRoute)) ? "Route received" : "";
 			lblRoute.IsVisible = lblRoute.Text != "";
 			if (currentForm != null)
 				return;

@@ -192,7 +192,7 @@ namespace mirivel
             EventHub.FrontPanelStatusReceived += new EventHub.FrontPanelStatusHandler(HandleFrontPanelStatusReceived);
 
             MessagingCenter.Subscribe<DeviceController.IConnection, BTState>(this, StringResources.GetString(14310), HandleWifiBTStateChanged);
-            MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringResources.GetString(13845), HandleLosDeviceComm);
+            MessagingCenter.Subscribe<DeviceController.IConnection, DateTime>(this, StringResources.GetString(13845), HandleDeviceCommunication);
             // The connection flag is edge-triggered through IsPendingAction. Restored fires only
             // on a false-to-true change and Lost only on true-to-false, so repeated true or false
             // messages raise nothing. The flag changes only after the event is raised, so an
@@ -417,8 +417,8 @@ namespace mirivel
             {
             }
 
-            Task.Run(() => RunOnMainThreadRefresh());
-            Task.Run(() => RunOnMainThreadUpdate());
+            Task.Run(() => RefreshLastKnownLocation());
+            Task.Run(() => RequestCurrentLocation());
 
             TemplateUploader.PruneOldMessages();
             TemplateUploader.Start2();
@@ -1188,7 +1188,7 @@ namespace mirivel
             }
         }
 
-        private void HandleLosDeviceComm(DeviceController.IConnection p, DateTime dateTime)
+        private void HandleDeviceCommunication(DeviceController.IConnection p, DateTime dateTime)
         {
             LastCommunicatedWithDevice = dateTime;
         }
@@ -1783,12 +1783,12 @@ namespace mirivel
         /// <summary>
         /// Stores the GPX data first, then asks the subscriber whether it can accept the plan. With
         /// no subscriber, the Invoke throws and the data is refused. The current operator is
-        /// restored from cache if needed, the tracker page is created once and reused, and azx runs
+        /// restored from cache if needed, the tracker page is created once and reused, and ClearGpxRoute runs
         /// if navigation fails.
         /// </summary>
         public static bool ReceiveAvPlanGPX(string GPXData)
         {
-            ActivePage.azn = GPXData;
+            ActivePage.GpxRoute = GPXData;
 
             bool isReady = false;
             try
@@ -1834,7 +1834,7 @@ namespace mirivel
             }
             catch
             {
-                ActivePage.azx();
+                ActivePage.ClearGpxRoute();
             }
             return true;
         }
@@ -1843,7 +1843,7 @@ namespace mirivel
         /// Geolocation calls are made on the main thread, and every failure, including missing
         /// permission, is ignored. LastKnownLocation is only overwritten by a non-null fix.
         /// </summary>
-        internal static void RunOnMainThreadRefresh()
+        internal static void RefreshLastKnownLocation()
         {
             Device.BeginInvokeOnMainThread(async () =>
             {
@@ -1870,14 +1870,14 @@ namespace mirivel
             });
         }
 
-        internal static void RunOnMainThreadUpdate()
+        internal static void RequestCurrentLocation()
         {
             Device.BeginInvokeOnMainThread(async () =>
             {
                 try
                 {
                     // Uses medium accuracy for a single fix. Its result, if any, replaces the
-                    // last-known location obtained by RunOnMainThreadRefresh.
+                    // last-known location obtained by RefreshLastKnownLocation.
                     locationRequest = new Xamarin.Essentials.GeolocationRequest(Xamarin.Essentials.GeolocationAccuracy.Medium);
                     currentLocation = await Xamarin.Essentials.Geolocation.GetLocationAsync(locationRequest);
                     if (currentLocation != null)
