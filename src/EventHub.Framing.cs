@@ -271,43 +271,43 @@ internal partial class EventHub
         switch (type)
         {
             case MessageType.ReqNewMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)28));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqNewMessage));
                 break;
             case MessageType.ReqArchiveMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)29));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqArchiveMessage));
                 break;
             case MessageType.ReqOutBoxMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)36));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqOutBoxMessage));
                 break;
             case MessageType.DeleteMsg:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)55));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.DeleteMsg));
                 break;
             case MessageType.SetAckMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)59));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.SetAckMessage));
                 break;
             case MessageType.DismissMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)63));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.DismissMessage));
                 break;
             case MessageType.SetDimmerStatus:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)136));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.SetDimmerStatus));
                 break;
             case MessageType.ReqThreadMessageIDs:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)78));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqThreadMessageIDs));
                 break;
             case MessageType.ReqThreadMessage:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)80));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqThreadMessage));
                 break;
             case MessageType.ReqThreadMessageIDsArchive:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)82));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqThreadMessageIDsArchive));
                 break;
             case MessageType.ReqThreadMessageArchive:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)84));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqThreadMessageArchive));
                 break;
             case MessageType.ReqFleetLocStruct:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)86));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqFleetLocStruct));
                 break;
             case MessageType.ReqFleetLocStructArchive:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)88));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqFleetLocStructArchive));
                 break;
             case MessageType.ThreadMessageIDs:
             case MessageType.ThreadMessage:
@@ -336,10 +336,10 @@ internal partial class EventHub
         switch (type)
         {
             case MessageType.SetCurrentOperator:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)96));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.SetCurrentOperator));
                 break;
             case MessageType.ReqCompleteSingleFlightChecklist:
-                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)148));
+                BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)MessageType.ReqCompleteSingleFlightChecklist));
                 break;
             default:
                 BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes((UInt16)type));
@@ -363,7 +363,7 @@ internal partial class EventHub
         BTPacket1 = ConcatBytes(BTPacket1, BitConverter.GetBytes(data));
         return AppendCrc16(ref BTPacket1);
     }
-    private byte[] EncodeTwoIntMessage2(MessageType type, int data1, int data2)
+    private byte[] EncodeIntPairMessage(MessageType type, int data1, int data2)
     {
         byte[] BTPacket1 = new byte[3]
         {

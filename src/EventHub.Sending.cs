@@ -296,7 +296,7 @@ internal partial class EventHub
 
 	private byte[] EncodeTwoIntMessage(MessageType messageType, int arg1, int arg2)
 	{
-		return EncodeTwoIntMessage2(messageType, arg1, arg2);
+		return EncodeIntPairMessage(messageType, arg1, arg2);
 	}
 
 	private byte[] EncodeQuickFleetLookup(MessageType messageType, int id)
@@ -314,13 +314,10 @@ internal partial class EventHub
 		return EncodeUIntMessage(messageType, messageID);
 	}
 
-	/// <summary>
-	/// The cast to object selects the object overload of TrySerializeToXml.
-	/// </summary>
 	private byte[] EncodeSerialData(MessageType messageType, ExtSerialDataStr extSerialData)
 	{
 		string dataStr = "";
-		TrySerializeToXml((object)extSerialData, out dataStr);
+		TrySerializeToXml(extSerialData, out dataStr);
 
 		return EncodeStringMessage(messageType, dataStr);
 	}
@@ -385,7 +382,7 @@ internal partial class EventHub
 	internal byte[] EncodeNewMessage(MessageStr message)
 	{
 		string dataStr = "";
-		TrySerializeToXml((object)message, out dataStr);
+		TrySerializeToXml(message, out dataStr);
 
 		return EncodeStringMessage(MessageType.NewMessage, dataStr);
 	}
