@@ -45,10 +45,8 @@ class DmsAngle {
 	
 	public double ToDecimalDegrees() {
 		
-		var subSign = Math.Abs(degrees);
-			
 		// Builds the magnitude first; 12°30'0" gives 12 + 0.5 = 12.5.
-		var result = subSign + minutes / 60d + (double)(seconds / 3600d);
+		var result = Math.Abs(degrees) + minutes / 60d + seconds / 3600d;
 		
 		return negative ? -result : result;
 	}

@@ -14,8 +14,8 @@ static class GzipBase64Codec {
 		MemoryStream outStream = new MemoryStream();
 		// leaveOpen is true so the memory stream survives disposal; disposing the GZip stream
 		// first flushes the final compressed block.
-		using (GZipStream scompressionStream = new GZipStream(outStream, CompressionMode.Compress, true)) {
-			scompressionStream.Write(inputBytes, 0, inputBytes.Length);
+		using (GZipStream compressionStream = new GZipStream(outStream, CompressionMode.Compress, true)) {
+			compressionStream.Write(inputBytes, 0, inputBytes.Length);
 		}
 		outStream.Position = 0;
 		byte[] zipBytes = new byte[outStream.Length];
@@ -25,8 +25,7 @@ static class GzipBase64Codec {
 		// Prefix holds the UTF-8 byte count, not the character count, in the platform's native
 		// byte order.
 		Buffer.BlockCopy(BitConverter.GetBytes(inputBytes.Length), 0, result, 0, 4);
-		var strResult = Convert.ToBase64String(result);
-		return strResult;
+		return Convert.ToBase64String(result);
 	}
 
 
@@ -38,11 +37,10 @@ static class GzipBase64Codec {
 			outputStream.Write(zipBytes, 4, zipBytes.Length - 4);
 			var outputBytes = new byte[inputBytesCount];
 			outputStream.Position = 0;
-			using (var scompressionStream = new GZipStream(outputStream, CompressionMode.Decompress)) {
-				scompressionStream.ReadExactly(outputBytes, 0, outputBytes.Length);
+			using (var decompressionStream = new GZipStream(outputStream, CompressionMode.Decompress)) {
+				decompressionStream.ReadExactly(outputBytes, 0, outputBytes.Length);
 			}
-			var strResult = Encoding.UTF8.GetString(outputBytes, 0, outputBytes.Length);
-			return strResult;
+			return Encoding.UTF8.GetString(outputBytes, 0, outputBytes.Length);
 		}
 	}
 }

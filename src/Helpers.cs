@@ -74,9 +74,7 @@ internal static class Base64Checks
 			
 			for (int i=0; i<=padding; i++)
 			{
-				// VerifyPage64Char returns true for an invalid character, so true here rejects the
-				// string.
-				if (VerifyPage64Char(base64[i], urlsafe))
+				if (IsInvalidBase64Char(base64[i], urlsafe))
 				{
 					return false;
 				}
@@ -85,7 +83,7 @@ internal static class Base64Checks
 		}
 	}
 	
-	private static bool VerifyPage64Char(char value, bool urlsafe)
+	private static bool IsInvalidBase64Char(char value, bool urlsafe)
 	{
 		if ((value >= 'A') && (value <= 'Z'))
 			return false;
@@ -104,7 +102,7 @@ internal static class Base64Checks
 }
 internal static class XmlCharSanitizer
 {
-	private static bool IsValidXmlString(int value)
+	private static bool IsValidXmlChar(int value)
 	{
 		if (value == 0x9) // == '\t' == 9   
 			return true;   
@@ -134,7 +132,7 @@ internal static class XmlCharSanitizer
 		char[] content = text.ToCharArray();
 		for (int i = 0; i < content.Length; i++){
 			int value = char.IsSurrogatePair(text, i) ? char.ConvertToUtf32(text, i++) : (int)content[i];
-			if (IsValidXmlString(value)) {
+			if (IsValidXmlChar(value)) {
 				sbOutput.Append(char.ConvertFromUtf32(value));
 			}
 		}

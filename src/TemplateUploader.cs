@@ -31,7 +31,7 @@ static class TemplateUploader
 	private static CreatedMessage	currentBeingUploadedMessage		= null;
 
 
-	internal static void Start2()
+	internal static void Start()
 	{
 		// The guard makes sure the handler is attached and the worker started only once.
 		if ( !WS_inited ) 
@@ -93,9 +93,9 @@ static class TemplateUploader
 								
 									// Arrays have a fixed size, so the history is copied to a
 									// list, extended by one entry and stored back as a new array.
-									List<SubmittedTemplates>	_ss = ActivePage.manifestItem.Template[i].SubmittedHistory.ToList();
-									_ss.Add(newSubmittedFileItem);
-									ActivePage.manifestItem.Template[i].SubmittedHistory = _ss.ToArray();
+									List<SubmittedTemplates>	history = ActivePage.manifestItem.Template[i].SubmittedHistory.ToList();
+									history.Add(newSubmittedFileItem);
+									ActivePage.manifestItem.Template[i].SubmittedHistory = history.ToArray();
 								}
 							}
 

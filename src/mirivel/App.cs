@@ -292,9 +292,6 @@ namespace mirivel
             AddEvent(StringResources.GetString(13873), StringResources.GetString(13856), false);
 
             BTDevInfo.PortableAppVersion = AppVersion;
-            _ = BTDevInfo.ScreenHeight;
-            _ = BTDevInfo.ScreenWidth;
-            _ = BTDevInfo.DPI;
             if (BTDevInfo.Type == null)
             {
                 BTDevInfo.Type = Device.Idiom.ToString();
@@ -421,7 +418,7 @@ namespace mirivel
             Task.Run(() => RequestCurrentLocation());
 
             TemplateUploader.PruneOldMessages();
-            TemplateUploader.Start2();
+            TemplateUploader.Start();
 
             BeaconInterface = DependencyService.Get<IBluetoothPacketProvider>();
             BeaconInterface.AdvertisementPacketReceived += new EventHandler<BLEAdvertisementPacketArgs>(HandleAdvertisementPacketReceived);
