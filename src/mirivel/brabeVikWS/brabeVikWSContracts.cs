@@ -390,6 +390,23 @@ namespace mirivel.brabeVikWS {
             this.SWVersion = SWVersion;
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UploadCompletedTemplateResponse", WrapperNamespace="http://www.mirivel.com/Device", IsWrapped=true)]
+    public class UploadCompletedTemplateResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.mirivel.com/Device", Order=0)]
+        public UploadGeneralTemplateResult UploadCompletedTemplateResult;
+        
+        public UploadCompletedTemplateResponse() {
+        }
+        
+        public UploadCompletedTemplateResponse(UploadGeneralTemplateResult UploadCompletedTemplateResult) {
+            this.UploadCompletedTemplateResult = UploadCompletedTemplateResult;
+        }
+    }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
