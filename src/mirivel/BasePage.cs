@@ -20,7 +20,7 @@ namespace mirivel
 		/// Set while a status update is queued for the main thread, so progress events that arrive
 		/// before it runs are dropped rather than stacked.
 		/// </summary>
-		private bool Mess_Updating;
+		private bool isStatusUpdateQueued;
 		private string CurrBTImage = "";
 		private bool BTImageLoaded;
 
@@ -161,13 +161,13 @@ namespace mirivel
 			// The handlers are added here and no removal is shown, so each constructed page stays
 			// subscribed to both events.
 			App.ProgressChanged += App_ProgressChanged;
-			EventHub.FrontPanelStatusReceived += EventHub_AfterWrite;
+			EventHub.FrontPanelStatusReceived += EventHub_FrontPanelStatusReceived;
 		}
 
 
-		void EventHub_AfterWrite(FrontPanelStatus frontPanelStatus)
+		void EventHub_FrontPanelStatusReceived(FrontPanelStatus frontPanelStatus)
 		{
-			// The write event may arrive off the UI thread. The icon is fully opaque only for On;
+			// The front panel status may arrive off the UI thread. The icon is fully opaque only for On;
 			// Off, Radius and any other state dim it to 0.1.
 			Device.BeginInvokeOnMainThread(() =>
 			{
@@ -191,9 +191,9 @@ namespace mirivel
 			// Pages that are not on screen ignore progress updates.
 			if (PageToFront == false) return;
 
-			if (!Mess_Updating)
+			if (!isStatusUpdateQueued)
 			{
-				Mess_Updating = true;
+				isStatusUpdateQueued = true;
 			}
 			else
 			{
@@ -221,7 +221,7 @@ namespace mirivel
 
 					if (imgBluetoothConn.Opacity != opacity)
 					{
-						imgBluetoothConn.Opacity = (double)opacity;
+						imgBluetoothConn.Opacity = opacity;
 					}
 
 					imgMessageAlert.Opacity = (MessageAlert ? 1.0f : 0.1f);
@@ -231,7 +231,7 @@ namespace mirivel
 				}
 				// The flag is cleared after the try block, so an exception in the update still
 				// lets later events through.
-				Mess_Updating = false;
+				isStatusUpdateQueued = false;
 			});
 			return;
 		}

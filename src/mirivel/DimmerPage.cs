@@ -138,8 +138,8 @@ namespace mirivel
 			Content = sl_body;
 			Content.SetDynamicResource (VisualElement.BackgroundColorProperty, StringResources.GetString (5730)); ;
 			sliderLevel.ValueChanged += OnSliderValueChanged;
-			EventHub.DimmerStatusReceived += OnDimmerValidated;
-			EventHub.SetDimmerStatusResult += OnUpdated;
+			EventHub.DimmerStatusReceived += OnDimmerStatusReceived;
+			EventHub.SetDimmerStatusResult += OnSetDimmerStatusResult;
 
 			labelValue.SetDynamicResource (Label.TextColorProperty, StringResources.GetString (5778));
 			sliderLevel.SetDynamicResource (Slider.MaximumTrackColorProperty, StringResources.GetString (5764));
@@ -189,12 +189,12 @@ namespace mirivel
 			sendTask = null;
 		}
 
-		void OnUpdated (bool value)
+		void OnSetDimmerStatusResult (bool value)
 		{
 			App.Messenger.QueueMessage (EventHub.MessageType.ReqDimmerStatus);
 		}
 
-		void OnDimmerValidated (Dimmer dimmer)
+		void OnDimmerStatusReceived (Dimmer dimmer)
 		{
 			// Dimmer updates arrive off the UI thread, so the controls are changed on the main
 			// thread.

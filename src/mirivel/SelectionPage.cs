@@ -263,12 +263,12 @@ namespace mirivel
 			{
 				EventHub.FleetAssetsHashReceived += new EventHub.LongHandler (OnFleetHashReceived);
 				EventHub.FleetAssetsReceived += new EventHub.FleetHandler (OnFleetAssetsReceived);
-				EventHub.QuickFleetLocationLookupFailed += new EventHub.Callback (OnRequestAcknowledged);
-				EventHub.QuickFleetLocationLookupPending += new EventHub.Callback (OnMessagePageRequested);
-				EventHub.QuickFleetLocationLookupOK += new EventHub.MessageIDHandler (OnMessageClosed);
-				EventHub.QuickFleetLocationLookupNoData += new EventHub.Callback (OnRequestRejected);
-				EventHub.AssetLocationMessageCreated += new EventHub.Callback (OnDynamicAlertRequested);
-				EventHub.AssetLocationMessageCreateFailed += new EventHub.Callback (OnInfoRequested);
+				EventHub.QuickFleetLocationLookupFailed += new EventHub.Callback (OnLookupFailed);
+				EventHub.QuickFleetLocationLookupPending += new EventHub.Callback (OnLookupPending);
+				EventHub.QuickFleetLocationLookupOK += new EventHub.MessageIDHandler (OnLookupOK);
+				EventHub.QuickFleetLocationLookupNoData += new EventHub.Callback (OnLookupNoData);
+				EventHub.AssetLocationMessageCreated += new EventHub.Callback (OnLookupMessageCreated);
+				EventHub.AssetLocationMessageCreateFailed += new EventHub.Callback (OnLookupMessageCreateFailed);
 			}
 			else if (mode == SelectionMode.Strip)
 			{
@@ -282,25 +282,25 @@ namespace mirivel
 			}
 			else if (mode == SelectionMode.Operator)
 			{
-				EventHub.CurrentOperatorReceived += new EventHub.OperatorHandler (OnOperatorChanged);
-				EventHub.CurrentOperatorNotSet += new EventHub.Callback (OnOperatorFailed);
-				EventHub.ClearCurrentOperatorOK += new EventHub.Callback (OnOperatorResumed);
-				EventHub.ClearCurrentOperatorFailed += new EventHub.Callback (OnOperatorCancelled);
-				EventHub.SetCurrentOperatorOK += new EventHub.Callback (OnOperatorStopped);
-				EventHub.SetCurrentOperatorFailed += new EventHub.Callback (OnOperatorPaused);
+				EventHub.CurrentOperatorReceived += new EventHub.OperatorHandler (OnCurrentOperatorReceived);
+				EventHub.CurrentOperatorNotSet += new EventHub.Callback (OnCurrentOperatorNotSet);
+				EventHub.ClearCurrentOperatorOK += new EventHub.Callback (OnClearOperatorOK);
+				EventHub.ClearCurrentOperatorFailed += new EventHub.Callback (OnClearOperatorFailed);
+				EventHub.SetCurrentOperatorOK += new EventHub.Callback (OnSetOperatorOK);
+				EventHub.SetCurrentOperatorFailed += new EventHub.Callback (OnSetOperatorFailed);
 			}
 			else if (mode == SelectionMode.Metar)
 			{
 				EventHub.SingleMetarStationReceived += new EventHub.MetarStationHandler (OnSingleItemReceived);
 				EventHub.MetarStationsCountReceived += new EventHub.IntCallback (OnCountReceived);
 				EventHub.MetarStationsHashReceived += new EventHub.MetarSlCallback (OnHashReceived);
-				EventHub.QuickMetarLookupPending += new EventHub.Callback (OnMessagePageRequested);
-				EventHub.QuickMetarLookupFailed += new EventHub.Callback (OnRequestAcknowledged);
-				EventHub.QuickMetarLookupNoData += new EventHub.Callback (OnRequestRejected);
-				EventHub.QuickMetarLookupOK += new EventHub.MessageIDHandler (OnMessageClosed);
+				EventHub.QuickMetarLookupPending += new EventHub.Callback (OnLookupPending);
+				EventHub.QuickMetarLookupFailed += new EventHub.Callback (OnLookupFailed);
+				EventHub.QuickMetarLookupNoData += new EventHub.Callback (OnLookupNoData);
+				EventHub.QuickMetarLookupOK += new EventHub.MessageIDHandler (OnLookupOK);
 				EventHub.MultipleMetarStationsReceived += new EventHub.MetarStationListHandler (OnItemsReceived);
-				EventHub.MetarLookupMessageCreated += new EventHub.Callback (OnDynamicAlertRequested);
-				EventHub.MetarMessageCreateFailed += new EventHub.Callback (OnInfoRequested);
+				EventHub.MetarLookupMessageCreated += new EventHub.Callback (OnLookupMessageCreated);
+				EventHub.MetarMessageCreateFailed += new EventHub.Callback (OnLookupMessageCreateFailed);
 				EventHub.MetarStationsFullReceived += new EventHub.MetarSlCallback (OnFullListReceived);
 			}
 
@@ -518,46 +518,46 @@ namespace mirivel
 
 		#region Page_Alerts
 
-		void OnInfoRequested ()
+		void OnLookupMessageCreateFailed ()
 		{
-			Device.BeginInvokeOnMainThread (ShowInfoAlert);
+			Device.BeginInvokeOnMainThread (ShowLookupMessageFailedAlert);
 		}
 
-		void OnDynamicAlertRequested ()
+		void OnLookupMessageCreated ()
 		{
-			Device.BeginInvokeOnMainThread (ShowDynamicAlert);
+			Device.BeginInvokeOnMainThread (ShowLookupMessageCreatedAlert);
 		}
 
-		void OnOperatorPaused ()
+		void OnSetOperatorFailed ()
 		{
-			Device.BeginInvokeOnMainThread (ShowPausedAlert);
+			Device.BeginInvokeOnMainThread (ShowSetOperatorFailedAlert);
 		}
 
-		void OnOperatorStopped ()
+		void OnSetOperatorOK ()
 		{
-			Device.BeginInvokeOnMainThread (ShowFleetAlert);
+			Device.BeginInvokeOnMainThread (ShowOperatorSetAlert);
 		}
 
-		void OnOperatorCancelled ()
+		void OnClearOperatorFailed ()
 		{
-			Device.BeginInvokeOnMainThread (ShowCancelledAlert);
+			Device.BeginInvokeOnMainThread (ShowClearOperatorFailedAlert);
 		}
 
-		void OnOperatorResumed ()
+		void OnClearOperatorOK ()
 		{
-			Device.BeginInvokeOnMainThread (ShowStripAlert);
+			Device.BeginInvokeOnMainThread (ShowOperatorClearedAlert);
 		}
 
-		void OnOperatorChanged (mirivel.WS.OperatorStr e)
+		void OnCurrentOperatorReceived (mirivel.WS.OperatorStr e)
 		{
 		}
 
-		void OnOperatorFailed ()
+		void OnCurrentOperatorNotSet ()
 		{
 			Device.BeginInvokeOnMainThread (ClearDetails);
 		}
 
-		void ShowInfoAlert ()
+		void ShowLookupMessageFailedAlert ()
 		{
 			if (mode == SelectionMode.Fleet)
 			{
@@ -569,7 +569,7 @@ namespace mirivel
 			}
 		}
 
-		void ShowDynamicAlert ()
+		void ShowLookupMessageCreatedAlert ()
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
@@ -585,17 +585,17 @@ namespace mirivel
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		}
 
-		void ShowPausedAlert ()
+		void ShowSetOperatorFailedAlert ()
 		{
 			_ = DisplayAlert (StringResources.GetString (27494), StringResources.GetString (27547), StringResources.GetString (27578));
 		}
 
-		void ShowCancelledAlert ()
+		void ShowClearOperatorFailedAlert ()
 		{
 			_ = DisplayAlert (StringResources.GetString (27557), StringResources.GetString (27588), StringResources.GetString (27643));
 		}
 
-		static void ShowFleetAlert ()
+		static void ShowOperatorSetAlert ()
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
@@ -604,7 +604,7 @@ namespace mirivel
 			AlertDismisser.ScheduleDismiss (alert, 5000);
 		}
 
-		static void ShowStripAlert ()
+		static void ShowOperatorClearedAlert ()
 		{
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> (DependencyFetchTarget.GlobalInstance);
 
@@ -637,38 +637,38 @@ namespace mirivel
 		/// </summary>
 		public static string FormatOperatorName (mirivel.WS.OperatorStr e)
 		{
-			string @do = "";
+			string name = "";
 
 			if (e.LastName != null && e.LastName.Trim () != "")
 			{
-				@do += e.LastName.Trim ();
+				name += e.LastName.Trim ();
 			}
 
 			if (e.FirstName != null && e.FirstName.Trim () != "")
 			{
-				if (@do == "")
+				if (name == "")
 				{
-					@do += e.FirstName.Trim ();
+					name += e.FirstName.Trim ();
 				}
 				else
 				{
-					@do = @do + ", " + e.FirstName.Trim ();
+					name = name + ", " + e.FirstName.Trim ();
 				}
 			}
 
 			if (e.Initials != null && e.Initials.Trim () != "")
 			{
-				if (@do == "")
+				if (name == "")
 				{
-					@do += e.Initials.Trim();
+					name += e.Initials.Trim();
 				}
 				else
 				{
-					@do = @do + " - " + e.Initials;
+					name = name + " - " + e.Initials;
 				}
 			}
 
-			return @do;
+			return name;
 		}
 		#endregion
 
@@ -997,27 +997,27 @@ namespace mirivel
 
 		#region Page_ModalHandlers
 
-		void OnMessagePageRequested ()
+		void OnLookupPending ()
 		{
-			Device.BeginInvokeOnMainThread (PushMessagePage);
+			Device.BeginInvokeOnMainThread (PushWaitPage);
 		}
 
-		void OnRequestAcknowledged ()
+		void OnLookupFailed ()
 		{
 			Device.BeginInvokeOnMainThread (PopModalAndAlert);
 		}
 
-		void OnMessageClosed (int e)
+		void OnLookupOK (int e)
 		{
 			Device.BeginInvokeOnMainThread (PopModalAndShowMessages);
 		}
 
-		void OnRequestRejected ()
+		void OnLookupNoData ()
 		{
 			Device.BeginInvokeOnMainThread (PopModalAndConfirm);
 		}
 
-		async void PushMessagePage ()
+		async void PushWaitPage ()
 		{
 			if (mode == SelectionMode.Fleet)
 			{
@@ -1293,45 +1293,45 @@ namespace mirivel
 		{
 			Device.BeginInvokeOnMainThread (() => allItems.Clear ());
 			
-			foreach (WS.FleetStr @do in e.FleetList)
+			foreach (WS.FleetStr asset in e.FleetList)
 			{
-				ListViewItems id = new ListViewItems (@do.DeviceName, @do.Fleet + " - " + @do.FleetGroup, "", @do, listView.RowHeight);
+				ListViewItems item = new ListViewItems (asset.DeviceName, asset.Fleet + " - " + asset.FleetGroup, "", asset, listView.RowHeight);
 			
 				try
 				{
 					// Each DeviceType picks an icon. Unknown types, and any failure while loading
 					// an icon, fall back to the same default icon.
-					switch ((int)@do.DeviceType)
+					switch ((int)asset.DeviceType)
 					{
 						case 0:
-							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+							item.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
 							break;
 						case 4:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25966));
+							item.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25966));
 							break;
 						case 1:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26013));
+							item.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26013));
 							break;
 						case 3:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25985));
+							item.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (25985));
 							break;
 						case 2:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26036));
+							item.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26036));
 							break;
 						case 255:
-							id.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26041));
+							item.ImageUri = ImageHelper.GetImageSource (StringResources.GetString (26041));
 							break;
 						default:
-							id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+							item.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
 							break;
 					}
 				}
 				catch
 				{
-					id.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
+					item.ImageUri = ImageHelper.GetImageSource ("Icons/600.png");
 				}
 
-				Device.BeginInvokeOnMainThread (() => allItems.Add (id));
+				Device.BeginInvokeOnMainThread (() => allItems.Add (item));
 			}
 
 			// FleetHash is set from the last hash reply, so a later hash reply with the same value
