@@ -27,7 +27,7 @@ class BeaconPage : BasePage
     private static List<App.BeaconDetailsStr> detectedBeacondDetails = new List<App.BeaconDetailsStr>();
     private static object detectedBeacondDetailsLock = new object();
 
-    SegmentedControl starbBar;
+    SegmentedControl tabBar;
 
     bool _sizeChangedHooked;
 
@@ -114,18 +114,18 @@ class BeaconPage : BasePage
 
         if (App.PhoneVersion)
         {
-            starbBar = new SegmentedControl(true, true) { SelectedIndex = 0 };
+            tabBar = new SegmentedControl(true, true) { SelectedIndex = 0 };
         }
         else
         {
-            starbBar = new SegmentedControl(true, false) { SelectedIndex = 0 };
+            tabBar = new SegmentedControl(true, false) { SelectedIndex = 0 };
         }
 
-        var tabB1 = new CustomButton() { Text = "Create", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        starbBar.AddButton(tabB1, brabeVikStyles.Colors.DarkGrey);
+        var createTab = new CustomButton() { Text = "Create", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        tabBar.AddButton(createTab, brabeVikStyles.Colors.DarkGrey);
 
-        var tabB2 = new CustomButton() { Text = "Detected", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        starbBar.AddButton(tabB2, brabeVikStyles.Colors.DarkGrey);
+        var detectedTab = new CustomButton() { Text = "Detected", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        tabBar.AddButton(detectedTab, brabeVikStyles.Colors.DarkGrey);
 
         // The content is built before the handlers are attached, so the initial layout runs
         // without any handler firing.
@@ -138,13 +138,13 @@ class BeaconPage : BasePage
         _btnToggleStatus.Clicked += BtnToggleStatus_Clicked;
         _bluetoothBeaconManagerListView.ItemSelected += ListBluetoothBeacomManager_ItemSelected;
         _btnClearList.Clicked += BtnClearList_Clicked;
-        starbBar.SelectionChanged += StarbBar_subTabChanged;
+        tabBar.SelectionChanged += TabBar_SelectionChanged;
 
-        starbBar.IsEnabled = true;
-        starbBar.SelectedIndex = 0;
+        tabBar.IsEnabled = true;
+        tabBar.SelectedIndex = 0;
     }
 
-    private void StarbBar_subTabChanged(object sender, int subTabNumber)
+    private void TabBar_SelectionChanged(object sender, int subTabNumber)
     {
         switch (subTabNumber)
         {
@@ -383,7 +383,7 @@ class BeaconPage : BasePage
     /// </summary>
     View GetContentView()
     {
-        var isPortLand = App.IsPortraitLayout(this);
+        var isPortrait = App.IsPortraitLayout(this);
 
         // Main Layout
         var Layout = new StackLayout
@@ -392,7 +392,7 @@ class BeaconPage : BasePage
             Padding = 0
         };
 
-        Layout.Children.Add(starbBar);
+        Layout.Children.Add(tabBar);
 
         var barHolderLayout = new StackLayout
         {
@@ -431,12 +431,12 @@ class BeaconPage : BasePage
 
         // Only the label for the current sub-tab is placed, so the hidden one stays out of the
         // tree.
-        LeftLayout.Children.Add(starbBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
+        LeftLayout.Children.Add(tabBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
         LeftLayout.Children.Add(_bluetoothBeaconManagerListView);
 
         // A single column is used for portrait, phones and the registered-beacons tab; only the
         // detected tab in landscape on a tablet gets the two-column grid.
-        if (isPortLand || App.PhoneVersion || starbBar.SelectedIndex == 1)
+        if (isPortrait || App.PhoneVersion || tabBar.SelectedIndex == 1)
         {
             var phoneLayout = new StackLayout
             {
@@ -447,7 +447,7 @@ class BeaconPage : BasePage
             phoneLayout.Children.Add(Layout);
             phoneLayout.Children.Add(_lblListTitle);
             phoneLayout.Children.Add(btnStacklayout);
-            phoneLayout.Children.Add(starbBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
+            phoneLayout.Children.Add(tabBar.SelectedIndex == 0 ? _lblNoBeaconsFound : _lblNoBeaconsConnected);
 
             // The labels are sized to the main page width here and to half of it in the two-column
             // grid, so long messages wrap inside their column.

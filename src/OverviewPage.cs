@@ -16,7 +16,7 @@ class OverviewPage : mirivel.BasePage
 
 	ObservableCollection<mirivel.ListViewItems> listViewItems;
 
-	bool fromMessagePage;
+	bool sizeChangedHooked;
 	
 	public OverviewPage()
 	{
@@ -162,9 +162,9 @@ class OverviewPage : mirivel.BasePage
 		else
 			btnDisconnect.IsVisible = false;
 		
-		if (!fromMessagePage)
+		if (!sizeChangedHooked)
 		{
-			fromMessagePage = true;
+			sizeChangedHooked = true;
 
 			// Only tablets re-layout on resize; phones keep the single-column layout built in the
 			// constructor.

@@ -26,9 +26,9 @@ class SatVoiceCallPage : BasePage
 
     private static Keyboard keyboard = Keyboard.Telephone;
 
-    Image img_RetryDelivery;
+    Image img_HangUp;
     Image img_Sent;
-    Image img_Delivered;
+    Image img_Dial;
     Image img_SatStatus;
     Label lblTitle;
 
@@ -77,8 +77,8 @@ class SatVoiceCallPage : BasePage
     public SatVoiceCallPage():base()
     {
         img_Sent = new Image() { Aspect = Aspect.AspectFit,WidthRequest = 50 };          
-        img_Delivered = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100,Opacity=0.3f };
-        img_RetryDelivery = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100,Opacity=0.3f };
+        img_Dial = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100,Opacity=0.3f };
+        img_HangUp = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100,Opacity=0.3f };
         img_SatStatus = new Image() { Aspect = Aspect.AspectFit, WidthRequest = 100 };
 
         lblTitle = new Label { TextColor = Color.White, Text = StringResources.GetString(10063), VerticalOptions = LayoutOptions.Center, FontSize = 16 };
@@ -148,8 +148,8 @@ class SatVoiceCallPage : BasePage
             customCodeEntry.PlaceholderColor = Color.DarkGray; 
         }
 
-        img_Delivered.Source = ImageHelper.GetImageSource(StringResources.GetString(9687));
-        img_RetryDelivery.Source = ImageHelper.GetImageSource(StringResources.GetString(9670));
+        img_Dial.Source = ImageHelper.GetImageSource(StringResources.GetString(9687));
+        img_HangUp.Source = ImageHelper.GetImageSource(StringResources.GetString(9670));
         img_SatStatus.Source = ImageHelper.GetImageSource(StringResources.GetString(9718));
         // These handlers subscribe to static events and are never unsubscribed here, so each page
         // instance keeps receiving them for as long as EventHub holds it.
@@ -219,14 +219,14 @@ class SatVoiceCallPage : BasePage
         EventHub.FrontPanelStatusReceived += OnFrontPanelMessage;
         EventHub.SatVoiceCallResponseReceived += VoiceStateReceived;
 
-        var tapGestureRecognizer = new TapGestureRecognizer();
-        tapGestureRecognizer.Tapped += Tapped_Plus;
-        img_Delivered.GestureRecognizers.Add(tapGestureRecognizer);                                                                                          
-        var tapGestureRecognizer2 = new TapGestureRecognizer();
+        var dialTap = new TapGestureRecognizer();
+        dialTap.Tapped += OnDialTapped;
+        img_Dial.GestureRecognizers.Add(dialTap);                                                                                          
+        var hangUpTap = new TapGestureRecognizer();
         // Hangup is queued without checking SIM readiness or call state; the tracker decides
         // whether a hangup applies.
-        tapGestureRecognizer2.Tapped += (s, e) => App.Messenger.QueueMessage(EventHub.MessageType.RequestSatVoiceHangup);
-        img_RetryDelivery.GestureRecognizers.Add(tapGestureRecognizer2);
+        hangUpTap.Tapped += (s, e) => App.Messenger.QueueMessage(EventHub.MessageType.RequestSatVoiceHangup);
+        img_HangUp.GestureRecognizers.Add(hangUpTap);
     }
 
     private void VoiceStateReceived(mirivel.BluetoothMessageClasses.SatCall obj)
@@ -279,13 +279,13 @@ class SatVoiceCallPage : BasePage
             // when it is not.
             if (_sim)
             {
-                img_Delivered.Opacity = 1;
-                img_RetryDelivery.Opacity = 1;
+                img_Dial.Opacity = 1;
+                img_HangUp.Opacity = 1;
             }
             else
             {
-                img_Delivered.Opacity = 0.3f;
-                img_RetryDelivery.Opacity = 0.3f;
+                img_Dial.Opacity = 0.3f;
+                img_HangUp.Opacity = 0.3f;
             }
             #endregion
             
@@ -475,9 +475,9 @@ class SatVoiceCallPage : BasePage
         // alone and only if no book hash is known.
         if (App.IsAppReady)
         {
-            List<EventHub.MessageType> asetypes = new List<EventHub.MessageType>();
-            asetypes.Add(EventHub.MessageType.ReqAddressBookHash);
-            App.Messenger.QueueBundledCommands(asetypes);
+            List<EventHub.MessageType> commands = new List<EventHub.MessageType>();
+            commands.Add(EventHub.MessageType.ReqAddressBookHash);
+            App.Messenger.QueueBundledCommands(commands);
         }
         else if (addressBookHash == 0) App.Messenger.QueueMessage(EventHub.MessageType.ReqAddressBookHash);
 
@@ -511,8 +511,8 @@ class SatVoiceCallPage : BasePage
         Grid.SetColumnSpan(lbl_StateMsg, 3);
         if(!App.PhoneVersion) gridMain.Children.Add(lblCallInHome, 1, 2);
         gridMain.Children.Add(img_SatStatus, 0, 2);
-        gridMain.Children.Add(img_Delivered, 2, 2);
-        gridMain.Children.Add(img_RetryDelivery, 3, 2);
+        gridMain.Children.Add(img_Dial, 2, 2);
+        gridMain.Children.Add(img_HangUp, 3, 2);
         
         var imgsStk = new StackLayout()
         {
@@ -752,7 +752,7 @@ class SatVoiceCallPage : BasePage
     /// Dial tap. Checks app readiness and scan state, then queues a call to either the typed custom
     /// number or the selected destination.
     /// </summary>
-    void Tapped_Plus(object sender, EventArgs e)
+    void OnDialTapped(object sender, EventArgs e)
     {
         if (!App.IsPendingAction)
         {
@@ -764,7 +764,7 @@ class SatVoiceCallPage : BasePage
             DisplayAlert(StringResources.GetString(10678), StringResources.GetString(10683), StringResources.GetString(10635));
             return;
         }
-        var addresss = new mirivel.BluetoothMessageClasses.SatCall();
+        var call = new mirivel.BluetoothMessageClasses.SatCall();
         // The switch on means manual entry, so the typed number is used instead of a list
         // selection.
         if (isToggled)
@@ -777,7 +777,7 @@ class SatVoiceCallPage : BasePage
             }
             if (InputNumberValidate(customCodeEntry.Text))
             {
-                addresss.CustomNumber = customCodeEntry.Text;
+                call.CustomNumber = customCodeEntry.Text;
             }
             else
             {
@@ -792,9 +792,9 @@ class SatVoiceCallPage : BasePage
                 DisplayAlert("Information", "Please select the gateway..", StringResources.GetString(10635));
                 return;
             }
-            addresss.Entry = selecteddestination;
+            call.Entry = selecteddestination;
         }
-        App.Messenger.QueueSatVoiceCall(addresss);
+        App.Messenger.QueueSatVoiceCall(call);
     }
     #endregion
 
