@@ -148,15 +148,15 @@ internal class CheckListButtonPanel : ContentView {
           } else {
             // A checklist that is not completed but has at least one item with Comp set shows
             // orange; an empty item list stays grey.
-            var Alguno = false;
-            foreach(var asdf in App.FlightSession.FlightCheckLists.SingleFlightCheckList[i].CheckList){
-              if(asdf.Comp == true){
-                Alguno = true;
+            var anyItemCompleted = false;
+            foreach(var item in App.FlightSession.FlightCheckLists.SingleFlightCheckList[i].CheckList){
+              if(item.Comp == true){
+                anyItemCompleted = true;
                 break;
               }
             }
 
-            if(Alguno == true){
+            if(anyItemCompleted == true){
               button.BackgroundColor = mirivel.brabeVikStyles.Colors.Orange;
               button.TextColor = Xamarin.Forms.Color.White;
             }else {

@@ -27,15 +27,15 @@ class ManifestPage : BasePage
 	Entry entAskingPriceInCurrency;
 	Entry entAdditionalInfo;
 
-	ScrollView contzz;
+	ScrollView contentScroll;
 	bool autoFilled = false;
 
 	public ManifestPage ()
 	{
-		one () ;
+		BuildPage () ;
 	}
 
-	void one()
+	void BuildPage()
 	{
 		SendButton = new CustomButton {
 			BackgroundColor = brabeVikStyles.Colors.DarkGrey,
@@ -76,7 +76,7 @@ class ManifestPage : BasePage
 		entAdditionalInfo.BackgroundColor = brabeVikStyles.Colors.DarkGrey;
 		entAdditionalInfo.Keyboard = Keyboard.Numeric;
 		
-		contzz = new ScrollView {
+		contentScroll = new ScrollView {
 			Orientation = ScrollOrientation.Vertical,
 			VerticalOptions = LayoutOptions.FillAndExpand  };
 		
@@ -103,15 +103,15 @@ class ManifestPage : BasePage
 		// controls are still being set up.
 		SendButton.Clicked += SendButton_Clicked;
 		ClearButton.Clicked += ClearButton_Clicked;
-		EventHub.FlightManifestMessageCreateFailed += OnConnected;
-		EventHub.FlightManifestMessageCreated += OnDequeued;
+		EventHub.FlightManifestMessageCreateFailed += OnManifestMessageCreateFailed;
+		EventHub.FlightManifestMessageCreated += OnManifestMessageCreated;
 	}
 
 	/// <summary>
 	/// The hub can raise this event off the UI thread, so the alert is marshalled to the main
 	/// thread. It is dismissed on its own after 5000 ms, which is 5 seconds.
 	/// </summary>
-	void OnDequeued ()
+	void OnManifestMessageCreated ()
 	{
 		Device.BeginInvokeOnMainThread (() => {
 			IDynamicAlert alert = DependencyService.Get<IDynamicAlert> ();
@@ -124,9 +124,9 @@ class ManifestPage : BasePage
 	/// Alerts must be shown on the main thread, so the connected notice is posted there instead of
 	/// being shown from the hub's thread.
 	/// </summary>
-	void OnConnected ()
+	void OnManifestMessageCreateFailed ()
 	{
-		Device.BeginInvokeOnMainThread (ShowConnectedAlert);
+		Device.BeginInvokeOnMainThread (ShowManifestMessageFailedAlert);
 	}
 
 	void ClearButton_Clicked (object sender, EventArgs ea)
@@ -170,29 +170,29 @@ class ManifestPage : BasePage
 		else {
 			// By this point every field tested above is known to be non-null and to hold more than
 			// whitespace, so the Trim calls on those fields below cannot meet a null Text.
-			var qtt = new CreatedMessage ();
+			var message = new CreatedMessage ();
 
 			// The creator value is picked from the runtime platform, with a third value used for
 			// any platform that matches neither of the first two.
 			if (Device.RuntimePlatform == StringResources.GetString (30856))
-				qtt.Creator = StringResources.GetString (30900);
+				message.Creator = StringResources.GetString (30900);
 			else if (Device.RuntimePlatform == StringResources.GetString (30897))
-				qtt.Creator = StringResources.GetString (30897);
+				message.Creator = StringResources.GetString (30897);
 			else
-				qtt.Creator = StringResources.GetString (30905);
+				message.Creator = StringResources.GetString (30905);
 
 			// Each field is trimmed and then has every occurrence of this separator removed before
 			// it is joined. This keeps user text from adding extra field breaks, so the receiver
 			// always sees the same number of fields in the same order.
 			string separator = StringResources.GetString (30881);
 
-			qtt.Type = WebPacket.MessageType.TripManifest;
-			qtt.LocalUTCTime = DateTime.UtcNow;
+			message.Type = WebPacket.MessageType.TripManifest;
+			message.LocalUTCTime = DateTime.UtcNow;
 			// The field order here is the wire order: device, initials, name, phone, the DNS
 			// field, location, the two prices, then additional info. Each field is followed by its
 			// own fixed suffix. If you reorder the fields or change a suffix, the receiver will
 			// read the values into the wrong places.
-			qtt.Message =
+			message.Message =
 				entDestinationAgent.Text.Trim().Replace(separator, "") + StringResources.GetString (30883) +
 				entPullingAgentInitial.Text.Trim().Replace(separator, "") + StringResources.GetString (30894) +
 				entPullingAgentName.Text.Trim().Replace(separator, "") + StringResources.GetString (30890) +
@@ -204,8 +204,8 @@ class ManifestPage : BasePage
 				entAdditionalInfo.Text.Trim().Replace(separator, "") + StringResources.GetString (30922);
 
 			// The manifest is queued here, not sent, and the page does not wait for delivery. The
-			// OnDequeued alert is the only feedback that it went out.
-			App.Messenger.QueueCreatedMessage(EventHub.MessageType.CreatedMessage, qtt);
+			// OnManifestMessageCreated alert is the only feedback that it went out.
+			App.Messenger.QueueCreatedMessage(EventHub.MessageType.CreatedMessage, message);
 
 			// The label repeats the manifest without the device and initials fields, using the
 			// same suffixes, so its field layout matches the tail of the message.
@@ -279,8 +279,8 @@ class ManifestPage : BasePage
 	/// </summary>
 	void setMessageMainContent(bool clear)
 	{
-		TrackerInfo td = App.CurrentTracker;
-		if (td != null)
+		TrackerInfo tracker = App.CurrentTracker;
+		if (tracker != null)
 			entDestinationAgent.Text = App.CurrentTracker.DeviceName;
 
 		if (clear)
@@ -320,7 +320,7 @@ class ManifestPage : BasePage
 
 	/// <summary>
 	/// This is called again on every resize, and each call places the same Entry instances into
-	/// newly built grids. Because of that, typed values survive a rotation. The single contzz
+	/// newly built grids. Because of that, typed values survive a rotation. The single contentScroll
 	/// scroll view is also reused rather than created again.
 	/// </summary>
 	View getContentView ()
@@ -521,11 +521,11 @@ class ManifestPage : BasePage
 		if (Device.RuntimePlatform == StringResources.GetString (32386) && portrait)
 			return contentList;
 
-		contzz.Content = contentList;
-		return contzz;
+		contentScroll.Content = contentList;
+		return contentScroll;
 	}
 
-	void ShowConnectedAlert()
+	void ShowManifestMessageFailedAlert()
 	{
 		DisplayAlert(StringResources.GetString (32446), StringResources.GetString (32477), StringResources.GetString (32031));
 	}

@@ -174,7 +174,7 @@ class MarkPositionPage : ContentPage
         sendButton.Clicked += OnSendClicked;
         photoButton.Clicked += OnPhotoButtonClicked;
         // This page handles the send result raised through EventHub.
-        EventHub.MarkPosMessageCreateResult += OnCancelled3;
+        EventHub.MarkPosMessageCreateResult += OnMarkPosMessageCreateResult;
         messageEditor.TextChanged += OnMessageTextChanged;
         // Posted to the main thread, so the list is filled after the constructor returns.
         Device.BeginInvokeOnMainThread(LoadPredefinedMessages);
@@ -270,7 +270,7 @@ class MarkPositionPage : ContentPage
     /// This handles the result of a queued send. Success closes the page; failure reports missing
     /// permissions. Either way, sending is allowed again.
     /// </summary>
-    void OnCancelled3(bool success)
+    void OnMarkPosMessageCreateResult(bool success)
     {
         if (success == true)
         {
@@ -324,7 +324,7 @@ class MarkPositionPage : ContentPage
             }
             message.Message = "";
             // This check comes after validation, so an empty message never sets the flag. Once it
-            // is set, repeated taps are ignored until OnCancelled3 clears it. Nothing else here
+            // is set, repeated taps are ignored until OnMarkPosMessageCreateResult clears it. Nothing else here
             // resets it.
             if (isSending == true) { return; }
             isSending = true;

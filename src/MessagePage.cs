@@ -135,12 +135,12 @@ class MessagePage : BasePage
         }
         manualFFSwitch.SetDynamicResource(MySwitch.SwitchThemeProperty, "Switch_ActiveBG");
 
-        EventHub.AddressBookHashReceived += new EventHub.LongHandler(AddressBookHash);
-        EventHub.PreprogrammedMessageHashReceived += new EventHub.LongHandler(PreMessagesHash);
-        EventHub.PreprogrammedMessagesReceived += new EventHub.PreprogrammedMessagesHandler(AddressType_Updated);
-        EventHub.AddressBookReceived += new EventHub.AddressBookHandler(AddressBook_SourceUpdated);
-        EventHub.NewMessageCreateFailed += new EventHub.Callback(MessageQueued);
-        EventHub.NewMessageCreated += new EventHub.Callback(MessageSucceeded);
+        EventHub.AddressBookHashReceived += new EventHub.LongHandler(OnAddressBookHashReceived);
+        EventHub.PreprogrammedMessageHashReceived += new EventHub.LongHandler(OnPreprogrammedMessageHashReceived);
+        EventHub.PreprogrammedMessagesReceived += new EventHub.PreprogrammedMessagesHandler(OnPreprogrammedMessagesReceived);
+        EventHub.AddressBookReceived += new EventHub.AddressBookHandler(OnAddressBookReceived);
+        EventHub.NewMessageCreateFailed += new EventHub.Callback(OnNewMessageCreateFailed);
+        EventHub.NewMessageCreated += new EventHub.Callback(OnNewMessageCreated);
         lstViewPrimary.ItemSelected += Message_Selected;
 
         MessageTypeBox = new Grid
@@ -350,7 +350,7 @@ class MessagePage : BasePage
         }
     }
 
-    private void MessageSucceeded()
+    private void OnNewMessageCreated()
     {
         // The alert is raised on the main thread, and AlertDismisser closes it automatically after
         // 5000 ms.
@@ -362,7 +362,7 @@ class MessagePage : BasePage
         });
     }
 
-    private void MessageQueued()
+    private void OnNewMessageCreateFailed()
     {
         Device.BeginInvokeOnMainThread(ShowQueuedAlert);
     }
@@ -625,7 +625,7 @@ class MessagePage : BasePage
         }
     }
     
-    private void AddressBook_SourceUpdated(FullAddressBook fullAddressBook)
+    private void OnAddressBookReceived(FullAddressBook fullAddressBook)
     {
         Device.BeginInvokeOnMainThread(() =>
         {
@@ -638,7 +638,7 @@ class MessagePage : BasePage
             foreach (MessageAddressesStr messageAddressesStr in fullAddressBook.AddressBook)
             {
                 // The group named "Preprogrammed" is skipped here. Preprogrammed messages arrive
-                // through AddressType_Updated instead.
+                // through OnPreprogrammedMessagesReceived instead.
                 if (messageAddressesStr.Name != "Preprogrammed")
                 {
                     foreach (GenericMessageItem activeCommand in messageAddressesStr.ItemList)
@@ -714,7 +714,7 @@ class MessagePage : BasePage
         addressBookHash = newAddressBookHash;
     }
 
-    void AddressType_Updated(List<string> preprogramedMessageList)
+    void OnPreprogrammedMessagesReceived(List<string> preprogramedMessageList)
     {
         Device.BeginInvokeOnMainThread(() =>
         {
@@ -754,10 +754,10 @@ class MessagePage : BasePage
 
     /// <summary>
     /// Request the full preprogrammed list only when the device reports a hash that differs from
-    /// the last applied one. The new value waits in newPreprogrammedHash until AddressType_Updated
+    /// the last applied one. The new value waits in newPreprogrammedHash until OnPreprogrammedMessagesReceived
     /// commits it.
     /// </summary>
-    private void PreMessagesHash(long hash)
+    private void OnPreprogrammedMessageHashReceived(long hash)
     {
         long temp = hash;
 
@@ -771,9 +771,9 @@ class MessagePage : BasePage
 
     /// <summary>
     /// Request the sending addresses only when the reported hash differs from the last applied one.
-    /// The new value waits in newAddressBookHash until AddressBook_SourceUpdated commits it.
+    /// The new value waits in newAddressBookHash until OnAddressBookReceived commits it.
     /// </summary>
-    private void AddressBookHash(long hash)
+    private void OnAddressBookHashReceived(long hash)
     {
         long temp = hash;
         
@@ -838,7 +838,7 @@ class MessagePage : BasePage
                 // On larger screens, every size change rebuilds the whole content. Portrait and
                 // landscape then get different grids, chosen in SetLayout by App.IsPortraitLayout.
                 // The flag attaches the handler only once across repeated appearances.
-                SizeChanged += AddressBook_SourceUpdated;
+                SizeChanged += OnPageSizeChanged;
             }
         }
 
@@ -861,9 +861,9 @@ class MessagePage : BasePage
 
     View SetLayout()
     {
-        // Portrait (com) puts the type label and editor across the top row. Landscape puts them at
+        // Portrait puts the type label and editor across the top row. Landscape puts them at
         // the top of the right column.
-        bool com = App.IsPortraitLayout(this);
+        bool portrait = App.IsPortraitLayout(this);
 
         // The selector is recreated on each rebuild. Detach the old one first so
         // MsgType_SelectedIndexChanged is not left wired to a discarded control.
@@ -876,27 +876,27 @@ class MessagePage : BasePage
 
         // A new selector always starts at index 0 (standard reply), so any earlier destination
         // choice is not carried across a rebuild.
-        messageTypeSelector = new SegmentedControl(true, com && !App.PhoneVersion) { SelectedIndex = 0 };
+        messageTypeSelector = new SegmentedControl(true, portrait && !App.PhoneVersion) { SelectedIndex = 0 };
 
         messageTypeSelector.SelectionChanged += MsgType_SelectedIndexChanged;
 
-        CustomButton btnAPI1 = new CustomButton() { Text = "ENTER MSG", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        CustomButton btnAPI2 = new CustomButton() { Text = "REPLY", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        CustomButton btnAPI3 = new CustomButton() { Text = "STATUS", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
-        CustomButton btnAPI4 = new CustomButton() { Text = "TRACKER", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        CustomButton enterMessageTab = new CustomButton() { Text = "ENTER MSG", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        CustomButton replyTab = new CustomButton() { Text = "REPLY", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        CustomButton statusTab = new CustomButton() { Text = "STATUS", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
+        CustomButton trackerTab = new CustomButton() { Text = "TRACKER", FontAttributes = FontAttributes.Bold, BorderColor = Color.White };
 
-        messageTypeSelector.AddButton(btnAPI1, brabeVikStyles.Colors.DarkGrey, false);
-        messageTypeSelector.AddButton(btnAPI2, brabeVikStyles.Colors.DarkGrey, false);
-        messageTypeSelector.AddButton(btnAPI3, brabeVikStyles.Colors.DarkGrey, false);
+        messageTypeSelector.AddButton(enterMessageTab, brabeVikStyles.Colors.DarkGrey, false);
+        messageTypeSelector.AddButton(replyTab, brabeVikStyles.Colors.DarkGrey, false);
+        messageTypeSelector.AddButton(statusTab, brabeVikStyles.Colors.DarkGrey, false);
 
         if (App.PhoneVersion)
         {
-            btnAPI4.Padding = new Thickness(10, 0, 10, 0);
-            messageTypeSelector.AddButton(btnAPI4, brabeVikStyles.Colors.DarkGrey, true);
+            trackerTab.Padding = new Thickness(10, 0, 10, 0);
+            messageTypeSelector.AddButton(trackerTab, brabeVikStyles.Colors.DarkGrey, true);
         }
         else
         {
-            messageTypeSelector.AddButton(btnAPI4, brabeVikStyles.Colors.DarkGrey, false);
+            messageTypeSelector.AddButton(trackerTab, brabeVikStyles.Colors.DarkGrey, false);
         }
 
         // The destination type buttons stay disabled until the first address book has been
@@ -944,7 +944,7 @@ class MessagePage : BasePage
             ColumnDefinitions = {new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Star) }, new ColumnDefinition () { Width = new GridLength (1, GridUnitType.Auto) }}
         };
 
-        if (com)
+        if (portrait)
         {
             createLabel.FontSize = 16;
             switchGrid.Children.Add(createLabel, 0, 0);
@@ -980,7 +980,7 @@ class MessagePage : BasePage
             Children = { new Label { TextColor = brabeVikStyles.Colors.DarkGrey, Text = "Message Type: ", VerticalOptions = LayoutOptions.Center, FontSize = App.PhoneVersion ? 20 : 25 }, switchGrid, MessageTypeBox, manualFFText, scrollLayout, manualFFDetailText, lstViewSecondary }
         };
 
-        if (com)
+        if (portrait)
         {
             // In portrait these labels take the full page width. -1 restores automatic sizing in
             // landscape.
@@ -995,7 +995,7 @@ class MessagePage : BasePage
 
         StackLayout TempbuttonLayout;
 
-        if (com)
+        if (portrait)
         {
             //tablet layout
             TempbuttonLayout = new StackLayout
@@ -1022,7 +1022,7 @@ class MessagePage : BasePage
         StackLayout TempallLayout;
         Grid fullLayout;
 
-        if (com)
+        if (portrait)
         {
             TempallLayout = new StackLayout
             {
@@ -1204,7 +1204,7 @@ class MessagePage : BasePage
     /// This overload serves SizeChanged. It rebuilds the layout and reapplies the background,
     /// because the new content has no dynamic resource set.
     /// </summary>
-    private void AddressBook_SourceUpdated(object sender, EventArgs e)
+    private void OnPageSizeChanged(object sender, EventArgs e)
     {
         Content = SetLayout();
         

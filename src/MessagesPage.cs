@@ -329,10 +329,10 @@ internal class MessagesPage : BasePage
             EventHub.NewMessageReceived += OnMessageUpdate;
             EventHub.InboxMessagesReceived += OnMessagesReceive;
             EventHub.FleetLocStructReceived += OnFleetLocationStructReceived;
-            EventHub.MessageDismissFailed += OnClosed;
-            EventHub.MessageDismissed += OnSent;
-            EventHub.MessageRespondFailed += OnSaved;
-            EventHub.MessageResponded += OnOpened;
+            EventHub.MessageDismissFailed += OnMessageDismissFailed;
+            EventHub.MessageDismissed += OnMessageDismissed;
+            EventHub.MessageRespondFailed += OnMessageRespondFailed;
+            EventHub.MessageResponded += OnMessageResponded;
         }
         else
         {
@@ -564,19 +564,19 @@ internal class MessagesPage : BasePage
         }
     }
 
-    void OnOpened()
+    void OnMessageResponded()
     {
         if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
         {
             IDynamicAlert alert = DependencyService.Get<IDynamicAlert>();
             alert.Show(StringResources.GetString(17842), StringResources.GetString(17877), StringResources.GetString(17910));
-            // The confirmation closes itself after 5000 ms (5 s), and so does the one in OnSent.
+            // The confirmation closes itself after 5000 ms (5 s), and so does the one in OnMessageDismissed.
             AlertDismisser.ScheduleDismiss(alert, 5000);
         });
     }
 
-    void OnSaved()
+    void OnMessageRespondFailed()
     {
         if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
@@ -585,7 +585,7 @@ internal class MessagesPage : BasePage
         });
     }
 
-    void OnSent()
+    void OnMessageDismissed()
     {
         if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate
@@ -596,7 +596,7 @@ internal class MessagesPage : BasePage
         });
     }
 
-    void OnClosed()
+    void OnMessageDismissFailed()
     {
         if (PageToFront == false) return;
         Device.BeginInvokeOnMainThread(delegate

@@ -1021,11 +1021,11 @@ namespace mirivel
 		{
 			if (mode == SelectionMode.Fleet)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (BuildPlaceholderView (StringResources.GetString (26736))));
+				await Navigation.PushModalAsync (new PendingRequestPage (BuildPlaceholderView (StringResources.GetString (26736))));
 			}
 			else if (mode == SelectionMode.Metar)
 			{
-				await Navigation.PushModalAsync (new MessagePage2 (BuildPlaceholderView (StringResources.GetString (26731))));
+				await Navigation.PushModalAsync (new PendingRequestPage (BuildPlaceholderView (StringResources.GetString (26731))));
 			}
 		}
 

@@ -6,9 +6,9 @@ namespace mirivel
 	/// Modal page shown while a request to the tracker is pending; the view it shows holds the
 	/// cancel button.
 	/// </summary>
-	class MessagePage2 : ContentPage
+	class PendingRequestPage : ContentPage
 	{
-		public MessagePage2(View content)
+		public PendingRequestPage(View content)
 		{
 			Content = content;
 			BackgroundColor = Color.Black;
