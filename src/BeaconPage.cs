@@ -367,11 +367,11 @@ class BeaconPage : BasePage
         // Only tablets rebuild on resize, since the phone layout does not depend on orientation.
         if (!App.PhoneVersion)
         {
-            this.SizeChanged += RemotePage_SizeChanged;
+            this.SizeChanged += BeaconPage_SizeChanged;
         }
     }
 
-    private void RemotePage_SizeChanged(object sender, EventArgs e)
+    private void BeaconPage_SizeChanged(object sender, EventArgs e)
     {
         this.Content = GetContentView();
         this.Content.SetDynamicResource(BackgroundColorProperty, "BackgroundColor");
